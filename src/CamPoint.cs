@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The fixed 24-byte size matches the native layout; copying is done natively.
+/// </summary>
+[StructLayout( LayoutKind.Sequential, Size = 24 )]
+[CLSCompliant(false)]
+public struct CamPoint
+{
+    static unsafe public void Assign(
+        CamPoint* target,
+        CamPoint* source
+    ) {
+        Module1.jcb(
+            target,
+            source
+        );
+    }
+}

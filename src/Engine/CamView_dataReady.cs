@@ -1,0 +1,7 @@
+namespace Daldatec.Engine
+{
+    /// <summary>
+    /// Native view callback with an empty-arguments pointer.
+    /// </summary>
+    internal unsafe delegate void CamView_dataReady(CamView* sender, CamNoEventArgs* args);
+}

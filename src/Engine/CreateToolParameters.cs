@@ -1,0 +1,46 @@
+using System;
+using System.Diagnostics;
+using Daldatec.Internal.Engine;
+namespace Daldatec.Engine {
+		[Daldatec.Internal.Engine.Engine]
+		public partial class CreateToolParameters : EngineObject {
+				
+				[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+				private IntPtr rep_;
+				static unsafe CreateToolParameters() {
+						IntPtr classId = new IntPtr(Module1.kcv());
+						Daldatec.Internal.Engine.Factory.RegisterCreateInstanceCallback(classId,new Daldatec.Internal.Engine.CreateInstanceCallback(create));
+				}
+				
+				private static unsafe void init_Class() {
+						IntPtr classId = new IntPtr(Module1.kcv());
+						Daldatec.Internal.Engine.Factory.RegisterCreateInstanceCallback(classId,new Daldatec.Internal.Engine.CreateInstanceCallback(create));
+				}
+				
+				/// <summary>
+				/// Returns null for a null pointer; otherwise always returns a new wrapper.
+				/// </summary>
+				internal static unsafe EngineObject create(IntPtr ptr) {
+						if ((ptr == (IntPtr.Zero))) {
+								return null;
+						}
+						Daldatec.Engine.CreateToolParameters obj = new Daldatec.Engine.CreateToolParameters(EngineObject.EngineObjectConstructor.Init);
+						CamCreateToolParameters* nativeObj = ((CamCreateToolParameters*)ptr.ToPointer());
+						IntPtr r = new IntPtr((nativeObj));
+						IntPtr rep;
+						rep = new IntPtr(r.ToPointer());
+						obj.init(rep);
+            unchecked
+            {
+							obj.rep_ = r;
+						}
+						return obj;
+				}
+				
+				protected unsafe void init(IntPtr rep) {
+						IntPtr r = new IntPtr(((System.IntPtr)(rep)).ToPointer());
+						base.init(r);
+						rep_ = rep;
+				}
+		}
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using Daldatec.Internal.Engine;
+
+namespace Daldatec.Engine
+{
+	/// <summary>
+	/// The DashedLineStyle defines the appearance of a line drawn as a series of dashes, where both the number of
+	/// dashes and the length of each dash can be controlled.
+	/// </summary>
+	[global::Daldatec.Internal.Engine.EngineAttribute()]
+	public class DashedLineStyle: LineStyle
+	{
+
+		/// <summary>
+		/// Native pointer for this class's own view of the engine object, kept apart from the
+		/// pointer held by the base class.
+		/// </summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private IntPtr rep_;
+	
+		/// <summary>
+		/// Registers create with the Factory under the native class name, so native instances of
+		/// this class get wrapped as DashedLineStyle.
+		/// </summary>
+		static unsafe DashedLineStyle()
+		{
+			IntPtr classRuntimeName = new IntPtr((void*)NativeModule.DashedLineStyleClassName());
+
+			Factory.RegisterCreateInstanceCallback(classRuntimeName, new CreateInstanceCallback(DashedLineStyle.create));
+		}
+
+		private static unsafe void init_Class()
+		{
+			IntPtr classRuntimeName = new IntPtr((void*)NativeModule.DashedLineStyleClassName());
+
+			Factory.RegisterCreateInstanceCallback(classRuntimeName, new CreateInstanceCallback(DashedLineStyle.create));
+		}
+		
+		/// <summary>
+		/// Returns null for a null native pointer; otherwise builds the wrapper without a native
+		/// allocation and binds it to the given pointer.
+		/// </summary>
+		internal new static unsafe EngineObject create(IntPtr ptr)
+		{
+			if (ptr == IntPtr.Zero)
+			{
+				return null;
+			}
+
+			CamDashedLine* rep;
+
+			unsafe
+			{
+				rep = (CamDashedLine*)(ptr.ToPointer());
+			}
+				
+			DashedLineStyle obj = new DashedLineStyle(EngineObject.EngineObjectConstructor.Init);
+			
+			IntPtr repBase, repIntPtr;
+			
+			unsafe
+			{
+				repIntPtr = new IntPtr(rep);
+				repBase = new IntPtr(repIntPtr.ToPointer());
+			}
+
+			// init runs the base chain first so every ancestor records the pointer before this
+			// class stores its own copy.
+			obj.init(repBase);
+
+			obj.rep_ = repIntPtr;
+			
+			return obj;
+		}
+		
+		protected DashedLineStyle(EngineObject.EngineObjectConstructor a): base(a)
+		{
+		}		
+
+		protected new void init(IntPtr rep)
+		{
+			IntPtr repOrig;
+
+			unsafe
+			{
+				repOrig = new IntPtr(rep.ToPointer());
+			}
+
+			base.init(repOrig);
+
+			rep_ = rep;
+		}
+
+	}
+}

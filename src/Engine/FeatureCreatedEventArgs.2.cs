@@ -1,0 +1,7 @@
+namespace Daldatec.Engine
+{
+    /// <summary>
+    /// Managed signature for feature-created notifications.
+    /// </summary>
+    public delegate void FeatureCreatedEventHandler(object sender, FeatureCreatedEventArgs args);
+}

@@ -1,0 +1,28 @@
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+
+namespace Daldatec.Engine
+{
+	public sealed partial class Guard : System.IDisposable
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private EngineObject obj_;
+
+		/// <summary>
+		/// Only explicit disposal releases the object. No finalizer path here touches obj_.
+		/// </summary>
+		protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				ReleaseObject();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			System.GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Daldatec.Engine
+{
+    /// <summary>
+    /// Implemented by data sets that expose a raster connection switch.
+    /// </summary>
+    public interface IRasterDataSet
+    {
+        bool ConnectRasters { get; set; }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Diagnostics;
+using Daldatec.Internal.Engine;
+
+namespace Daldatec.Engine
+{
+    [global::Daldatec.Internal.Engine.Engine]
+    [DebuggerDisplay("Count = {Count}")]
+    [DebuggerTypeProxy(typeof(PolygonGeometryCollection.PolygonGeometryCollection_DebugView))]
+    public sealed partial class PolygonGeometryCollection : global::Daldatec.Engine.EngineObject, IList<global::Daldatec.Engine.PolygonGeometry>
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private IntPtr rep_;
+
+        /// <summary>
+        /// The static constructor guarantees the factory knows this native class before any lookup.
+        /// </summary>
+        static PolygonGeometryCollection()
+        {
+            init_Class();
+        }
+
+        private static unsafe void init_Class()
+        {
+            System.IntPtr eClassRep = new System.IntPtr((void*)camPolygonGeometryCollection_Import.camPolygonGeometryCollection_class());
+            Factory.RegisterCreateInstanceCallback(eClassRep, create);
+        }
+
+        /// <summary>
+        /// A zero pointer gives null. The base is set up before rep_ so both hold the same address.
+        /// </summary>
+        internal static unsafe EngineObject create(IntPtr ptr)
+        {
+            if (ptr == System.IntPtr.Zero)
+            {
+                return null;
+            }
+            
+            PolygonGeometryCollection result;
+            System.IntPtr repCpp;
+            System.IntPtr rep_;
+            repCpp = new System.IntPtr((void*)ptr);
+            rep_ = new System.IntPtr((void*)repCpp);
+            result = new PolygonGeometryCollection(global::Daldatec.Engine.EngineObject.EngineObjectConstructor.Init);
+            ((EngineObject)result).init(rep_);
+            result.rep_ = repCpp;
+            return result;
+        }
+
+        protected unsafe void init(IntPtr rep)
+        {
+            System.IntPtr mappedIntPtr_0 = new System.IntPtr((void*)rep);
+            base.init(mappedIntPtr_0);
+            this.rep_ = rep;
+        }
+
+        /// <summary>
+        /// Validation comes before any write, so a failed call leaves the array untouched. For
+        /// example, Count 2 with arrayIndex 3 needs array.Length of at least 5.
+        /// </summary>
+        public void CopyTo(global::Daldatec.Engine.PolygonGeometry[] array, int arrayIndex)
+        {
+            if (IsDisposed)
+            {
+                throw new ObjectDisposedException("Cannot access disposed PolygonGeometryCollection.");
+            }
+            if (array == null)
+            {
+                throw new ArgumentNullException("array");
+            }
+            if (arrayIndex < 0)
+            {
+                throw new ArgumentOutOfRangeException("arrayIndex");
+            }
+            if (array.Rank != 1)
+            {
+                throw new ArgumentException("The array is not one-dimensional.", "array");
+            }
+            if ((array.Length - arrayIndex) < Count)
+            {
+                throw new ArgumentException("The array is not large enough.", "array");
+            }
+            int count = Count;
+            for (int i = 0; i < count; i++)
+            {
+                array[i + arrayIndex] = this[i];
+            }
+        }
+
+        /// <summary>
+        /// Fails fast if disposed; iteration is index-based through ListEnumerator.
+        /// </summary>
+        public IEnumerator<global::Daldatec.Engine.PolygonGeometry> GetEnumerator()
+        {
+            if (IsDisposed)
+            {
+                throw new ObjectDisposedException("Cannot access disposed PolygonGeometryCollection.");
+            }
+            return new ListEnumerator<global::Daldatec.Engine.PolygonGeometry>(this);
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumeratorNonGeneric();
+        }
+
+        public IEnumerator GetEnumeratorNonGeneric()
+        {
+            return GetEnumerator();
+        }
+
+        /// <summary>
+        /// Shows the items as a flat array in the debugger.
+        /// </summary>
+        internal sealed class PolygonGeometryCollection_DebugView
+        {
+            private PolygonGeometryCollection coll_;
+
+            public PolygonGeometryCollection_DebugView(PolygonGeometryCollection coll)
+            {
+                coll_ = coll;
+            }
+
+            [DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+            public global::Daldatec.Engine.PolygonGeometry[] Items
+            {
+                get
+                {
+                    global::Daldatec.Engine.PolygonGeometry[] result = new global::Daldatec.Engine.PolygonGeometry[coll_.Count];
+                    coll_.CopyTo(result, 0);
+                    return result;
+                }
+            }
+        }
+    }
+    
+}

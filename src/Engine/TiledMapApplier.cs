@@ -1,0 +1,108 @@
+#pragma warning disable 1591
+
+namespace Daldatec.Engine
+{
+	using System;
+	using System.Diagnostics;
+
+	/// <summary>
+	/// Registers its own type id, so native tiled appliers get this subclass rather than
+	/// MapApplier.
+	/// </summary>
+	[global::Daldatec.Internal.Engine.Engine()]
+	public class TiledMapApplier : global::Daldatec.Engine.MapApplier
+	{
+		#region Class Members
+
+		#region Methods
+
+		static unsafe TiledMapApplier()
+		{
+			var TypeId = new global::System.IntPtr((void*)Module1.kbb());
+
+			Daldatec.Internal.Engine.Factory.RegisterCreateInstanceCallback(TypeId, create);
+		}
+
+		static unsafe void init_Class()
+		{
+			var TypeId = new global::System.IntPtr((void*)Module1.kbb());
+
+			Daldatec.Internal.Engine.Factory.RegisterCreateInstanceCallback(TypeId, create);
+		}
+
+		/// <summary>
+		/// Hides MapApplier.create. It builds a new wrapper on every call, and a zero pointer
+		/// yields null.
+		/// </summary>
+		internal static new unsafe global::Daldatec.Engine.EngineObject create(System.IntPtr ptr)
+		{
+			if (ptr == System.IntPtr.Zero)
+			{
+				return null;
+			}
+
+			global::Daldatec.Engine.TiledMapApplier result = null;
+			CamTiledMapApplier* rep = (CamTiledMapApplier*)ptr.ToPointer();
+
+			result = new TiledMapApplier(EngineObject.EngineObjectConstructor.Init);
+
+			IntPtr loc1 = new global::System.IntPtr(rep);
+			IntPtr loc2 = loc1;
+			IntPtr loc3 = new global::System.IntPtr(loc2.ToPointer());
+
+			result.init(loc3);
+			result.rep_ = loc2;
+
+			return result;
+		}
+
+		#endregion // Methods
+
+		#region Fields
+
+		#endregion // Fields
+
+		#endregion // Class Members
+
+		#region Instance Members
+
+		#region Constructors
+
+		protected TiledMapApplier(EngineObject.EngineObjectConstructor obj) : base(obj)
+		{
+		}
+
+		#endregion  // Constructors
+
+		#region Methods
+
+		/// <summary>
+		/// Chains through MapApplier.init, so every level of the hierarchy stores the same pointer
+		/// in its own rep_.
+		/// </summary>
+		protected new unsafe void init(System.IntPtr rep)
+		{
+			var loc1 = new global::System.IntPtr(rep.ToPointer());
+
+			base.init(loc1);
+			this.rep_ = rep;
+		}
+
+		#endregion // Methods
+
+		#region Properties
+
+		#endregion // Properties
+
+		#region Fields
+
+		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private System.IntPtr rep_;
+
+		#endregion // Fields
+
+		#endregion // Instance Members
+
+	}
+}
+#pragma warning restore 1591

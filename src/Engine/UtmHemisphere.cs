@@ -1,0 +1,11 @@
+namespace Daldatec.Engine
+{
+    /// <summary>
+    /// North is 0 and is the default value.
+    /// </summary>
+    public enum UtmHemisphere
+    {
+        South = 1,
+        North = 0
+    }
+}

@@ -1,0 +1,22 @@
+using Daldatec.Engine;
+using System;
+
+namespace Daldatec.Internal.Engine
+{
+    public sealed class BusyThreadVerifier
+    {
+        private BusyThreadVerifier()
+        {
+        }
+        public static Boolean Verify(BusyThread value)
+        {
+            // Accepts only None and Background. Any other numeric value returns false.
+            if(((value == BusyThread.None)
+                | (value == BusyThread.Background)) == false)
+            {
+                return false;
+            }
+            return true;
+        }
+    }
+}

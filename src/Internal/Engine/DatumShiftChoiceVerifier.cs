@@ -1,0 +1,19 @@
+using Daldatec.Engine;
+
+namespace Daldatec.Internal.Engine
+{
+    public sealed class DatumShiftChoiceVerifier
+    {
+        private DatumShiftChoiceVerifier()
+        {
+        }
+        /// <summary>
+        /// Only Strict and Lenient pass; any other cast value is rejected.
+        /// </summary>
+        public static bool Verify(DatumShiftChoice value)
+        {
+            return value ==  DatumShiftChoice.Strict ||
+                   value ==  DatumShiftChoice.Lenient;
+        }
+    }
+}

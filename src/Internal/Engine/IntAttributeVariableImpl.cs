@@ -1,0 +1,133 @@
+using System;
+
+namespace Daldatec.Internal.Engine
+{
+    /// <summary>
+    /// Integer implementation: native values are 64-bit and exposed as long, with the same kind
+    /// dispatch as the bool implementation.
+    /// </summary>
+    sealed internal unsafe class IntAttributeVariableImpl : AttributeVariableImpl<long>
+    {
+        #region Properties
+
+        public override long DefaultValue
+        {
+            get
+            {
+                if (!HasDefaultValue())
+                {
+                    throw new InvalidOperationException("Default value has not been set.");
+                }
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect: return Module1.ilx((gr*)rep_.ToPointer());
+                    case AttributeVariableKind.Keyed: return Module1.ily((gs*)rep_.ToPointer());
+                    default: throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+                }
+            }
+        }
+
+        public override long Value
+        {
+            get
+            {
+                if (kind_ != AttributeVariableKind.Indirect)
+                {
+                    throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+                }
+
+                // Reads the 64-bit value through the pointer the native routine returns.
+                return *Module1.ilw((go*)rep_.ToPointer());
+            }
+        }
+
+        public override Daldatec.Engine.KeyValueTable<long> Table
+        {
+            get
+            {
+                if (kind_ == AttributeVariableKind.Keyed)
+                {
+                    gt* table = Module1.ilt((gs*)rep_.ToPointer());
+                    // The table pointer is read as a 32-bit int at byte offset 4, which holds only
+                    // for 32-bit pointers.
+                    return (Daldatec.Engine.KeyValueTable<long>)Daldatec.Engine.Factory.CreateInstance(new IntPtr(*(int*)((byte*)table + 4)));
+                }
+                throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
+            }
+        }
+
+        public override Daldatec.Engine.Atom Key
+        {
+            get
+            {
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect: return Converter.ToDotnet(Module1.ilv((gr*)rep_.ToPointer()));
+                    case AttributeVariableKind.Keyed: return Converter.ToDotnet(Module1.ilu((gs*)rep_.ToPointer()));
+                    default: throw new InvalidOperationException("This kind of attribute variable does not have a key.");
+                }
+            }
+            set
+            {
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect: Module1.ilv((gr*)rep_.ToPointer(), Converter.ToEngine(value)); break;
+                    case AttributeVariableKind.Keyed: Module1.ilu((gs*)rep_.ToPointer(), Converter.ToEngine(value)); break;
+                    default: throw new InvalidOperationException("This kind of attribute variable does not have a key.");
+                }
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Default constructor.
+        /// </summary>
+        public IntAttributeVariableImpl()
+        {
+        }
+
+        /// <summary>
+        /// Clear the default value.
+        /// </summary>      
+        public sealed override void ClearDefaultValue()
+        {
+            switch (kind_)
+            {
+                case AttributeVariableKind.Indirect: Module1.ils((gr*)rep_.ToPointer()); break;
+                case AttributeVariableKind.Keyed: Module1.ilr((gs*)rep_.ToPointer()); break;
+                default: throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+            }
+        }
+
+        /// <summary>
+        /// Checks if the attribute variable has a default value.
+        /// </summary>
+        /// <returns>
+        /// Returns if a default value is given.
+        /// </returns>
+        public sealed override bool HasDefaultValue()
+        {
+            switch (kind_)
+            {
+                case AttributeVariableKind.Indirect: return Module1.ilq((gr*)rep_.ToPointer());
+                case AttributeVariableKind.Keyed: return Module1.ilp((gs*)rep_.ToPointer());
+                default: throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+            }
+        }
+
+        public sealed override int GetTableSize()
+        {
+            if (kind_ == AttributeVariableKind.Keyed)
+            {
+                // The native count is narrowed to int.
+                return (int)Module1.ilo(*(int*)((byte*)Module1.ilt((gs*)rep_.ToPointer()) + 4));
+            }
+            throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
+        }
+
+        #endregion
+    }
+}
