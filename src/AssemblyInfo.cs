@@ -14,7 +14,8 @@ using System.Runtime.CompilerServices;
 [assembly: AssemblyProduct("Daldatec.Engine")]
 [assembly: AssemblyCopyright("")]
 [assembly: AssemblyTrademark("")]
-[assembly: AssemblyCulture("")]		
+[assembly: AssemblyCulture("")]
+[assembly: Daldatec.Internal.Engine.EngineAssembly("Daldatec.Engine")]		
 
 //
 // Version information for an assembly consists of the following four values:

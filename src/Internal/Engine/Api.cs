@@ -7,7 +7,7 @@ namespace Daldatec.Internal.Engine
 	/// Static-only holder for clean-up callbacks; the private constructor throws so no instance can
 	/// be made.
 	/// </summary>
-	public sealed class Api
+	public sealed partial class Api
 	{
 		private Api()
 		{
@@ -46,6 +46,34 @@ namespace Daldatec.Internal.Engine
 			finally
 			{
 				System.Threading.Monitor.Exit(syncObject_);
+			}
+		}
+
+		/// <summary>
+		/// Called once by Loader before any assembly is registered; later calls change nothing.
+		/// </summary>
+		public static void Register()
+		{
+			lock (syncObject_)
+			{
+				registerCalled_ = true;
+			}
+		}
+
+		/// <summary>
+		/// Runs every registered clean-up callback, in the order of registration. The callbacks
+		/// stay registered, so a later CleanUp runs them again.
+		/// </summary>
+		public static void CleanUp()
+		{
+			CleanUpHandler[] callbacks;
+			lock (syncObject_)
+			{
+				callbacks = registeredCallbacks_.ToArray();
+			}
+			foreach (CleanUpHandler callback in callbacks)
+			{
+				callback();
 			}
 		}
 	}

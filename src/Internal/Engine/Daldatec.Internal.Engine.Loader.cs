@@ -9,7 +9,7 @@ namespace Daldatec.Internal.Engine
 	/// All members are static. Registration runs engine types' static constructors, and the lock
 	/// makes the scans run one at a time.
 	/// </summary>
-	internal sealed class Loader
+	internal sealed partial class Loader
 	{
 		#region Daldatec.Internal.Engine.Loader
 
@@ -74,6 +74,32 @@ namespace Daldatec.Internal.Engine
 				}
 
 				registeredAssemblies_.Add(id, id);
+			}
+		}
+
+		/// <summary>
+		/// Once per native library: loads the managed assembly that the host names for it and
+		/// registers its types. A library with no managed assembly is only marked as loaded.
+		/// </summary>
+		public static void LoadPlugin(int pluginId)
+		{
+			try
+			{
+				System.Threading.Monitor.Enter(syncObject_);
+
+				if (!IsPluginLoaded(pluginId))
+				{
+					loadedPlugins_.Add(pluginId, pluginId);
+					string name = cce_library_gets_assembly(pluginId);
+					if (name != null)
+					{
+						RegisterTypes(System.IO.File.Exists(name) ? Assembly.LoadFrom(name) : Assembly.Load(name));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(syncObject_);
 			}
 		}
 
