@@ -110,6 +110,59 @@ internal static unsafe partial class NativeEngine
       Marshal.FreeHGlobal (new IntPtr (p));
    }
 
+   private static readonly List<string> atoms_ = new List<string> { null };
+   private static readonly Dictionary<string, uint> atomIds_ = new Dictionary<string, uint> ();
+
+   /// <summary>A native string: a block of two words, the UTF-8 bytes and their length.</summary>
+   internal static CamString* NewString (string value)
+   {
+      byte[] bytes = System.Text.Encoding.UTF8.GetBytes (value ?? "");
+      IntPtr* s = (IntPtr*)Marshal.AllocHGlobal (2 * IntPtr.Size);
+      s[0] = Marshal.AllocHGlobal (bytes.Length + 1);
+      Marshal.Copy (bytes, 0, s[0], bytes.Length);
+      ((byte*)s[0])[bytes.Length] = 0;
+      s[1] = new IntPtr (bytes.Length);
+      return (CamString*)s;
+   }
+
+   internal static string ReadString (CamString* s)
+   {
+      if (s == null) {
+         return null;
+      }
+      IntPtr* w = (IntPtr*)s;
+      return System.Text.Encoding.UTF8.GetString ((byte*)w[0], (int)w[1]);
+   }
+
+   internal static void FreeString (CamString* s)
+   {
+      if (s != null) {
+         Marshal.FreeHGlobal (((IntPtr*)s)[0]);
+         Marshal.FreeHGlobal (new IntPtr (s));
+      }
+   }
+
+   /// <summary>The atom of a string: equal strings give equal atoms; 0 is no atom.</summary>
+   internal static uint Atom (string name)
+   {
+      lock (Sync) {
+         uint id;
+         if (!atomIds_.TryGetValue (name, out id)) {
+            id = (uint)atoms_.Count;
+            atoms_.Add (name);
+            atomIds_.Add (name, id);
+         }
+         return id;
+      }
+   }
+
+   internal static string AtomName (uint atom)
+   {
+      lock (Sync) {
+         return atom < atoms_.Count ? atoms_[(int)atom] : null;
+      }
+   }
+
    internal static void SetLibraryAssembly (int library, string assembly)
    {
       lock (Sync) {
