@@ -15,7 +15,8 @@ using System.Runtime.CompilerServices;
 [assembly: AssemblyCopyright("")]
 [assembly: AssemblyTrademark("")]
 [assembly: AssemblyCulture("")]
-[assembly: Daldatec.Internal.Engine.EngineAssembly("Daldatec.Engine")]		
+[assembly: Daldatec.Internal.Engine.EngineAssembly("Daldatec.Engine")]
+[assembly: InternalsVisibleTo("Daldatec.Engine.Tests")]		
 
 //
 // Version information for an assembly consists of the following four values:

@@ -18,7 +18,7 @@ internal struct AtomVariableRef
 		CamRefCnt* ptr = *(CamRefCnt**)A_0;
 		if (ptr != (CamRefCnt*)((IntPtr)0).ToPointer())
 		{
-			Constants.ild(ptr);
+			Module1.ild(ptr);
 		}
 	}
 }

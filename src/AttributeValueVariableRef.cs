@@ -17,7 +17,7 @@ internal struct AttributeValueVariableRef
 		CamRefCnt* ptr = *(CamRefCnt**)A_0;
 		if (ptr != (CamRefCnt*)((IntPtr)0).ToPointer())
 		{
-			Constants.ild(ptr);
+			Module1.ild(ptr);
 		}
 	}
 }

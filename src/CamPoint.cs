@@ -6,8 +6,12 @@ using System.Runtime.InteropServices;
 /// </summary>
 [StructLayout( LayoutKind.Sequential, Size = 24 )]
 [CLSCompliant(false)]
-public struct CamPoint
+public partial struct CamPoint
 {
+    public double x;
+    public double y;
+    public double z;
+
     static unsafe public void Assign(
         CamPoint* target,
         CamPoint* source

@@ -3,33 +3,40 @@ internal partial class Module1 {
     /// The pointer goes to the native deallocator and must come from the matching native
     /// allocation.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void delete(void* pointer);
+    public static unsafe void delete(void* pointer) {
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)pointer);
+    }
     /// <summary>
     /// With ThisCall the ref-count object is passed as the instance pointer. Callers here never
     /// pass null.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void ReleaseReference(CamRefCnt* reference);
+    public static unsafe void ReleaseReference(CamRefCnt* reference) {
+        NativeEngine.Release(reference);
+    }
     /// <summary>
     /// Every AddReference must be balanced by one ReleaseReference, either in DestroyRefPtr or by
     /// the owner.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void AddReference(CamRefCnt* reference);
+    public static unsafe void AddReference(CamRefCnt* reference) {
+        NativeEngine.AddRef(reference);
+    }
     /// <summary>
     /// Both sizes are in bytes, and overlapping source and destination ranges are permitted.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int memmove_s(void* destination, uint destinationSize, void* source, uint count);
+    public static unsafe int memmove_s(void* destination, uint destinationSize, void* source, uint count) {
+        // Through a copy, so that overlapping ranges move correctly; 34 is ERANGE.
+        if (count > destinationSize) {
+            return 34;
+        }
+        byte[] bytes = new byte[count];
+        System.Runtime.InteropServices.Marshal.Copy((System.IntPtr)source, bytes, 0, (int)count);
+        System.Runtime.InteropServices.Marshal.Copy(bytes, 0, (System.IntPtr)destination, (int)count);
+        return 0;
+    }
     internal static unsafe std.aed.aef* InitListIterator(std.aed.aef* iterator, std.aep._Node* node) {
         *(std.aep._Node**)iterator = node;
         return iterator;

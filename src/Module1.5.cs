@@ -345,7 +345,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool hqj(CamAttributeValue* self, long* @out)
 	{
-		var stored=kzf((CamAttributeValue*)self, 0);
+		var stored=(long*)kzf((CamAttributeValue*)self, 0);
 		int result;
 		if (stored!=null)
 		{
@@ -396,7 +396,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool hqm(CamAttributeValue* self, double* @out)
 	{
-		var stored=kzf((CamAttributeValue*)self, 0);
+		var stored=(double*)kzf((CamAttributeValue*)self, 0);
 		int result;
 		if (stored!=null)
 		{

@@ -103,7 +103,7 @@ internal partial class Module1 {
     /// Clears both words without releasing, so calling this on a handle that still holds a
     /// reference loses that reference.
     /// </summary>
-    internal static unsafe gk* fen(gk* self, null_proxy* nullValue) { *((int*)self + 0) = 0; *((int*)self + 1) = 0; return self; }
+    internal static unsafe gk* fen(gk* self, gk.null_proxy* nullValue) { *((int*)self + 0) = 0; *((int*)self + 1) = 0; return self; }
     [System.Runtime.CompilerServices.SpecialName] internal static unsafe cq* feo(cq* self, cq* rhs) { int pointer; pointer = *((int*)rhs + 0); *((int*)self + 0) = pointer; *((int*)self + 1) = *((int*)rhs + 1); if (pointer != 0) { ile((CamRefCnt*)pointer); } return self; }
     /// <summary>
     /// The value fills the first 8 bytes and the has-value byte sits at offset 8; setting it to 1

@@ -157,7 +157,6 @@ public partial struct CamRectangleCollection { }
 public partial struct CamRectangularProjection { }
 public partial struct CamRefCnt { }
 public partial struct CamRenderOp { }
-public partial struct CamRenderer { }
 public partial struct CamRenderingHint { }
 public partial struct CamRollingFileLogAppender { }
 public partial struct CamRosenmundObliqueMercator { }

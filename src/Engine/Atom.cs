@@ -21,6 +21,14 @@ namespace Daldatec.Engine
          atom_ = atom;
       }
 
+      /// <summary>
+      /// The atom of the string: equal strings give equal atoms.
+      /// </summary>
+      public Atom (string str)
+      {
+         atom_ = NativeEngine.Atom (str);
+      }
+
       public static implicit operator Atom (string str)
       {
          var atom = new Atom (str);
@@ -77,9 +85,9 @@ namespace Daldatec.Engine
       public override string ToString ()
       {
          unsafe {
-            // Resolves the handle to its text through the native converter, so each call crosses
+            // Resolves the handle to its text through the native atom table, so each call crosses
             // into native code.
-            return (Daldatec.Internal.Engine.Converter.ToDotnet ((CamAtom)atom_));
+            return (NativeEngine.AtomName (atom_));
          }
       }
 

@@ -70,6 +70,101 @@ namespace Daldatec.Engine
             rep_ = rep;
         }
 
+        private AtomCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public Atom this[int index]
+        {
+            get
+            {
+                return (Atom)NativeEngine.ListGet(ListRep, index);
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, value);
+            }
+        }
+
+        public void Add(Atom item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, Atom item)
+        {
+            NativeEngine.ListInsert(ListRep, index, item);
+        }
+
+        public int IndexOf(Atom item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, item);
+        }
+
+        public bool Contains(Atom item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(Atom item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed AtomCollection.");
+                }
+                return rep_;
+            }
+        }
+
         /// <remarks>
         /// Copies to.
         /// </remarks>

@@ -32,7 +32,19 @@ namespace Daldatec.Engine {
       Daldatec.Internal.Engine.Factory.RegisterCreateInstanceCallback(classPtr, new Daldatec.Internal.Engine.CreateInstanceCallback(create));
     }
 
+    /// <summary>
+    /// A new, empty attribute set.
+    /// </summary>
+    public unsafe AttributeSet() {
+      init(NativeAttributes.NewObject(attributeset_class()));
+    }
+
+    private AttributeSet(EngineObject.EngineObjectConstructor a): base(a) {
+    }
+
     internal static EngineObject create(IntPtr ptr) {
+      if (ptr == IntPtr.Zero)
+        return null;
       AttributeSet engine_object = new AttributeSet(EngineObject.EngineObjectConstructor.Init);
       engine_object.init(ptr);
       return engine_object;
@@ -60,6 +72,96 @@ namespace Daldatec.Engine {
     #endregion	// Constructors
 
     #region interface IDictionary<Atom, AttributeValue>
+    public int Count {
+      get {
+        if (base.IsDisposed)
+          throw new ObjectDisposedException("Cannot access disposed " + "AttributeSet" + ".");
+        return NativeAttributes.Map<uint>(rep_).Count;
+      }
+    }
+
+    public bool IsReadOnly {
+      get {
+        return false;
+      }
+    }
+
+    public ICollection<Atom> Keys {
+      get {
+        if (base.IsDisposed)
+          throw new ObjectDisposedException("Cannot access disposed " + "AttributeSet" + ".");
+        List<Atom> keys = new List<Atom>();
+        foreach (uint key in NativeAttributes.Map<uint>(rep_).Keys)
+          keys.Add(new Atom(key));
+        return keys;
+      }
+    }
+
+    public ICollection<AttributeValue> Values {
+      get {
+        if (base.IsDisposed)
+          throw new ObjectDisposedException("Cannot access disposed " + "AttributeSet" + ".");
+        List<AttributeValue> values = new List<AttributeValue>();
+        foreach (object value in NativeAttributes.Map<uint>(rep_).Values)
+          values.Add(new AttributeValue(value));
+        return values;
+      }
+    }
+
+    /// <summary>
+    /// Reading a missing key throws KeyNotFoundException; writing adds or overwrites.
+    /// </summary>
+    public AttributeValue this[Atom key] {
+      get {
+        AttributeValue value;
+        if (!TryGetValue(key, out value))
+          throw new KeyNotFoundException();
+        return value;
+      }
+      set {
+        if (base.IsDisposed)
+          throw new ObjectDisposedException("Cannot access disposed " + "AttributeSet" + ".");
+        NativeAttributes.Map<uint>(rep_)[key.atom_] = value.Value;
+      }
+    }
+
+    public void Clear() {
+      if (base.IsDisposed)
+        throw new ObjectDisposedException("Cannot access disposed " + "AttributeSet" + ".");
+      NativeAttributes.Map<uint>(rep_).Clear();
+    }
+
+    public bool ContainsKey(Atom key) {
+      if (base.IsDisposed)
+        throw new ObjectDisposedException("Cannot access disposed " + "AttributeSet" + ".");
+      return NativeAttributes.Map<uint>(rep_).ContainsKey(key.atom_);
+    }
+
+    public bool TryGetValue(Atom key, out AttributeValue value) {
+      if (base.IsDisposed)
+        throw new ObjectDisposedException("Cannot access disposed " + "AttributeSet" + ".");
+      object data;
+      bool result = NativeAttributes.Map<uint>(rep_).TryGetValue(key.atom_, out data);
+      value = result ? new AttributeValue(data) : default(AttributeValue);
+      return result;
+    }
+
+    public bool Remove(Atom key) {
+      if (base.IsDisposed)
+        throw new ObjectDisposedException("Cannot access disposed " + "AttributeSet" + ".");
+      return NativeAttributes.Map<uint>(rep_).Remove(key.atom_);
+    }
+
+    /// <summary>
+    /// Adds the items of another set; keys already present take the other set's values.
+    /// </summary>
+    public void Merge(AttributeSet items) {
+      if (null == items)
+        throw new ArgumentNullException("items");
+      foreach (KeyValuePair<Atom, AttributeValue> item in items)
+        this[item.Key] = item.Value;
+    }
+
     public void AddRange(IEnumerable<KeyValuePair<Atom, AttributeValue>> items) {
       if (null == items)
         throw new ArgumentNullException("items");

@@ -70,6 +70,101 @@ namespace Daldatec.Engine
             rep_ = rep;
         }
 
+        private AttributeValueCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public AttributeValue this[int index]
+        {
+            get
+            {
+                return (AttributeValue)NativeEngine.ListGet(ListRep, index);
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, value);
+            }
+        }
+
+        public void Add(AttributeValue item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, AttributeValue item)
+        {
+            NativeEngine.ListInsert(ListRep, index, item);
+        }
+
+        public int IndexOf(AttributeValue item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, item);
+        }
+
+        public bool Contains(AttributeValue item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(AttributeValue item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed AttributeValueCollection.");
+                }
+                return rep_;
+            }
+        }
+
         /// <remarks>
         /// Copies to.
         /// </remarks>

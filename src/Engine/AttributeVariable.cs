@@ -26,6 +26,13 @@ namespace Daldatec.Engine {
           base.Dispose(true);
       }
     }
+
+    /// <summary>
+    /// Adopts the native object that init is given; the impl for T is created here as well.
+    /// </summary>
+    internal AttributeVariable(EngineObjectConstructor a): base(a) {
+      this.impl_ = (AttributeVariableImpl<T>) Factory.CreateAttributeVariableImpl(typeof(T));
+    }
     #endregion	// Constructors
     
     #region Methods

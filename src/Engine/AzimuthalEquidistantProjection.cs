@@ -18,7 +18,7 @@ namespace Daldatec.Engine
         /// </summary>
         static unsafe AzimuthalEquidistantProjection()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnAzimuthalEquidistantProj());
+            IntPtr semaphore = new IntPtr(Module1.CmnAzimuthalEquidistantProj());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
         /// <summary>
@@ -26,7 +26,7 @@ namespace Daldatec.Engine
         /// </summary>
         private static unsafe void init_Class()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnAzimuthalEquidistantProj());
+            IntPtr semaphore = new IntPtr(Module1.CmnAzimuthalEquidistantProj());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
 

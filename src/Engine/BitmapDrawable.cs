@@ -21,6 +21,24 @@ namespace Daldatec.Engine
 		#region Methods
 
 		/// <summary>
+		/// Keeps the pointer and registers this wrapper under the native instance id.
+		/// </summary>
+		protected unsafe void init(System.IntPtr rep)
+		{
+			base.init(rep);
+			rep_ = rep;
+			instances_.Add(Daldatec.Internal.Engine.Api.Drawable_getInstanceId((CamDrawable*)rep.ToPointer()), this);
+		}
+
+		/// <summary>
+		/// Drops the map entry, so a later create builds a fresh wrapper.
+		/// </summary>
+		protected override unsafe void FinalRelease()
+		{
+			instances_.Remove(Daldatec.Internal.Engine.Api.Drawable_getInstanceId((CamDrawable*)rep_.ToPointer()));
+		}
+
+		/// <summary>
 		/// No events to restore for this type.
 		/// </summary>
 		protected override void RestoreEvents(ulong instanceId)
@@ -47,6 +65,32 @@ namespace Daldatec.Engine
 		#endregion  // Constructors
 
 		#region Methods
+
+		/// <summary>
+		/// Returns the wrapper already kept for the native instance id, or builds and registers a
+		/// new one. A zero pointer gives null.
+		/// </summary>
+		internal static unsafe EngineObject create(System.IntPtr ptr)
+		{
+			if (ptr == System.IntPtr.Zero)
+			{
+				return null;
+			}
+			global::Daldatec.Engine.BitmapDrawable instance = null;
+			// Lookup and registration share the map's lock, so one native drawable gets one wrapper.
+			lock (instances_.SyncObject)
+			{
+				ulong instanceId = Daldatec.Internal.Engine.Api.Drawable_getInstanceId((CamDrawable*)ptr.ToPointer());
+				instances_.TryGetInstance(instanceId, out instance);
+				if (instance == null)
+				{
+					instance = new global::Daldatec.Engine.BitmapDrawable(EngineObject.EngineObjectConstructor.Init);
+					instance.init(ptr);
+					instance.RestoreEvents(instanceId);
+				}
+			}
+			return instance;
+		}
 
 		/// <summary>
 		/// Registered with Api.RegisterForCleanUp, so it runs at shutdown to drop every tracked

@@ -19,9 +19,9 @@ public class BitmapLayer : LayerSet
 	/// <summary>
 	/// Separate map from LayerSet's; each subclass keeps its own wrappers keyed by layer id.
 	/// </summary>
-	static new InstanceMap<BitmapLayer> instances_;
+	static InstanceMap<BitmapLayer> instances_;
 
-	private static new void CleanUp()
+	private static void CleanUp()
 	{
 		instances_.Clear ();
 	}

@@ -3,14 +3,21 @@ using System;
 namespace Daldatec.Engine
 {
     /// <summary>
-    /// Axis-aligned 3D box: an XY rectangle plus a Z range. No constructor is shown, so a default
-    /// Box has all bounds zero and zero volume.
+    /// Axis-aligned 3D box: an XY rectangle plus a Z range. A default Box has all bounds zero and
+    /// zero volume.
     /// </summary>
     public struct Box : IEquatable<Box>
     {
         private Rectangle rectangle;
         private Double zmin;
         private Double zmax;
+
+        public Box(Double xmin, Double ymin, Double zmin, Double xmax, Double ymax, Double zmax)
+        {
+            this.rectangle = new Rectangle(xmin, ymin, xmax, ymax);
+            this.zmin = zmin;
+            this.zmax = zmax;
+        }
 
         public Point Center
         {

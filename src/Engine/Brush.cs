@@ -9,6 +9,14 @@ namespace Daldatec.Engine
 	*/
 	public sealed partial class Brush : EngineValueType 
 	{
+		/// <summary>
+		/// Takes over the native brush, which Dispose frees.
+		/// </summary>
+		internal Brush(IntPtr rep) : base(EngineValueTypeConstructor.Init)
+		{
+			init(rep);
+		}
+
 		private void init(IntPtr rep)
 		{
 			rep_ = rep;
@@ -28,6 +36,18 @@ namespace Daldatec.Engine
 			rep_ = IntPtr.Zero;
 		}
 		
+		/// <summary>
+		/// Compares the native brushes. Two nulls are equal; null and a brush are not.
+		/// </summary>
+		public static unsafe bool operator ==(Brush obj1, Brush obj2)
+		{
+			if ((object)obj1 == null || (object)obj2 == null)
+			{
+				return (object)obj1 == (object)obj2;
+			}
+			return Api.CamBrush_equal((CamBrush*)obj1.rep_, (CamBrush*)obj2.rep_);
+		}
+
 		/// <summary>
 		/// Always the exact inverse of ==.
 		/// </summary>

@@ -23,7 +23,7 @@ namespace Daldatec.Engine
                 new Daldatec.Internal.Engine.CreateInstanceCallback(create));
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             // A null native pointer maps to a null wrapper instead of an empty object.
             if( ptr == System.IntPtr.Zero )
@@ -152,7 +152,7 @@ namespace Daldatec.Engine
         /// A null pointer gives null. Any other pointer gives a new wrapper each time, because
         /// items are not cached the way layers are.
         /// </summary>
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -203,7 +203,7 @@ namespace Daldatec.Engine
                 new Daldatec.Internal.Engine.CreateInstanceCallback(create));
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -254,7 +254,7 @@ namespace Daldatec.Engine
                 new Daldatec.Internal.Engine.CreateInstanceCallback(create));
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -305,7 +305,7 @@ namespace Daldatec.Engine
                 new Daldatec.Internal.Engine.CreateInstanceCallback(create));
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -356,7 +356,7 @@ namespace Daldatec.Engine
                 new Daldatec.Internal.Engine.CreateInstanceCallback(create));
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -431,7 +431,7 @@ namespace Daldatec.Engine
                 new Daldatec.Internal.Engine.CreateInstanceCallback(create));
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -508,7 +508,7 @@ namespace Daldatec.Engine
                 new Daldatec.Internal.Engine.CreateInstanceCallback(create));
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -559,7 +559,7 @@ namespace Daldatec.Engine
                 new Daldatec.Internal.Engine.CreateInstanceCallback(create));
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -593,7 +593,7 @@ namespace Daldatec.Engine
      Daldatec.Internal.Engine.Engine, 
      System.Diagnostics.DebuggerTypeProxy(typeof(LegendItemCollection.LegendItemCollection_DebugView))]
     public sealed partial class LegendItemCollection : 
-        Daldatec.Internal.Engine.EngineObject,
+        EngineObject,
         System.Collections.Generic.IList<Daldatec.Engine.LegendItem>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -615,7 +615,7 @@ namespace Daldatec.Engine
         /// <summary>
         /// Each call with a non-null pointer builds a fresh collection wrapper.
         /// </summary>
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -637,6 +637,109 @@ namespace Daldatec.Engine
             System.IntPtr p = new System.IntPtr(rep.ToPointer());
             base.init(p);
             this.rep_ = rep;
+        }
+        
+        private LegendItemCollection( EngineObjectConstructor tag )
+            : base( tag )
+        {
+        }
+        
+        /// <summary>
+        /// The number of legend items in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount( ListRep );
+            }
+        }
+        
+        /// <summary>
+        /// The item at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public Daldatec.Engine.LegendItem this[ int index ]
+        {
+            get
+            {
+                return (Daldatec.Engine.LegendItem)Daldatec.Internal.Engine.Factory.CreateInstance( (System.IntPtr)NativeEngine.ListGet( ListRep, index ) );
+            }
+            set
+            {
+                NativeEngine.ListSet( ListRep, index, ToItem( value ) );
+            }
+        }
+        
+        public void Add( Daldatec.Engine.LegendItem item )
+        {
+            Insert( Count, item );
+        }
+        
+        public void Insert( int index, Daldatec.Engine.LegendItem item )
+        {
+            NativeEngine.ListInsert( ListRep, index, ToItem( item ) );
+        }
+        
+        public int IndexOf( Daldatec.Engine.LegendItem item )
+        {
+            return NativeEngine.ListIndexOf( ListRep, ToItem( item ) );
+        }
+        
+        public bool Contains( Daldatec.Engine.LegendItem item )
+        {
+            return IndexOf( item ) != -1;
+        }
+        
+        public bool Remove( Daldatec.Engine.LegendItem item )
+        {
+            int index = IndexOf( item );
+            if( index == -1 )
+            {
+                return false;
+            }
+            RemoveAt( index );
+            return true;
+        }
+        
+        public void RemoveAt( int index )
+        {
+            NativeEngine.ListRemoveAt( ListRep, index );
+        }
+        
+        public void Clear()
+        {
+            NativeEngine.ListClear( ListRep );
+        }
+        
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+        
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private System.IntPtr ListRep
+        {
+            get
+            {
+                if(IsDisposed)
+                {
+                    throw new System.ObjectDisposedException("Cannot access disposed LegendItemCollection.");
+                }
+                return rep_;
+            }
+        }
+        
+        /// <summary>
+        /// An item as the native list holds it: its native pointer, zero for null.
+        /// </summary>
+        private static System.IntPtr ToItem( Daldatec.Engine.LegendItem item )
+        {
+            return item == null ? System.IntPtr.Zero : item.NativePointer;
         }
         
         public void CopyTo( Daldatec.Engine.LegendItem[] array, int arrayIndex )
@@ -761,7 +864,7 @@ namespace Daldatec.Engine
         /// <summary>
         /// No cache is kept, so two calls with the same pointer return two distinct wrappers.
         /// </summary>
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -853,7 +956,7 @@ namespace Daldatec.Engine
             }
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -952,7 +1055,7 @@ namespace Daldatec.Engine
             }
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {
@@ -1054,7 +1157,7 @@ namespace Daldatec.Engine
             }
         }
         
-        internal static unsafe Daldatec.Internal.Engine.EngineObject create( System.IntPtr ptr )
+        internal static unsafe EngineObject create( System.IntPtr ptr )
         {
             if( ptr == System.IntPtr.Zero )
             {

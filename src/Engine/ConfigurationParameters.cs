@@ -38,6 +38,9 @@ namespace Daldatec.Engine {
 						return obj;
 				}
 				
+				protected ConfigurationParameters(EngineObject.EngineObjectConstructor a) : base(a) {
+				}
+				
 				protected unsafe void init(IntPtr rep) {
 						IntPtr r = new IntPtr(((System.IntPtr)(rep)).ToPointer());
 						base.init(r);

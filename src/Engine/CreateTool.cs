@@ -98,7 +98,8 @@ namespace Daldatec.Engine {
 								}
 								CamCreateTool* tempThis = ((CamCreateTool*)(((System.IntPtr)(rep_)).ToPointer()));
 								using (CreateToolEvents.Lock a = new Daldatec.Engine.CreateToolEvents.Lock()) {
-										bool firstTime = Daldatec.Engine.CreateToolEvents.FeatureCreated.Add(Module1.kci(((CamTool*)(tempThis))), value);
+										bool firstTime = !Daldatec.Engine.CreateToolEvents.FeatureCreated.HasHandlers(Module1.kci(((CamTool*)(tempThis))));
+										Daldatec.Engine.CreateToolEvents.FeatureCreated.Add(Module1.kci(((CamTool*)(tempThis))), value);
 										FeatureCreated_ = ((Daldatec.Engine.FeatureCreatedEventHandler)(System.Delegate.Combine(FeatureCreated_, value)));
 								}
 						}
@@ -108,7 +109,8 @@ namespace Daldatec.Engine {
 								}
 								CamCreateTool* tempThis = ((CamCreateTool*)(((System.IntPtr)(rep_)).ToPointer()));
 								using (CreateToolEvents.Lock a = new Daldatec.Engine.CreateToolEvents.Lock()) {
-										bool lastTime = Daldatec.Engine.CreateToolEvents.FeatureCreated.Remove(Module1.kci(((CamTool*)(tempThis))), value);
+										Daldatec.Engine.CreateToolEvents.FeatureCreated.Remove(Module1.kci(((CamTool*)(tempThis))), value);
+										bool lastTime = !Daldatec.Engine.CreateToolEvents.FeatureCreated.HasHandlers(Module1.kci(((CamTool*)(tempThis))));
 										FeatureCreated_ = ((Daldatec.Engine.FeatureCreatedEventHandler)(System.Delegate.Remove(FeatureCreated_, value)));
 								}
 						}
@@ -139,6 +141,58 @@ namespace Daldatec.Engine {
 				internal static Daldatec.Internal.Engine.EventHandlerMap<Daldatec.Engine.FeatureCreatedEventHandler> FeatureCreated;
 				
 				private CreateToolEvents() {
+				}
+
+				/// <summary>
+				/// Runs on first use: creates the lock and the map, registers CleanUp and hands the native
+				/// side the callback.
+				/// </summary>
+				static unsafe CreateToolEvents() {
+						syncObject_ = new object();
+						FeatureCreated = new Daldatec.Internal.Engine.EventHandlerMap<Daldatec.Engine.FeatureCreatedEventHandler>();
+						Daldatec.Internal.Engine.Api.RegisterForCleanUp(new Daldatec.Internal.Engine.CleanUpHandler(CleanUp));
+						NativeMethods.cam_set_event_callback("CamCreateTool_featureCreated", new CamCreateTool_featureCreated(on_CamCreateTool_featureCreated));
+				}
+				
+				/// <summary>
+				/// Attaches the handlers kept under the instance id to a new wrapper of that tool: each is
+				/// taken out of the map and added again through the wrapper's event, which puts it back.
+				/// </summary>
+				internal static void RestoreEvents(System.UInt64 instanceId, Daldatec.Engine.CreateTool tool) {
+						using (CreateToolEvents.Lock a = new CreateToolEvents.Lock()) {
+								foreach (Daldatec.Engine.FeatureCreatedEventHandler h in FeatureCreated.GetHandlers(instanceId)) {
+										FeatureCreated.Remove(instanceId, h);
+										tool.FeatureCreated += h;
+								}
+						}
+				}
+				
+				/// <summary>
+				/// Entry point for the native callback, written like LogEvents.on_CamLog_messageWritten: the
+				/// sender's wrapper, the args and a snapshot of the handlers kept for its instance id are
+				/// taken under the lock; the handlers run outside it, and their exceptions do not reach
+				/// native code.
+				/// </summary>
+				internal unsafe static void on_CamCreateTool_featureCreated(CamCreateTool* sender, CamFeatureCreatedEventArgs* args) {
+						ulong id = Module1.kci((CamTool*)sender);
+						object _sender;
+						Daldatec.Engine.FeatureCreatedEventArgs _args;
+						System.Collections.Generic.List<Daldatec.Engine.FeatureCreatedEventHandler> _handlers;
+						using (CreateToolEvents.Lock a = new CreateToolEvents.Lock()) {
+								if (!FeatureCreated.HasHandlers(id)) {
+										return;
+								}
+								_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
+								_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
+								_handlers = new System.Collections.Generic.List<Daldatec.Engine.FeatureCreatedEventHandler>(FeatureCreated.GetHandlers(id));
+						}
+						try {
+								foreach (Daldatec.Engine.FeatureCreatedEventHandler currentHandler in _handlers) {
+										currentHandler(_sender, _args);
+								}
+						}
+						catch (System.Exception) {
+						}
 				}
 				
 				internal static void CleanUp() {

@@ -58,6 +58,68 @@ namespace Daldatec.Engine
         }
 
         /// <summary>
+        /// The engine's predefined system of that name, wrapped on first use and kept until
+        /// CleanUp.
+        /// </summary>
+        private static unsafe Daldatec.Engine.Crs Get(ref Daldatec.Engine.Crs field, string name)
+        {
+            System.Threading.Monitor.Enter(syncObject_);
+            try
+            {
+                if (field == null)
+                {
+                    field = (Daldatec.Engine.Crs)Daldatec.Internal.Engine.Factory.CreateInstance(
+                            new IntPtr(CeDotnetNative.CECrs_Predefined(name)));
+                }
+                return field;
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(syncObject_);
+            }
+        }
+
+        internal static Daldatec.Engine.Crs Get_etrsLcc()
+        {
+            return Get(ref etrsLcc_, "etrsLcc");
+        }
+
+        internal static Daldatec.Engine.Crs Get_nonGeoreferenced()
+        {
+            return Get(ref nonGeoreferenced_, "nonGeoreferenced");
+        }
+
+        internal static Daldatec.Engine.Crs Get_screenCoordinateSystem()
+        {
+            return Get(ref screenCoordinateSystem_, "screenCoordinateSystem");
+        }
+
+        internal static Daldatec.Engine.Crs Get_wgs84LongLat()
+        {
+            return Get(ref wgs84LongLat_, "wgs84LongLat");
+        }
+
+        internal static Daldatec.Engine.Crs Get_wgs84MercatorEllipsoid()
+        {
+            return Get(ref wgs84MercatorEllipsoid_, "wgs84MercatorEllipsoid");
+        }
+
+        internal static Daldatec.Engine.Crs Get_wgs84MercatorWeb()
+        {
+            return Get(ref wgs84MercatorWeb_, "wgs84MercatorWeb");
+        }
+
+        internal static Daldatec.Engine.Crs Get_wgs84UpsNorth()
+        {
+            return Get(ref wgs84UpsNorth_, "wgs84UpsNorth");
+        }
+
+        internal static Daldatec.Engine.Crs Get_wgs84UpsSouth()
+        {
+            return Get(ref wgs84UpsSouth_, "wgs84UpsSouth");
+        }
+
+        /// <summary>
         /// Null means no system is held. CleanUp returns every field to this state.
         /// </summary>
         private static Daldatec.Engine.Crs etrsLcc_ = null;

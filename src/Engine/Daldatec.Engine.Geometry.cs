@@ -45,6 +45,10 @@ namespace Daldatec.Engine {
             return newInstance;
         }
         
+        protected Geometry(EngineObject.EngineObjectConstructor a) : 
+                base(a) {
+        }
+        
         /// <summary>
         /// Each level in the hierarchy keeps its own rep_, and all of them hold the same address
         /// passed down through base.init.

@@ -44,6 +44,9 @@ namespace Daldatec.Engine {
             return newInstance;
         }
         
+        protected SunPosition(EngineObject.EngineObjectConstructor a) : base(a) {
+        }
+        
         protected unsafe void init(System.IntPtr rep) {
             System.IntPtr parentRep_ = new System.IntPtr(rep.ToPointer());
             base.init(parentRep_);

@@ -4,6 +4,13 @@ namespace Daldatec.Engine {
     
     
     public sealed partial class Transform : EngineValueType {
+        /// <summary>
+        /// Takes over the native transform, which Dispose frees.
+        /// </summary>
+        internal Transform(System.IntPtr rep) : base(EngineValueTypeConstructor.Init) {
+            init(rep);
+        }
+        
         private void init(System.IntPtr rep) {
             rep_ = rep;
         }
@@ -19,6 +26,17 @@ namespace Daldatec.Engine {
                 Daldatec.Internal.Engine.dotnet_engine.Api.delete(cpptr);
             }
             rep_ = System.IntPtr.Zero;
+        }
+        
+        /// <summary>
+        /// Compares the native transforms. Two nulls are equal; null and a transform are not.
+        /// </summary>
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public static unsafe bool operator ==(Transform obj1, Transform obj2) {
+            if (((object)obj1 == null) || ((object)obj2 == null)) {
+                return ((object)obj1 == (object)obj2);
+            }
+            return Daldatec.Internal.Engine.dotnet_engine.Api.equal(((Daldatec.Internal.Engine.dotnet_engine.CamTransform2*)(obj1.rep_.ToPointer())), ((Daldatec.Internal.Engine.dotnet_engine.CamTransform2*)(obj2.rep_.ToPointer())));
         }
         
         /// <summary>

@@ -680,5 +680,50 @@ namespace Daldatec.Engine {
                 }
             }
         }
+        
+        /// <summary>
+        /// The drawable the view renders into, or null. Setting it hands the native view the new
+        /// drawable; the view keeps its own reference to it.
+        /// </summary>
+        public unsafe Drawable Drawable {
+            get {
+                Daldatec.Internal.Engine.dotnet_engine.CamView* cpptr = ((Daldatec.Internal.Engine.dotnet_engine.CamView*)(((System.IntPtr)(rep_)).ToPointer()));
+                return ((Drawable)(Daldatec.Internal.Engine.Factory.CreateInstance(new System.IntPtr(Daldatec.Internal.Engine.dotnet_engine.View.GetDrawable(cpptr)))));
+            }
+            set {
+                Daldatec.Internal.Engine.dotnet_engine.CamView* cpptr = ((Daldatec.Internal.Engine.dotnet_engine.CamView*)(((System.IntPtr)(rep_)).ToPointer()));
+                Daldatec.Internal.Engine.dotnet_engine.View.SetDrawable(cpptr, ((value == null) ? null : ((CamDrawable*)(value.NativePointer.ToPointer()))));
+            }
+        }
+        
+        /// <summary>
+        /// Whether the view may be updated; MapControl updates it only while this is true.
+        /// </summary>
+        public unsafe bool UpdateEnabled {
+            get {
+                Daldatec.Internal.Engine.dotnet_engine.CamView* cpptr = ((Daldatec.Internal.Engine.dotnet_engine.CamView*)(((System.IntPtr)(rep_)).ToPointer()));
+                return Daldatec.Internal.Engine.dotnet_engine.View.GetUpdateEnabled(cpptr);
+            }
+            set {
+                Daldatec.Internal.Engine.dotnet_engine.CamView* cpptr = ((Daldatec.Internal.Engine.dotnet_engine.CamView*)(((System.IntPtr)(rep_)).ToPointer()));
+                Daldatec.Internal.Engine.dotnet_engine.View.SetUpdateEnabled(cpptr, value);
+            }
+        }
+        
+        /// <summary>
+        /// Renders the view into its drawable.
+        /// </summary>
+        public unsafe void Update() {
+            Daldatec.Internal.Engine.dotnet_engine.CamView* cpptr = ((Daldatec.Internal.Engine.dotnet_engine.CamView*)(((System.IntPtr)(rep_)).ToPointer()));
+            Daldatec.Internal.Engine.dotnet_engine.View.Update(cpptr);
+        }
+        
+        /// <summary>
+        /// Shows the last rendered image again without rendering the view.
+        /// </summary>
+        public unsafe void Refresh() {
+            Daldatec.Internal.Engine.dotnet_engine.CamView* cpptr = ((Daldatec.Internal.Engine.dotnet_engine.CamView*)(((System.IntPtr)(rep_)).ToPointer()));
+            Daldatec.Internal.Engine.dotnet_engine.View.Refresh(cpptr);
+        }
     }
 }

@@ -59,6 +59,109 @@ namespace Daldatec.Engine
 	    }
 	    
 		
+		private DataSetCollection(EngineObjectConstructor tag)
+			: base(tag)
+		{
+		}
+
+		/// <summary>
+		/// The number of elements in the native list.
+		/// </summary>
+		public int Count
+		{
+			get
+			{
+				return NativeEngine.ListCount(ListRep);
+			}
+		}
+
+		/// <summary>
+		/// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+		/// </summary>
+		public DataSet this[int index]
+		{
+			get
+			{
+				return (DataSet)Factory.CreateInstance((IntPtr)NativeEngine.ListGet(ListRep, index));
+			}
+			set
+			{
+				NativeEngine.ListSet(ListRep, index, ToItem(value));
+			}
+		}
+
+		public void Add(DataSet item)
+		{
+			Insert(Count, item);
+		}
+
+		public void Insert(int index, DataSet item)
+		{
+			NativeEngine.ListInsert(ListRep, index, ToItem(item));
+		}
+
+		public int IndexOf(DataSet item)
+		{
+			return NativeEngine.ListIndexOf(ListRep, ToItem(item));
+		}
+
+		public bool Contains(DataSet item)
+		{
+			return IndexOf(item) != -1;
+		}
+
+		public bool Remove(DataSet item)
+		{
+			int index = IndexOf(item);
+			if (index == -1)
+			{
+				return false;
+			}
+			RemoveAt(index);
+			return true;
+		}
+
+		public void RemoveAt(int index)
+		{
+			NativeEngine.ListRemoveAt(ListRep, index);
+		}
+
+		public void Clear()
+		{
+			NativeEngine.ListClear(ListRep);
+		}
+
+		public bool IsReadOnly
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// The native list; throws once the collection is disposed.
+		/// </summary>
+		private IntPtr ListRep
+		{
+			get
+			{
+				if (IsDisposed)
+				{
+					throw new ObjectDisposedException("Cannot access disposed DataSetCollection.");
+				}
+				return rep_;
+			}
+		}
+
+		/// <summary>
+		/// An element as the native list holds it: its native pointer, zero for null.
+		/// </summary>
+		private static IntPtr ToItem(DataSet item)
+		{
+			return item == null ? IntPtr.Zero : item.NativePointer;
+		}
+
 		public void CopyTo(DataSet[] array, int arrayIndex)
 		{
 			// Checks run in order: disposed, null array, negative index, rank, then room. For

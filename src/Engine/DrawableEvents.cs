@@ -23,6 +23,53 @@ namespace Daldatec.Engine
 		#region Methods
 
 		/// <summary>
+		/// Runs on first use: creates the lock and the table, registers CleanUp and hands the
+		/// native side the callback.
+		/// </summary>
+		static unsafe DrawableEvents()
+		{
+			syncObject_ = new Object();
+			FrameCompleted = new Daldatec.Internal.Engine.EventHandlerMap<EventHandler>();
+			Daldatec.Internal.Engine.Api.RegisterForCleanUp(CleanUp);
+			NativeMethods.cam_set_event_callback("CamDrawable_frameCompleted", new CamDrawable_frameCompleted(on_CamDrawable_frameCompleted));
+		}
+
+		/// <summary>
+		/// Entry point for the native callback, written like LogEvents.on_CamLog_messageWritten:
+		/// the sender's wrapper, the args and a snapshot of the handlers kept for its instance id
+		/// are taken under the lock; the handlers run outside it, and their exceptions do not reach
+		/// native code.
+		/// </summary>
+		internal unsafe static void on_CamDrawable_frameCompleted(CamDrawable* sender, CamNoEventArgs* args)
+		{
+			ulong id = Daldatec.Internal.Engine.Api.Drawable_getInstanceId(sender);
+			object _sender;
+			EventArgs _args;
+			System.Collections.Generic.List<EventHandler> _handlers;
+
+			using (Lock locked = new Lock())
+			{
+				if (!FrameCompleted.HasHandlers(id))
+					return;
+
+				_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
+				_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
+				_handlers = new System.Collections.Generic.List<EventHandler>(FrameCompleted.GetHandlers(id));
+			}
+
+			try
+			{
+				foreach (EventHandler currentHandler in _handlers)
+				{
+					currentHandler(_sender, _args);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
 		/// Clears the handler table under the lock so that no handler is added while it is being
 		/// emptied.
 		/// </summary>

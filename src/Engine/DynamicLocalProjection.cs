@@ -17,7 +17,7 @@ namespace Daldatec.Engine
         /// </summary>
         static unsafe DynamicLocalProjection()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnDynamicLocalProjection());
+            IntPtr semaphore = new IntPtr(Module1.CmnDynamicLocalProjection());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
         /// <summary>
@@ -25,7 +25,7 @@ namespace Daldatec.Engine
         /// </summary>
         private static unsafe void init_Class()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnDynamicLocalProjection());
+            IntPtr semaphore = new IntPtr(Module1.CmnDynamicLocalProjection());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
 

@@ -52,6 +52,109 @@ namespace Daldatec.Engine
             rep_ = rep;
         }
 
+        private EngineObjectCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public EngineObject this[int index]
+        {
+            get
+            {
+                return (EngineObject)Factory.CreateInstance((IntPtr)NativeEngine.ListGet(ListRep, index));
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, ToItem(value));
+            }
+        }
+
+        public void Add(EngineObject item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, EngineObject item)
+        {
+            NativeEngine.ListInsert(ListRep, index, ToItem(item));
+        }
+
+        public int IndexOf(EngineObject item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, ToItem(item));
+        }
+
+        public bool Contains(EngineObject item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(EngineObject item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed EngineObjectCollection.");
+                }
+                return rep_;
+            }
+        }
+
+        /// <summary>
+        /// An element as the native list holds it: its native pointer, zero for null.
+        /// </summary>
+        private static IntPtr ToItem(EngineObject item)
+        {
+            return item == null ? IntPtr.Zero : item.NativePointer;
+        }
+
         /// <summary>
         /// Copies in index order. Every check runs before any element is written, so a failing call
         /// leaves the array untouched.

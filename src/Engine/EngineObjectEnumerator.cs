@@ -62,6 +62,33 @@ namespace Daldatec.Engine
 			rep_ = rep;
 		}
 		
+		protected EngineObjectEnumerator( EngineObjectConstructor tag )
+			: base( tag )
+		{
+		}
+		
+		/// <summary>
+		/// The engine object at the native enumerator's position; throws InvalidOperationException
+		/// before the first MoveNext and after the end.
+		/// </summary>
+		public EngineObject Current
+		{
+			get
+			{
+				return Factory.CreateInstance( NativeEngine.EnumeratorCurrent( rep_ ) );
+			}
+		}
+		
+		public bool MoveNext()
+		{
+			return NativeEngine.EnumeratorMoveNext( rep_ );
+		}
+		
+		public void Reset()
+		{
+			NativeEngine.EnumeratorReset( rep_ );
+		}
+		
 		/// <summary>
 		/// The non-generic Current forwards to the typed Current, so both report the same element.
 		/// </summary>

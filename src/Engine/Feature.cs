@@ -51,6 +51,11 @@ namespace Daldatec.Engine
             return obj;
         }
 
+        protected Feature(EngineObject.EngineObjectConstructor a)
+            : base(a)
+        {
+        }
+
         unsafe protected void init(IntPtr rep)
         {
             IntPtr tmpRep = new IntPtr(rep.ToPointer());

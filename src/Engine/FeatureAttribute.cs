@@ -74,6 +74,11 @@ namespace Daldatec.Engine
             }
         }
         
+        protected FeatureAttribute(EngineObject.EngineObjectConstructor a)
+            : base(a)
+        {
+        }
+        
         /// <summary>
         /// Notice! Internal routine, not to be used by applications.
         /// </summary>

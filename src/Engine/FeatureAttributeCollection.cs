@@ -80,6 +80,88 @@ internal static unsafe EngineObject create(IntPtr ptr) {
 		rep_ = rep;
 	}
 
+	private FeatureAttributeCollection(EngineObjectConstructor tag) : base(tag) {
+	}
+
+	/// <summary>
+	/// The number of elements in the native list.
+	/// </summary>
+	public int Count {
+		get {
+			return NativeEngine.ListCount(ListRep);
+		}
+	}
+
+	/// <summary>
+	/// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+	/// </summary>
+	public FeatureAttribute this[int index] {
+		get {
+			return (FeatureAttribute)Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)NativeEngine.ListGet(ListRep, index));
+		}
+		set {
+			NativeEngine.ListSet(ListRep, index, ToItem(value));
+		}
+	}
+
+	public void Add(FeatureAttribute item) {
+		Insert(Count, item);
+	}
+
+	public void Insert(int index, FeatureAttribute item) {
+		NativeEngine.ListInsert(ListRep, index, ToItem(item));
+	}
+
+	public int IndexOf(FeatureAttribute item) {
+		return NativeEngine.ListIndexOf(ListRep, ToItem(item));
+	}
+
+	public bool Contains(FeatureAttribute item) {
+		return IndexOf(item) != -1;
+	}
+
+	public bool Remove(FeatureAttribute item) {
+		int index = IndexOf(item);
+		if (index == -1) {
+			return false;
+		}
+		RemoveAt(index);
+		return true;
+	}
+
+	public void RemoveAt(int index) {
+		NativeEngine.ListRemoveAt(ListRep, index);
+	}
+
+	public void Clear() {
+		NativeEngine.ListClear(ListRep);
+	}
+
+	public bool IsReadOnly {
+		get {
+			return false;
+		}
+	}
+
+	/// <summary>
+	/// The native list; throws once the collection is disposed.
+	/// </summary>
+	private IntPtr ListRep {
+		get {
+			if (IsDisposed) {
+				throw new ObjectDisposedException("Cannot access disposed FeatureAttributeCollection.");
+			}
+			return rep_;
+		}
+	}
+
+	/// <summary>
+	/// An element as the native list holds it: its native pointer, zero for null.
+	/// </summary>
+	private static IntPtr ToItem(FeatureAttribute item) {
+		return item == null ? IntPtr.Zero : item.NativePointer;
+	}
+
 /**
 * Copies the elements from this collection to an array, starting at a specific array index.
 * @param array The one-dimensional array that receives the copies.

@@ -20,6 +20,23 @@ namespace Daldatec.Engine
     {
 
 
+        protected FeatureEnumerator(EngineObjectConstructor tag) : base(tag) {
+        }
+
+        /// <summary>
+        /// The feature at the native enumerator's position; throws InvalidOperationException
+        /// before the first MoveNext and after the end.
+        /// </summary>
+        public Feature Current { get { return (Feature)Factory.CreateInstance(NativeEngine.EnumeratorCurrent(rep_)); } }
+
+        public bool MoveNext(){
+            return NativeEngine.EnumeratorMoveNext(rep_);
+        }
+
+        public void Reset(){
+            NativeEngine.EnumeratorReset(rep_);
+        }
+
         /// <summary>
         /// The non-generic Current forwards to the typed Current.
         /// </summary>

@@ -44,6 +44,10 @@ namespace Daldatec.Engine
             return instance;
         }
 
+        protected FeatureInteraction(EngineObjectConstructor a) : base(a)
+        {
+        }
+
         /// <summary>
         /// Initializes the base with the pointer, then keeps it as rep_.
         /// </summary>

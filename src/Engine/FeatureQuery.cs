@@ -53,6 +53,9 @@ namespace Daldatec.Engine
             return obj;
         }
 
+        protected FeatureQuery(EngineObject.EngineObjectConstructor ctor) : base(ctor){
+        }
+
         /// <summary>
         /// The base is initialised with the same pointer before it is stored here.
         /// </summary>

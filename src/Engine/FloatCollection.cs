@@ -56,6 +56,101 @@ namespace Daldatec.Engine
             this.rep_ = rep;
         }
 
+        private FloatCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public float this[int index]
+        {
+            get
+            {
+                return (float)NativeEngine.ListGet(ListRep, index);
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, value);
+            }
+        }
+
+        public void Add(float item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, float item)
+        {
+            NativeEngine.ListInsert(ListRep, index, item);
+        }
+
+        public int IndexOf(float item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, item);
+        }
+
+        public bool Contains(float item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(float item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed FloatCollection.");
+                }
+                return rep_;
+            }
+        }
+
         /// <summary>
         /// Copies values one at a time through the indexer after validation. For example, Count 4
         /// with arrayIndex 1 needs array.Length of at least 5.

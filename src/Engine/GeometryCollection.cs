@@ -57,6 +57,109 @@ namespace Daldatec.Engine
             this.rep_ = rep;
         }
 
+        private GeometryCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public global::Daldatec.Engine.Geometry this[int index]
+        {
+            get
+            {
+                return (global::Daldatec.Engine.Geometry)Factory.CreateInstance((IntPtr)NativeEngine.ListGet(ListRep, index));
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, ToItem(value));
+            }
+        }
+
+        public void Add(global::Daldatec.Engine.Geometry item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, global::Daldatec.Engine.Geometry item)
+        {
+            NativeEngine.ListInsert(ListRep, index, ToItem(item));
+        }
+
+        public int IndexOf(global::Daldatec.Engine.Geometry item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, ToItem(item));
+        }
+
+        public bool Contains(global::Daldatec.Engine.Geometry item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(global::Daldatec.Engine.Geometry item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed GeometryCollection.");
+                }
+                return rep_;
+            }
+        }
+
+        /// <summary>
+        /// An element as the native list holds it: its native pointer, zero for null.
+        /// </summary>
+        private static IntPtr ToItem(global::Daldatec.Engine.Geometry item)
+        {
+            return item == null ? IntPtr.Zero : item.NativePointer;
+        }
+
         /// <summary>
         /// For example, arrayIndex 1 with Count 4 needs array.Length of at least 5; a shorter array
         /// throws before any element is written.

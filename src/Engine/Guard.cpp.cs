@@ -9,6 +9,18 @@ namespace Daldatec.Engine
 		private EngineObject obj_;
 
 		/// <summary>
+		/// Disposes the guarded object once; later calls find null and do nothing.
+		/// </summary>
+		private void ReleaseObject()
+		{
+			if (obj_ != null)
+			{
+				obj_.Dispose();
+				obj_ = null;
+			}
+		}
+
+		/// <summary>
 		/// Only explicit disposal releases the object. No finalizer path here touches obj_.
 		/// </summary>
 		protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

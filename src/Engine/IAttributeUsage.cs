@@ -73,6 +73,11 @@ namespace Daldatec.Engine
             }
         }
         
+        protected IAttributeUsage(EngineObject.EngineObjectConstructor a)
+            : base(a)
+        {
+        }
+
         protected void init(System.IntPtr rep)
         {
             unsafe

@@ -51,6 +51,101 @@ namespace Daldatec.Engine
             rep_ = rep;
         }
 
+        private IdCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public Id this[int index]
+        {
+            get
+            {
+                return (Id)NativeEngine.ListGet(ListRep, index);
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, value);
+            }
+        }
+
+        public void Add(Id item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, Id item)
+        {
+            NativeEngine.ListInsert(ListRep, index, item);
+        }
+
+        public int IndexOf(Id item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, item);
+        }
+
+        public bool Contains(Id item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(Id item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed IdCollection.");
+                }
+                return rep_;
+            }
+        }
+
         public void CopyTo(Id[] array, Int32 arrayIndex)
         {
             if(this.IsDisposed)

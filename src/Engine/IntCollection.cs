@@ -50,6 +50,81 @@ namespace  Daldatec.Engine
             rep_ = rep;
         }
 
+        private IntCollection(EngineObjectConstructor tag) : base(tag) {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count {
+            get {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public int this[int index] {
+            get {
+                return (int)NativeEngine.ListGet(ListRep, index);
+            }
+            set {
+                NativeEngine.ListSet(ListRep, index, value);
+            }
+        }
+
+        public void Add(int item) {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, int item) {
+            NativeEngine.ListInsert(ListRep, index, item);
+        }
+
+        public int IndexOf(int item) {
+            return NativeEngine.ListIndexOf(ListRep, item);
+        }
+
+        public bool Contains(int item) {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(int item) {
+            int index = IndexOf(item);
+            if (index == -1) {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index) {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear() {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly {
+            get {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep {
+            get {
+                if (IsDisposed) {
+                    throw new ObjectDisposedException("Cannot access disposed IntCollection.");
+                }
+                return rep_;
+            }
+        }
+
         /// <summary>
         /// IList copy. All checks run before any element is written, so a failing call leaves the
         /// array untouched.

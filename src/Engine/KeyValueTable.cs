@@ -66,6 +66,12 @@ namespace Daldatec.Engine {
     protected KeyValueTable() {
     }
 
+    /// <summary>
+    /// Adopts the native table that init is given.
+    /// </summary>
+    protected KeyValueTable(EngineObjectConstructor a): base(a) {
+    }
+
     protected void init(System.IntPtr rep) {
       base.init(rep );
     }

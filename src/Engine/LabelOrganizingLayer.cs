@@ -18,9 +18,9 @@ public class LabelOrganizingLayer : LayerSet
 	/// <summary>
 	/// Own id-keyed map for this subclass, separate from the one in LayerSet.
 	/// </summary>
-	static new InstanceMap<LabelOrganizingLayer> instances_;
+	static InstanceMap<LabelOrganizingLayer> instances_;
 
-	private static new void CleanUp()
+	private static void CleanUp()
 	{
 		instances_.Clear ();
 	}

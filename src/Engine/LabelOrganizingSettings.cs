@@ -54,6 +54,10 @@ namespace Daldatec.Engine
 		}
 
 		
+	    protected LabelOrganizingSettings(EngineObject.EngineObjectConstructor a) : base(a)
+	    {
+	    }
+		
 	    protected unsafe void init(IntPtr rep)
 	    {
 	        IntPtr ctorParam = (IntPtr)rep;

@@ -45,6 +45,9 @@ internal static unsafe EngineObject create(IntPtr ptr) {
 	return retval;
 }
 
+	protected Layer(EngineObjectConstructor a) : base(a) {
+	}
+
 	/// <summary>
 	/// This method is not part of the Daldatec Engine API.
 	/// It implements functionality required by the Daldatec Engine
@@ -54,6 +57,15 @@ internal static unsafe EngineObject create(IntPtr ptr) {
 		IntPtr locrep = (IntPtr) rep;
 		base.init((IntPtr) locrep);
 		rep_ = rep;
+	}
+
+	/// <summary>
+	/// 	The user properties of the layer, an attribute set that the layer keeps.
+	/// </summary>
+	public unsafe AttributeSet UserProperties {
+		get {
+			return (AttributeSet) Daldatec.Internal.Engine.Factory.CreateInstance(new IntPtr(CamLayer_getUserProperties((CamLayer*) ((IntPtr) rep_).ToPointer())));
+		}
 	}
 
 // EnabledChanged ///////////////////////////////////////////////////////////////////
@@ -72,9 +84,9 @@ internal static unsafe EngineObject create(IntPtr ptr) {
 			// The registry entry and the local delegate are changed under the same lock, so the
 			// two stay in step while events are raised.
 			using (LayerEvents.Lock guard = new LayerEvents.Lock()) {
-				// The registry is keyed by the native class ID of this layer as an unsigned long,
-				// not by this instance.
-				LayerEvents.EnabledChanged.Add((ulong) Daldatec_Engine_Layer_GetClassID((CamLayer*) ((IntPtr) rep_).ToPointer()), value);
+				// The registry is keyed by the native instance id of this layer, as the layer sets'
+				// RestoreEvents and the native callback look it up.
+				LayerEvents.EnabledChanged.Add((ulong) NativeMethods.camLayer_GetInstanceId((CamLayer*) ((IntPtr) rep_).ToPointer()), value);
 				EnabledChanged_ = (EventHandler) Delegate.Combine(EnabledChanged_, value);
 			} // lock
 		}
@@ -84,7 +96,7 @@ internal static unsafe EngineObject create(IntPtr ptr) {
 			using (LayerEvents.Lock guard = new LayerEvents.Lock()) {
 				// Removal mirrors add. Removing a handler that was never added has no effect on
 				// the delegate, because Delegate.Remove returns the list unchanged.
-				LayerEvents.EnabledChanged.Remove((ulong) Daldatec_Engine_Layer_GetClassID((CamLayer*) ((IntPtr) rep_).ToPointer()), value);
+				LayerEvents.EnabledChanged.Remove((ulong) NativeMethods.camLayer_GetInstanceId((CamLayer*) ((IntPtr) rep_).ToPointer()), value);
 				EnabledChanged_ = (EventHandler) Delegate.Remove(EnabledChanged_, value);
 			} // lock
 		}

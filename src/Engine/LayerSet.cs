@@ -18,6 +18,68 @@ internal sealed class LayerEvents
     }
 
     /// <summary>
+    /// Runs on first use: creates the lock and the map, registers CleanUp and hands the native side
+    /// the callback.
+    /// </summary>
+    static unsafe LayerEvents ()
+    {
+        syncObject_ = new object ();
+        EnabledChanged = new EventHandlerMap<EventHandler> ();
+        Api.RegisterForCleanUp (new CleanUpHandler (CleanUp));
+        NativeMethods.cam_set_event_callback ("CamLayer_enabledChanged", new CamLayer_enabledChanged (on_CamLayer_enabledChanged));
+    }
+
+    /// <summary>
+    /// Attaches the handlers kept under the instance id to a new wrapper of that layer: each is
+    /// taken out of the map and added again through the wrapper's event, which puts it back.
+    /// </summary>
+    internal static void RestoreEvents (ulong instanceId, Layer layer)
+    {
+        using (new Lock ())
+        {
+            foreach (EventHandler h in EnabledChanged.GetHandlers (instanceId))
+            {
+                EnabledChanged.Remove (instanceId, h);
+                layer.EnabledChanged += h;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Entry point for the native callback, written like LogEvents.on_CamLog_messageWritten: the
+    /// sender's wrapper, the args and a snapshot of the handlers kept for its instance id are taken
+    /// under the lock; the handlers run outside it, and their exceptions do not reach native code.
+    /// </summary>
+    internal unsafe static void on_CamLayer_enabledChanged (CamLayer* sender, CamNoEventArgs* args)
+    {
+        ulong id = NativeMethods.camLayer_GetInstanceId (sender);
+        object _sender;
+        EventArgs _args;
+        System.Collections.Generic.List<EventHandler> _handlers;
+
+        using (new Lock ())
+        {
+            if (!EnabledChanged.HasHandlers (id))
+                return;
+
+            _sender = Factory.CreateInstance ((IntPtr)sender);
+            _args = Converter.ToDotnet (args);
+            _handlers = new System.Collections.Generic.List<EventHandler> (EnabledChanged.GetHandlers (id));
+        }
+
+        try
+        {
+            foreach (EventHandler currentHandler in _handlers)
+            {
+                currentHandler (_sender, _args);
+            }
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+    /// <summary>
     /// Empties the EnabledChanged handler map while holding the class-wide monitor.
     /// </summary>
     internal static void CleanUp()
@@ -157,6 +219,7 @@ internal unsafe static EngineObject create (IntPtr ptr)
 
 	protected override void RestoreEvents (ulong instanceId)
 	{
+		LayerEvents.RestoreEvents (instanceId, this);
 	}
 }
 }

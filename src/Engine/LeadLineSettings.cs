@@ -52,6 +52,10 @@ namespace Daldatec.Engine
 		}
 
 		
+	    protected LeadLineSettings(EngineObject.EngineObjectConstructor a) : base(a)
+	    {
+	    }
+		
 	    protected unsafe void init(IntPtr rep)
 	    {
 	        IntPtr ctorParam = (IntPtr)rep;

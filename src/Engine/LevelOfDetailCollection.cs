@@ -54,6 +54,101 @@ internal unsafe static EngineObject create (IntPtr ptr)
 		base.init (r);
 		rep_ = rep;
 		}
+	private LevelOfDetailCollection (EngineObjectConstructor tag)
+		: base (tag)
+	{
+	}
+
+	/// <summary>
+	/// The number of elements in the native list.
+	/// </summary>
+	public int Count
+	{
+		get
+		{
+			return NativeEngine.ListCount (ListRep);
+		}
+	}
+
+	/// <summary>
+	/// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+	/// </summary>
+	public LevelOfDetail this[int index]
+	{
+		get
+		{
+			return (LevelOfDetail)NativeEngine.ListGet (ListRep, index);
+		}
+		set
+		{
+			NativeEngine.ListSet (ListRep, index, value);
+		}
+	}
+
+	public void Add (LevelOfDetail item)
+	{
+		Insert (Count, item);
+	}
+
+	public void Insert (int index, LevelOfDetail item)
+	{
+		NativeEngine.ListInsert (ListRep, index, item);
+	}
+
+	public int IndexOf (LevelOfDetail item)
+	{
+		return NativeEngine.ListIndexOf (ListRep, item);
+	}
+
+	public bool Contains (LevelOfDetail item)
+	{
+		return IndexOf (item) != -1;
+	}
+
+	public bool Remove (LevelOfDetail item)
+	{
+		int index = IndexOf (item);
+		if (index == -1)
+		{
+			return false;
+		}
+		RemoveAt (index);
+		return true;
+	}
+
+	public void RemoveAt (int index)
+	{
+		NativeEngine.ListRemoveAt (ListRep, index);
+	}
+
+	public void Clear ()
+	{
+		NativeEngine.ListClear (ListRep);
+	}
+
+	public bool IsReadOnly
+	{
+		get
+		{
+			return false;
+		}
+	}
+
+	/// <summary>
+	/// The native list; throws once the collection is disposed.
+	/// </summary>
+	private IntPtr ListRep
+	{
+		get
+		{
+			if (IsDisposed)
+			{
+				throw new ObjectDisposedException ("Cannot access disposed LevelOfDetailCollection.");
+			}
+			return rep_;
+		}
+	}
+
 	/// <summary>
 	/// Copies the elements of the collection to an array.
 	/// </summary>

@@ -56,6 +56,21 @@ namespace Daldatec.Engine
         }
 
         /// <summary>
+        /// Keeps the native size in mem_ and adds it as memory pressure; FinalRelease removes it.
+        /// </summary>
+        protected unsafe void init(IntPtr rep)
+        {
+            System.IntPtr mappedIntPtr_0 = new System.IntPtr((void*)rep);
+            base.init(mappedIntPtr_0);
+            this.rep_ = rep;
+            mem_ = camLineGeometry_Import.camLineGeometry_getAllocatedMemoryInBytes((CamLineGeometry*)rep.ToPointer());
+            if (0 < mem_)
+            {
+                GC.AddMemoryPressure(mem_);
+            }
+        }
+
+        /// <summary>
         /// Gives back the GC memory pressure recorded in mem_, and only when it is positive, so a
         /// zero value never reaches RemoveMemoryPressure.
         /// </summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 
-using Daldatec.Resources;
 using Daldatec.Internal.Engine;
 
 namespace Daldatec.Engine

@@ -79,6 +79,12 @@ namespace Daldatec.Engine
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         unsafe private System.IntPtr rep_;
 
+        /// <summary>
+        /// Initializer.
+        /// </summary>
+        /// <param name="c">The construction mode.</param>
+        protected LogAppender(EngineObjectConstructor c) : base(c) { }
+
         private static unsafe void init_Class() 
         {
             System.IntPtr engPtr = (System.IntPtr)CamLogAppender.GetClassIntPtr();
@@ -138,6 +144,18 @@ namespace Daldatec.Engine
         internal static Daldatec.Internal.Engine.EventHandlerMap<LogEventHandler> MessageWritten;
 
         private static System.Object syncObject_;
+
+        /// <summary>
+        /// Runs on first use: creates the lock and the map, registers CleanUp and hands the native
+        /// side the callback.
+        /// </summary>
+        static unsafe LogEvents()
+        {
+            syncObject_ = new System.Object();
+            MessageWritten = new Daldatec.Internal.Engine.EventHandlerMap<LogEventHandler>();
+            Api.RegisterForCleanUp(CleanUp);
+            NativeMethods.cam_set_event_callback("CamLog_messageWritten", new CamLog_messageWritten(on_CamLog_messageWritten));
+        }
 
         /// <summary>
         /// Entry point for native log callbacks. The sender, the args and a handler snapshot are

@@ -55,9 +55,45 @@ namespace Daldatec.Engine
 		
 		
 		
+		/// <summary>
+		/// Returns the wrapper already kept for the native data set's instance id, or builds,
+		/// registers and rewires a new one. A zero pointer gives null.
+		/// </summary>
+		internal static unsafe EngineObject create(IntPtr ptr)
+		{
+			if (ptr == IntPtr.Zero)
+				return null;
+			
+			CamMemoryDataSet* cptr = (CamMemoryDataSet*)ptr.ToPointer();
+			MemoryDataSet instance = null;
+			lock (instances_.SyncObject)
+			{
+				ulong instanceId = Api.MemoryDataSet_getInstanceId(cptr);
+				instances_.TryGetInstance(instanceId, out instance);
+				if (instance != null)
+					return instance;
+				instance = new MemoryDataSet(EngineObjectConstructor.Init);
+				instance.init(ptr);
+				instance.RestoreEvents(instanceId);
+			}
+			return instance;
+		}
+		
 		protected MemoryDataSet(EngineObject.EngineObjectConstructor a)
 			: base(a)
 		{ }
+		
+		protected unsafe void init(IntPtr rep)
+		{
+			base.init(new IntPtr(rep.ToPointer()));
+			rep_ = rep;
+			instances_.Add(Api.MemoryDataSet_getInstanceId((CamMemoryDataSet*)rep.ToPointer()), this);
+		}
+		
+		protected override unsafe void FinalRelease()
+		{
+			instances_.Remove(Api.MemoryDataSet_getInstanceId((CamMemoryDataSet*)rep_.ToPointer()));
+		}
 		
 		
 		/*!
@@ -70,6 +106,88 @@ namespace Daldatec.Engine
 			MemoryDataSetEvents.RestoreEvents(instanceId, this);
 		}
 	
+		/*!
+			Occurs when a feature is inserted. Each handler is kept both in the MemoryDataSetEvents
+			map under this data set's instance id, which RestoreEvents and the native callback read,
+			and in the local delegate that raise_ calls; both change together under the lock.
+		*/
+		public unsafe event MemoryDataSetEventHandler FeatureInserted
+		{
+			add
+			{
+				if (value == null)
+					throw new ArgumentNullException("handler");
+				using(MemoryDataSetEvents.Lock ___lock___ = new MemoryDataSetEvents.Lock())
+				{
+					MemoryDataSetEvents.FeatureInserted.Add(Api.MemoryDataSet_getInstanceId((CamMemoryDataSet*)rep_.ToPointer()), value);
+					FeatureInserted_ = (MemoryDataSetEventHandler)Delegate.Combine(FeatureInserted_, value);
+				}
+			}
+			remove
+			{
+				if (value == null)
+					throw new ArgumentNullException("handler");
+				using(MemoryDataSetEvents.Lock ___lock___ = new MemoryDataSetEvents.Lock())
+				{
+					MemoryDataSetEvents.FeatureInserted.Remove(Api.MemoryDataSet_getInstanceId((CamMemoryDataSet*)rep_.ToPointer()), value);
+					FeatureInserted_ = (MemoryDataSetEventHandler)Delegate.Remove(FeatureInserted_, value);
+				}
+			}
+		}
+		
+		/*!
+			Occurs when any of the features is changed
+		*/
+		public unsafe event MemoryDataSetEventHandler FeatureChanged
+		{
+			add
+			{
+				if (value == null)
+					throw new ArgumentNullException("handler");
+				using(MemoryDataSetEvents.Lock ___lock___ = new MemoryDataSetEvents.Lock())
+				{
+					MemoryDataSetEvents.FeatureChanged.Add(Api.MemoryDataSet_getInstanceId((CamMemoryDataSet*)rep_.ToPointer()), value);
+					FeatureChanged_ = (MemoryDataSetEventHandler)Delegate.Combine(FeatureChanged_, value);
+				}
+			}
+			remove
+			{
+				if (value == null)
+					throw new ArgumentNullException("handler");
+				using(MemoryDataSetEvents.Lock ___lock___ = new MemoryDataSetEvents.Lock())
+				{
+					MemoryDataSetEvents.FeatureChanged.Remove(Api.MemoryDataSet_getInstanceId((CamMemoryDataSet*)rep_.ToPointer()), value);
+					FeatureChanged_ = (MemoryDataSetEventHandler)Delegate.Remove(FeatureChanged_, value);
+				}
+			}
+		}
+		
+		/*!
+			Occurs when a feature is removed
+		*/
+		public unsafe event MemoryDataSetEventHandler FeatureRemoved
+		{
+			add
+			{
+				if (value == null)
+					throw new ArgumentNullException("handler");
+				using(MemoryDataSetEvents.Lock ___lock___ = new MemoryDataSetEvents.Lock())
+				{
+					MemoryDataSetEvents.FeatureRemoved.Add(Api.MemoryDataSet_getInstanceId((CamMemoryDataSet*)rep_.ToPointer()), value);
+					FeatureRemoved_ = (MemoryDataSetEventHandler)Delegate.Combine(FeatureRemoved_, value);
+				}
+			}
+			remove
+			{
+				if (value == null)
+					throw new ArgumentNullException("handler");
+				using(MemoryDataSetEvents.Lock ___lock___ = new MemoryDataSetEvents.Lock())
+				{
+					MemoryDataSetEvents.FeatureRemoved.Remove(Api.MemoryDataSet_getInstanceId((CamMemoryDataSet*)rep_.ToPointer()), value);
+					FeatureRemoved_ = (MemoryDataSetEventHandler)Delegate.Remove(FeatureRemoved_, value);
+				}
+			}
+		}
 		
 		/*!
 			Called when any of the features is changed

@@ -14,6 +14,98 @@ namespace Daldatec.Engine
 		private MemoryDataSetEvents()
 		{ }
 		
+		/// <summary>
+		/// Runs on first use: creates the lock and the maps, registers CleanUp and hands the native
+		/// side one callback per event.
+		/// </summary>
+		static unsafe MemoryDataSetEvents()
+		{
+			syncObject_ = new object();
+			FeatureChanged = new EventHandlerMap<MemoryDataSetEventHandler>();
+			FeatureRemoved = new EventHandlerMap<MemoryDataSetEventHandler>();
+			FeatureInserted = new EventHandlerMap<MemoryDataSetEventHandler>();
+			Api.RegisterForCleanUp(new CleanUpHandler(CleanUp));
+			NativeMethods.cam_set_event_callback("CamMemoryDataSet_featureChanged", new CamMemoryDataSet_featureChanged(on_CamMemoryDataSet_featureChanged));
+			NativeMethods.cam_set_event_callback("CamMemoryDataSet_featureRemoved", new CamMemoryDataSet_featureRemoved(on_CamMemoryDataSet_featureRemoved));
+			NativeMethods.cam_set_event_callback("CamMemoryDataSet_featureInserted", new CamMemoryDataSet_featureInserted(on_CamMemoryDataSet_featureInserted));
+		}
+		
+		/// <summary>
+		/// Attaches the handlers kept under the instance id to a new wrapper of that data set: each
+		/// is taken out of its map and added again through the wrapper's event, which puts it back.
+		/// </summary>
+		internal static void RestoreEvents(ulong instanceId, MemoryDataSet dataSet)
+		{
+			using(Lock ___lock___ = new Lock())
+			{
+				foreach (MemoryDataSetEventHandler h in FeatureChanged.GetHandlers(instanceId))
+				{
+					FeatureChanged.Remove(instanceId, h);
+					dataSet.FeatureChanged += h;
+				}
+				foreach (MemoryDataSetEventHandler h in FeatureRemoved.GetHandlers(instanceId))
+				{
+					FeatureRemoved.Remove(instanceId, h);
+					dataSet.FeatureRemoved += h;
+				}
+				foreach (MemoryDataSetEventHandler h in FeatureInserted.GetHandlers(instanceId))
+				{
+					FeatureInserted.Remove(instanceId, h);
+					dataSet.FeatureInserted += h;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Shared body of the three native callbacks, written like
+		/// LogEvents.on_CamLog_messageWritten: the sender's wrapper, the args and a snapshot of the
+		/// handlers kept for its instance id are taken under the lock; the handlers run outside it,
+		/// and their exceptions do not reach native code.
+		/// </summary>
+		private unsafe static void Dispatch(EventHandlerMap<MemoryDataSetEventHandler> map, CamMemoryDataSet* sender, CamMemoryDataSetEventArgs* args)
+		{
+			ulong id = Api.MemoryDataSet_getInstanceId(sender);
+			object _sender;
+			MemoryDataSetEventArgs _args;
+			System.Collections.Generic.List<MemoryDataSetEventHandler> _handlers;
+			
+			using(Lock ___lock___ = new Lock())
+			{
+				if (!map.HasHandlers(id))
+					return;
+				
+				_sender = Factory.CreateInstance((IntPtr)sender);
+				_args = Converter.ToDotnet(args);
+				_handlers = new System.Collections.Generic.List<MemoryDataSetEventHandler>(map.GetHandlers(id));
+			}
+			
+			try
+			{
+				foreach (MemoryDataSetEventHandler currentHandler in _handlers)
+				{
+					currentHandler(_sender, _args);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+		
+		internal unsafe static void on_CamMemoryDataSet_featureChanged(CamMemoryDataSet* sender, CamMemoryDataSetEventArgs* args)
+		{
+			Dispatch(FeatureChanged, sender, args);
+		}
+		
+		internal unsafe static void on_CamMemoryDataSet_featureRemoved(CamMemoryDataSet* sender, CamMemoryDataSetEventArgs* args)
+		{
+			Dispatch(FeatureRemoved, sender, args);
+		}
+		
+		internal unsafe static void on_CamMemoryDataSet_featureInserted(CamMemoryDataSet* sender, CamMemoryDataSetEventArgs* args)
+		{
+			Dispatch(FeatureInserted, sender, args);
+		}
+		
 		internal static void CleanUp()
 		{
 			// The maps are cleared under the lock so that no raise or restore sees a half-cleared

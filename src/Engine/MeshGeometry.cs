@@ -53,6 +53,21 @@ namespace Daldatec.Engine
         }
 
         /// <summary>
+        /// Keeps the native size in mem_ and adds it as memory pressure; FinalRelease removes it.
+        /// </summary>
+        protected unsafe void init(IntPtr rep)
+        {
+            System.IntPtr mappedIntPtr_0 = new System.IntPtr((void*)rep);
+            base.init(mappedIntPtr_0);
+            this.rep_ = rep;
+            mem_ = camMeshGeometry_Import.camMeshGeometry_getAllocatedMemoryInBytes((CamMeshGeometry*)rep.ToPointer());
+            if (0 < mem_)
+            {
+                GC.AddMemoryPressure(mem_);
+            }
+        }
+
+        /// <summary>
         /// Undoes only the positive memory pressure stored in mem_.
         /// </summary>
         protected override void FinalRelease()

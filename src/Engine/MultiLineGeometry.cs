@@ -45,7 +45,7 @@ namespace Daldatec.Engine
             result = new MultiLineGeometry(EngineObject.EngineObjectConstructor.Init);
             repCpp = new System.IntPtr((void*)ptrTyped);
             rep_ = new System.IntPtr((void*)repCpp);
-            ((VectorGeometry)result).init(rep_);
+            result.init(rep_);
             result.rep_ = repCpp;
             return result;
         }

@@ -29,7 +29,7 @@ namespace Daldatec.Engine
         }
 
         /// <summary>
-        /// Null in, null out. The base init runs through the cast and rep_ is set after it.
+        /// Null in, null out. init runs the base init first and rep_ is set after it.
         /// </summary>
         internal static unsafe EngineObject create(IntPtr ptr)
         {
@@ -45,7 +45,7 @@ namespace Daldatec.Engine
             result = new MultiPointGeometry(EngineObject.EngineObjectConstructor.Init);
             repCpp = new System.IntPtr((void*)ptrTyped);
             rep_ = new System.IntPtr((void*)repCpp);
-            ((VectorGeometry)result).init(rep_);
+            result.init(rep_);
             result.rep_ = repCpp;
             return result;
         }

@@ -28,8 +28,7 @@ namespace Daldatec.Engine
         }
 
         /// <summary>
-        /// The cast to VectorGeometry calls the base init, so rep_ is assigned here by hand
-        /// afterwards.
+        /// init runs the base init first, and rep_ is assigned here again afterwards.
         /// </summary>
         internal static unsafe EngineObject create(IntPtr ptr)
         {
@@ -45,7 +44,7 @@ namespace Daldatec.Engine
             result = new MultiPolygonGeometry(EngineObject.EngineObjectConstructor.Init);
             repCpp = new System.IntPtr((void*)ptrTyped);
             rep_ = new System.IntPtr((void*)repCpp);
-            ((VectorGeometry)result).init(rep_);
+            result.init(rep_);
             result.rep_ = repCpp;
             return result;
         }

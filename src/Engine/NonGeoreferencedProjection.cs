@@ -18,7 +18,7 @@ namespace Daldatec.Engine
         /// </summary>
         static unsafe NonGeoreferencedProjection()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnNonGeoreferencedProjection());
+            IntPtr semaphore = new IntPtr(Module1.CmnNonGeoreferencedProjection());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
         /// <summary>
@@ -26,7 +26,7 @@ namespace Daldatec.Engine
         /// </summary>
         private static unsafe void init_Class()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnNonGeoreferencedProjection());
+            IntPtr semaphore = new IntPtr(Module1.CmnNonGeoreferencedProjection());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
 

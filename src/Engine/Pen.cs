@@ -9,6 +9,14 @@ namespace Daldatec.Engine
 	*/
 	public sealed partial class Pen : EngineValueType 
 	{
+		/// <summary>
+		/// Takes over the native pen, which Dispose frees.
+		/// </summary>
+		internal Pen(IntPtr rep) : base(EngineValueTypeConstructor.Init)
+		{
+			init(rep);
+		}
+
 		private void init(IntPtr rep)
 		{
 			rep_ = rep;
@@ -27,6 +35,18 @@ namespace Daldatec.Engine
 			rep_ = IntPtr.Zero;
 		}
 		
+		/// <summary>
+		/// Compares the native pens. Two nulls are equal; null and a pen are not.
+		/// </summary>
+		public static unsafe bool operator ==(Pen obj1, Pen obj2)
+		{
+			if ((object)obj1 == null || (object)obj2 == null)
+			{
+				return (object)obj1 == (object)obj2;
+			}
+			return Api.CamPen_equal((CamPen*)obj1.rep_, (CamPen*)obj2.rep_);
+		}
+
 		/// <summary>
 		/// Defined as the negation of == so the two operators can never disagree.
 		/// </summary>

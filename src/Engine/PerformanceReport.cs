@@ -43,6 +43,10 @@ namespace Daldatec.Engine
             return instance;
         }
 
+        protected PerformanceReport(EngineObject.EngineObjectConstructor a) : base(a)
+        {
+        }
+
         /// <summary>
         /// The base is set up first, then rep_ keeps the same pointer.
         /// </summary>

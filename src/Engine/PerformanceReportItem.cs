@@ -43,6 +43,10 @@ namespace Daldatec.Engine
             return instance;
         }
 
+        protected PerformanceReportItem(EngineObject.EngineObjectConstructor a) : base(a)
+        {
+        }
+
         /// <summary>
         /// Initializes the base with the pointer before keeping it as rep_.
         /// </summary>

@@ -81,6 +81,109 @@ namespace Daldatec.Engine
             rep_ = rep;
         }
 
+        private PerformanceReportItemCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public PerformanceReportItem this[int index]
+        {
+            get
+            {
+                return (PerformanceReportItem)Factory.CreateInstance((IntPtr)NativeEngine.ListGet(ListRep, index));
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, ToItem(value));
+            }
+        }
+
+        public void Add(PerformanceReportItem item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, PerformanceReportItem item)
+        {
+            NativeEngine.ListInsert(ListRep, index, ToItem(item));
+        }
+
+        public int IndexOf(PerformanceReportItem item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, ToItem(item));
+        }
+
+        public bool Contains(PerformanceReportItem item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(PerformanceReportItem item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed PerformanceReportItemCollection.");
+                }
+                return rep_;
+            }
+        }
+
+        /// <summary>
+        /// An element as the native list holds it: its native pointer, zero for null.
+        /// </summary>
+        private static IntPtr ToItem(PerformanceReportItem item)
+        {
+            return item == null ? IntPtr.Zero : item.NativePointer;
+        }
+
         /// <summary>
         /// Checks run in this order: disposal, null array, negative index, rank, then room. Only
         /// then is any element written, so a failed check leaves the array untouched. For example,

@@ -110,6 +110,101 @@ namespace Daldatec.Engine
         #endregion
         #region IList<Point> Members
         
+        private PointCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public Point this[int index]
+        {
+            get
+            {
+                return (Point)NativeEngine.ListGet(ListRep, index);
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, value);
+            }
+        }
+
+        public void Add(Point item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, Point item)
+        {
+            NativeEngine.ListInsert(ListRep, index, item);
+        }
+
+        public int IndexOf(Point item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, item);
+        }
+
+        public bool Contains(Point item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(Point item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed PointCollection.");
+                }
+                return rep_;
+            }
+        }
+
         /// <summary>
         /// Copies the elements of the PointCollection to an Array, starting at a particular Array index.
         /// </summary>

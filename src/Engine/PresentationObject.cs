@@ -77,6 +77,10 @@ namespace Daldatec.Engine
 			return obj;
 		}
 		
+		protected PresentationObject(EngineObject.EngineObjectConstructor a) : base(a)
+		{
+		}
+		
 		protected new void init(IntPtr rep)
 		{
 			IntPtr repOrig;

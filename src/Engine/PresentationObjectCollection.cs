@@ -86,6 +86,109 @@ namespace Daldatec.Engine
 		}
 
 
+		private PresentationObjectCollection(EngineObjectConstructor tag)
+			: base(tag)
+		{
+		}
+
+		/// <summary>
+		/// The number of elements in the native list.
+		/// </summary>
+		public int Count
+		{
+			get
+			{
+				return NativeEngine.ListCount(ListRep);
+			}
+		}
+
+		/// <summary>
+		/// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+		/// </summary>
+		public PresentationObject this[int index]
+		{
+			get
+			{
+				return (PresentationObject)Factory.CreateInstance((IntPtr)NativeEngine.ListGet(ListRep, index));
+			}
+			set
+			{
+				NativeEngine.ListSet(ListRep, index, ToItem(value));
+			}
+		}
+
+		public void Add(PresentationObject item)
+		{
+			Insert(Count, item);
+		}
+
+		public void Insert(int index, PresentationObject item)
+		{
+			NativeEngine.ListInsert(ListRep, index, ToItem(item));
+		}
+
+		public int IndexOf(PresentationObject item)
+		{
+			return NativeEngine.ListIndexOf(ListRep, ToItem(item));
+		}
+
+		public bool Contains(PresentationObject item)
+		{
+			return IndexOf(item) != -1;
+		}
+
+		public bool Remove(PresentationObject item)
+		{
+			int index = IndexOf(item);
+			if (index == -1)
+			{
+				return false;
+			}
+			RemoveAt(index);
+			return true;
+		}
+
+		public void RemoveAt(int index)
+		{
+			NativeEngine.ListRemoveAt(ListRep, index);
+		}
+
+		public void Clear()
+		{
+			NativeEngine.ListClear(ListRep);
+		}
+
+		public bool IsReadOnly
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// The native list; throws once the collection is disposed.
+		/// </summary>
+		private IntPtr ListRep
+		{
+			get
+			{
+				if (IsDisposed)
+				{
+					throw new ObjectDisposedException("Cannot access disposed PresentationObjectCollection.");
+				}
+				return rep_;
+			}
+		}
+
+		/// <summary>
+		/// An element as the native list holds it: its native pointer, zero for null.
+		/// </summary>
+		private static IntPtr ToItem(PresentationObject item)
+		{
+			return item == null ? IntPtr.Zero : item.NativePointer;
+		}
+
 		/// <summary>
 		/// Copies the elements of the PresentationObjectCollection to PresentationObject[], starting at a particular PresentationObject[] index.
 		/// </summary>

@@ -46,6 +46,10 @@ namespace Daldatec.Engine
             return instance;
         }
 
+        protected Profiler(EngineObject.EngineObjectConstructor a) : base(a)
+        {
+        }
+
         /// <summary>
         /// Hands the pointer to the base class first, then keeps it as rep_ for members of this
         /// class.

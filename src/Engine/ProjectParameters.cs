@@ -53,6 +53,9 @@ namespace Daldatec.Engine
             return obj;
         }
 
+        protected ProjectParameters(EngineObject.EngineObjectConstructor a) : base(a){
+        }
+
         /// <summary>
         /// The base is initialised first with the same pointer, then this class stores it.
         /// </summary>

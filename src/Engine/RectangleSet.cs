@@ -12,6 +12,14 @@ namespace Daldatec.Engine
     public sealed partial class RectangleSet : EngineValueType
     {
         /// <summary>
+        /// Takes over the native rectangle set, which Dispose frees.
+        /// </summary>
+        internal RectangleSet(IntPtr rep) : base(EngineValueTypeConstructor.Init)
+        {
+            init(rep);
+        }
+        
+        /// <summary>
         /// Only stores the pointer. This value type reports no memory pressure to the garbage
         /// collector.
         /// </summary>
@@ -39,6 +47,19 @@ namespace Daldatec.Engine
         }
         #endregion
         #region Operators
+        
+        /// <summary>
+        /// Compares the native rectangle sets. Two nulls are equal; null and a set are not.
+        /// </summary>
+        [return:  MarshalAs(UnmanagedType.U1)]
+        public static unsafe bool operator == (RectangleSet obj1, RectangleSet obj2)
+        {
+            if ((object)obj1 == null || (object)obj2 == null)
+            {
+                return (object)obj1 == (object)obj2;
+            }
+            return CeDotnetNative.CERectArea_equal((CamRectArea*)obj1.rep_.ToPointer(), (CamRectArea*)obj2.rep_.ToPointer());
+        }
         
         [return:  MarshalAs(UnmanagedType.U1)]
         

@@ -122,6 +122,84 @@ namespace Daldatec.Engine
         private static System.Object syncObject_;
 
         /// <summary>
+        /// Runs on first use: creates the lock and the maps, registers CleanUp and hands the native
+        /// side the callbacks.
+        /// </summary>
+        static unsafe RuntimeEvents()
+        {
+            syncObject_ = new System.Object();
+            StatusChanged = new Daldatec.Internal.Engine.EventHandlerMap<StatusChangedEventHandler>();
+            Error = new Daldatec.Internal.Engine.EventHandlerMap<ErrorEventHandler>();
+            Api.RegisterForCleanUp(CleanUp);
+            NativeMethods.cam_set_event_callback("CamRuntime_statusChanged", new CamRuntime_statusChanged(on_CamRuntime_statusChanged));
+            NativeMethods.cam_set_event_callback("CamRuntime_error", new CamRuntime_error(on_CamRuntime_error));
+        }
+
+        /// <summary>
+        /// Entry point for native status callbacks, written like LogEvents.on_CamLog_messageWritten:
+        /// the snapshot is taken under the lock, the handlers run outside it, and their exceptions
+        /// do not reach native code.
+        /// </summary>
+        internal unsafe static void on_CamRuntime_statusChanged(CamEngineObject* sender, CamGlobalStatusEventArgs* args) 
+        {
+            object _sender;
+            StatusChangedEventArgs _args;
+            List<StatusChangedEventHandler> _handlers;
+
+            using(RuntimeEvents.Lock l = new RuntimeEvents.Lock()) 
+            {
+                if(! StatusChanged.HasHandlers(0))
+                    return;
+
+                _sender = sender != null ? Factory.CreateInstance((System.IntPtr)sender) : null;
+                _args = Converter.ToDotnet(args);
+                _handlers = new List<StatusChangedEventHandler>(StatusChanged.GetHandlers(0));
+            }
+
+            try 
+            {
+                foreach(StatusChangedEventHandler currentHandler in _handlers)
+                {
+                    currentHandler(_sender, _args);
+                }
+            }
+            catch(System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Entry point for native error callbacks; same pattern as on_CamRuntime_statusChanged.
+        /// </summary>
+        internal unsafe static void on_CamRuntime_error(CamEngineObject* sender, CamErrorEventArgs* args) 
+        {
+            object _sender;
+            ErrorEventArgs _args;
+            List<ErrorEventHandler> _handlers;
+
+            using(RuntimeEvents.Lock l = new RuntimeEvents.Lock()) 
+            {
+                if(! Error.HasHandlers(0))
+                    return;
+
+                _sender = sender != null ? Factory.CreateInstance((System.IntPtr)sender) : null;
+                _args = Converter.ToDotnet(args);
+                _handlers = new List<ErrorEventHandler>(Error.GetHandlers(0));
+            }
+
+            try 
+            {
+                foreach(ErrorEventHandler currentHandler in _handlers)
+                {
+                    currentHandler(_sender, _args);
+                }
+            }
+            catch(System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// Clears only the handler maps; the delegates held in Runtime are left as they are.
         /// </summary>
         internal static void CleanUp() 

@@ -67,6 +67,14 @@ namespace Daldatec.Engine
 
 		#region Instance Members
 
+		#region Constructors
+
+		protected Snapshot(EngineObject.EngineObjectConstructor a) : base(a)
+		{
+		}
+
+		#endregion  // Constructors
+
 		#region Methods
 
 		/// <summary>

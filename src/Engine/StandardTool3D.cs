@@ -125,7 +125,8 @@ namespace Daldatec.Engine {
 								}
 								CamStandardTool3D* tempThis = ((CamStandardTool3D*)(((System.IntPtr)(rep_)).ToPointer()));
 								using (StandardTool3DEvents.Lock a = new Daldatec.Engine.StandardTool3DEvents.Lock()) {
-										bool firstTime = Daldatec.Engine.StandardTool3DEvents.Selecting.Add(Module1.kci(((CamTool*)(tempThis))), value);
+										bool firstTime = !Daldatec.Engine.StandardTool3DEvents.Selecting.HasHandlers(Module1.kci(((CamTool*)(tempThis))));
+										Daldatec.Engine.StandardTool3DEvents.Selecting.Add(Module1.kci(((CamTool*)(tempThis))), value);
 										Selecting_ = ((Daldatec.Engine.SelectingEventHandler)(System.Delegate.Combine(Selecting_, value)));
 								}
 						}
@@ -138,7 +139,8 @@ namespace Daldatec.Engine {
 										// Removing a handler that was never added leaves the local
 										// delegate unchanged, since Delegate.Remove returns its
 										// first argument when nothing matches.
-										bool lastTime = Daldatec.Engine.StandardTool3DEvents.Selecting.Remove(Module1.kci(((CamTool*)(tempThis))), value);
+										Daldatec.Engine.StandardTool3DEvents.Selecting.Remove(Module1.kci(((CamTool*)(tempThis))), value);
+										bool lastTime = !Daldatec.Engine.StandardTool3DEvents.Selecting.HasHandlers(Module1.kci(((CamTool*)(tempThis))));
 										Selecting_ = ((Daldatec.Engine.SelectingEventHandler)(System.Delegate.Remove(Selecting_, value)));
 								}
 						}
@@ -169,6 +171,58 @@ namespace Daldatec.Engine {
 				internal static Daldatec.Internal.Engine.EventHandlerMap<Daldatec.Engine.SelectingEventHandler> Selecting;
 				
 				private StandardTool3DEvents() {
+				}
+
+				/// <summary>
+				/// Runs on first use: creates the lock and the map, registers CleanUp and hands the native
+				/// side the callback.
+				/// </summary>
+				static unsafe StandardTool3DEvents() {
+						syncObject_ = new object();
+						Selecting = new Daldatec.Internal.Engine.EventHandlerMap<Daldatec.Engine.SelectingEventHandler>();
+						Daldatec.Internal.Engine.Api.RegisterForCleanUp(new Daldatec.Internal.Engine.CleanUpHandler(CleanUp));
+						NativeMethods.cam_set_event_callback("CamStandardTool3D_selecting", new CamStandardTool3D_selecting(on_CamStandardTool3D_selecting));
+				}
+				
+				/// <summary>
+				/// Attaches the handlers kept under the instance id to a new wrapper of that tool: each is
+				/// taken out of the map and added again through the wrapper's event, which puts it back.
+				/// </summary>
+				internal static void RestoreEvents(System.UInt64 instanceId, Daldatec.Engine.StandardTool3D tool) {
+						using (StandardTool3DEvents.Lock a = new StandardTool3DEvents.Lock()) {
+								foreach (Daldatec.Engine.SelectingEventHandler h in Selecting.GetHandlers(instanceId)) {
+										Selecting.Remove(instanceId, h);
+										tool.Selecting += h;
+								}
+						}
+				}
+				
+				/// <summary>
+				/// Entry point for the native callback, written like LogEvents.on_CamLog_messageWritten: the
+				/// sender's wrapper, the args and a snapshot of the handlers kept for its instance id are
+				/// taken under the lock; the handlers run outside it, and their exceptions do not reach
+				/// native code.
+				/// </summary>
+				internal unsafe static void on_CamStandardTool3D_selecting(CamTool* sender, CamSelectingEventArgs* args) {
+						ulong id = Module1.kci(sender);
+						object _sender;
+						Daldatec.Engine.SelectingEventArgs _args;
+						System.Collections.Generic.List<Daldatec.Engine.SelectingEventHandler> _handlers;
+						using (StandardTool3DEvents.Lock a = new StandardTool3DEvents.Lock()) {
+								if (!Selecting.HasHandlers(id)) {
+										return;
+								}
+								_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
+								_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
+								_handlers = new System.Collections.Generic.List<Daldatec.Engine.SelectingEventHandler>(Selecting.GetHandlers(id));
+						}
+						try {
+								foreach (Daldatec.Engine.SelectingEventHandler currentHandler in _handlers) {
+										currentHandler(_sender, _args);
+								}
+						}
+						catch (System.Exception) {
+						}
 				}
 				
 				internal static void CleanUp() {

@@ -36,6 +36,167 @@ namespace Daldatec.Engine
         }
 
         /// <summary>
+        /// Runs on first use: creates the lock and the maps, registers CleanUp and hands the native
+        /// side one callback per event.
+        /// </summary>
+        static unsafe StandardToolEvents()
+        {
+            syncObject_ = new object();
+            Selecting = new EventHandlerMap<SelectingEventHandler>();
+            Interacting = new EventHandlerMap<InteractingEventHandler>();
+            Interacted = new EventHandlerMap<InteractedEventHandler>();
+            Api.RegisterForCleanUp(CleanUp);
+            NativeMethods.cam_set_event_callback("CamStandardTool_selecting", new CamStandardTool_selecting(on_CamStandardTool_selecting));
+            NativeMethods.cam_set_event_callback("CamStandardTool_interacting", new CamStandardTool_interacting(on_CamStandardTool_interacting));
+            NativeMethods.cam_set_event_callback("CamStandardTool_interacted", new CamStandardTool_interacted(on_CamStandardTool_interacted));
+        }
+
+        /// <summary>
+        /// Attaches the handlers kept under the instance id to a new wrapper of that tool: each is
+        /// taken out of its map and added again through the wrapper's event, which puts it back.
+        /// </summary>
+        internal static void RestoreEvents(ulong instanceId, StandardTool tool)
+        {
+            StandardToolEvents.Lock __lock = new StandardToolEvents.Lock();
+            try
+            {
+                foreach (SelectingEventHandler h in Selecting.GetHandlers(instanceId))
+                {
+                    Selecting.Remove(instanceId, h);
+                    tool.Selecting += h;
+                }
+                foreach (InteractingEventHandler h in Interacting.GetHandlers(instanceId))
+                {
+                    Interacting.Remove(instanceId, h);
+                    tool.Interacting += h;
+                }
+                foreach (InteractedEventHandler h in Interacted.GetHandlers(instanceId))
+                {
+                    Interacted.Remove(instanceId, h);
+                    tool.Interacted += h;
+                }
+            }
+            finally
+            {
+                __lock.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The native callbacks, written like LogEvents.on_CamLog_messageWritten: the sender's
+        /// wrapper, the args and a snapshot of the handlers kept for its instance id are taken
+        /// under the lock; the handlers run outside it, and their exceptions do not reach native
+        /// code.
+        /// </summary>
+        internal unsafe static void on_CamStandardTool_selecting(CamTool* sender, CamSelectingEventArgs* args)
+        {
+            ulong id = Module1.kci(sender);
+            object _sender;
+            SelectingEventArgs _args;
+            System.Collections.Generic.List<SelectingEventHandler> _handlers;
+
+            StandardToolEvents.Lock __lock = new StandardToolEvents.Lock();
+            try
+            {
+                if (!Selecting.HasHandlers(id))
+                {
+                    return;
+                }
+
+                _sender = Factory.CreateInstance((IntPtr)sender);
+                _args = Converter.ToDotnet(args);
+                _handlers = new System.Collections.Generic.List<SelectingEventHandler>(Selecting.GetHandlers(id));
+            }
+            finally
+            {
+                __lock.Dispose();
+            }
+
+            try
+            {
+                foreach (SelectingEventHandler currentHandler in _handlers)
+                {
+                    currentHandler(_sender, _args);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        internal unsafe static void on_CamStandardTool_interacting(CamTool* sender, CamInteractingEventArgs* args)
+        {
+            ulong id = Module1.kci(sender);
+            object _sender;
+            InteractingEventArgs _args;
+            System.Collections.Generic.List<InteractingEventHandler> _handlers;
+
+            StandardToolEvents.Lock __lock = new StandardToolEvents.Lock();
+            try
+            {
+                if (!Interacting.HasHandlers(id))
+                {
+                    return;
+                }
+
+                _sender = Factory.CreateInstance((IntPtr)sender);
+                _args = Converter.ToDotnet(args);
+                _handlers = new System.Collections.Generic.List<InteractingEventHandler>(Interacting.GetHandlers(id));
+            }
+            finally
+            {
+                __lock.Dispose();
+            }
+
+            try
+            {
+                foreach (InteractingEventHandler currentHandler in _handlers)
+                {
+                    currentHandler(_sender, _args);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        internal unsafe static void on_CamStandardTool_interacted(CamTool* sender, CamInteractedEventArgs* args)
+        {
+            ulong id = Module1.kci(sender);
+            object _sender;
+            InteractedEventArgs _args;
+            System.Collections.Generic.List<InteractedEventHandler> _handlers;
+
+            StandardToolEvents.Lock __lock = new StandardToolEvents.Lock();
+            try
+            {
+                if (!Interacted.HasHandlers(id))
+                {
+                    return;
+                }
+
+                _sender = Factory.CreateInstance((IntPtr)sender);
+                _args = Converter.ToDotnet(args);
+                _handlers = new System.Collections.Generic.List<InteractedEventHandler>(Interacted.GetHandlers(id));
+            }
+            finally
+            {
+                __lock.Dispose();
+            }
+
+            try
+            {
+                foreach (InteractedEventHandler currentHandler in _handlers)
+                {
+                    currentHandler(_sender, _args);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// Takes the global monitor when it is created and releases it on Dispose. Each instance
         /// must be disposed exactly once on the thread that created it.
         /// </summary>

@@ -19,9 +19,9 @@ public class TileLayer : LayerSet
 	/// <summary>
 	/// Own id-keyed map for tile layers, separate from LayerSet's.
 	/// </summary>
-	static new InstanceMap<TileLayer> instances_;
+	static InstanceMap<TileLayer> instances_;
 
-	private static new void CleanUp()
+	private static void CleanUp()
 	{
 		instances_.Clear ();
 	}

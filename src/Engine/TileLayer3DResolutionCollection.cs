@@ -12,6 +12,101 @@ namespace Daldatec.Engine
 	{
 		#region Methods
 
+		private TileLayer3DResolutionCollection(EngineObjectConstructor tag)
+			: base(tag)
+		{
+		}
+
+		/// <summary>
+		/// The number of elements in the native list.
+		/// </summary>
+		public int Count
+		{
+			get
+			{
+				return NativeEngine.ListCount(ListRep);
+			}
+		}
+
+		/// <summary>
+		/// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+		/// </summary>
+		public TileLayer3DResolution this[int index]
+		{
+			get
+			{
+				return (TileLayer3DResolution)NativeEngine.ListGet(ListRep, index);
+			}
+			set
+			{
+				NativeEngine.ListSet(ListRep, index, value);
+			}
+		}
+
+		public void Add(TileLayer3DResolution item)
+		{
+			Insert(Count, item);
+		}
+
+		public void Insert(int index, TileLayer3DResolution item)
+		{
+			NativeEngine.ListInsert(ListRep, index, item);
+		}
+
+		public int IndexOf(TileLayer3DResolution item)
+		{
+			return NativeEngine.ListIndexOf(ListRep, item);
+		}
+
+		public bool Contains(TileLayer3DResolution item)
+		{
+			return IndexOf(item) != -1;
+		}
+
+		public bool Remove(TileLayer3DResolution item)
+		{
+			int index = IndexOf(item);
+			if (index == -1)
+			{
+				return false;
+			}
+			RemoveAt(index);
+			return true;
+		}
+
+		public void RemoveAt(int index)
+		{
+			NativeEngine.ListRemoveAt(ListRep, index);
+		}
+
+		public void Clear()
+		{
+			NativeEngine.ListClear(ListRep);
+		}
+
+		public bool IsReadOnly
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// The native list; throws once the collection is disposed.
+		/// </summary>
+		private IntPtr ListRep
+		{
+			get
+			{
+				if (IsDisposed)
+				{
+					throw new ObjectDisposedException("Cannot access disposed TileLayer3DResolutionCollection.");
+				}
+				return rep_;
+			}
+		}
+
 		/// <summary>
 		/// Follows the ICollection CopyTo contract: the object must not be disposed, array must be
 		/// one-dimensional and non-null, and arrayIndex must not be negative.

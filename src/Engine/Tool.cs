@@ -51,11 +51,87 @@ namespace Daldatec.Engine
             return instance;
         }
 
+        protected Tool(EngineObjectConstructor a) : base(a)
+        {
+        }
+
         protected unsafe void init(IntPtr rep)
         {
             IntPtr basePtr = new IntPtr(rep.ToPointer());
             base.init(basePtr);
             rep_ = rep;
+        }
+
+        /// <summary>
+        /// Kept here while connected, so the native tool can report its state changes.
+        /// </summary>
+        private CamTool_stateChanged stateChanged_;
+
+        public unsafe bool IsActive()
+        {
+            return CamTool_isActive((CamTool*)rep_.ToPointer());
+        }
+
+        /// <summary>
+        /// Keeps the control for OnStateChanged and connects the native tool to the view.
+        /// </summary>
+        public unsafe void OnConnect(object control, View view)
+        {
+            control_ = control;
+            stateChanged_ = new CamTool_stateChanged(StateChanged);
+            CamTool_connect((CamTool*)rep_.ToPointer(), (CamView*)view.NativePointer.ToPointer(), stateChanged_);
+        }
+
+        public unsafe void OnDisconnect()
+        {
+            CamTool_disconnect((CamTool*)rep_.ToPointer());
+            stateChanged_ = null;
+            control_ = null;
+        }
+
+        public unsafe bool OnKeyDown(int key, bool shift, bool ctrl, bool alt)
+        {
+            return CamTool_onKeyDown((CamTool*)rep_.ToPointer(), key, shift, ctrl, alt);
+        }
+
+        public unsafe bool OnKeyUp(int key, bool shift, bool ctrl, bool alt)
+        {
+            return CamTool_onKeyUp((CamTool*)rep_.ToPointer(), key, shift, ctrl, alt);
+        }
+
+        public unsafe bool OnMouseDoubleClick(MouseButtons button, int x, int y, bool shift, bool ctrl, bool alt)
+        {
+            return CamTool_onMouseDoubleClick((CamTool*)rep_.ToPointer(), (int)button, x, y, shift, ctrl, alt);
+        }
+
+        public unsafe bool OnMouseDown(MouseButtons button, int x, int y, bool shift, bool ctrl, bool alt)
+        {
+            return CamTool_onMouseDown((CamTool*)rep_.ToPointer(), (int)button, x, y, shift, ctrl, alt);
+        }
+
+        public unsafe bool OnMouseMove(MouseButtons button, int x, int y, bool shift, bool ctrl, bool alt)
+        {
+            return CamTool_onMouseMove((CamTool*)rep_.ToPointer(), (int)button, x, y, shift, ctrl, alt);
+        }
+
+        public unsafe bool OnMouseUp(MouseButtons button, int x, int y, bool shift, bool ctrl, bool alt)
+        {
+            return CamTool_onMouseUp((CamTool*)rep_.ToPointer(), (int)button, x, y, shift, ctrl, alt);
+        }
+
+        public unsafe bool OnMouseWheel(Int32 delta, int x, int y, bool shift, bool ctrl, bool alt)
+        {
+            return CamTool_onMouseWheel((CamTool*)rep_.ToPointer(), delta, x, y, shift, ctrl, alt);
+        }
+
+        public unsafe bool OnTimer(int deltaTime)
+        {
+            return CamTool_onTimer((CamTool*)rep_.ToPointer(), deltaTime);
+        }
+
+        private unsafe void StateChanged(CamTool* sender, int state, int capture)
+        {
+            OnStateChanged(state, capture);
         }
 
         /// <summary>

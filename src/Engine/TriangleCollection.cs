@@ -56,6 +56,101 @@ namespace Daldatec.Engine
             this.rep_ = rep;
         }
 
+        private TriangleCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public global::Daldatec.Engine.Triangle this[int index]
+        {
+            get
+            {
+                return (global::Daldatec.Engine.Triangle)NativeEngine.ListGet(ListRep, index);
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, value);
+            }
+        }
+
+        public void Add(global::Daldatec.Engine.Triangle item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, global::Daldatec.Engine.Triangle item)
+        {
+            NativeEngine.ListInsert(ListRep, index, item);
+        }
+
+        public int IndexOf(global::Daldatec.Engine.Triangle item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, item);
+        }
+
+        public bool Contains(global::Daldatec.Engine.Triangle item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(global::Daldatec.Engine.Triangle item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed TriangleCollection.");
+                }
+                return rep_;
+            }
+        }
+
         /// <summary>
         /// For example, Count 3 with arrayIndex 0 needs array.Length of at least 3. Each element is
         /// fetched through the indexer.

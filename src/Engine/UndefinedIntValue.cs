@@ -70,7 +70,7 @@ namespace Daldatec.Engine
                 UndefinedIntValue ret = new UndefinedIntValue(EngineObject.EngineObjectConstructor.Init);
                 System.IntPtr rep = (IntPtr)p;
                 System.IntPtr q = rep;
-                ((UndefinedValue)ret).init(q);
+                ret.init(q);
                 ret.rep_ = rep;
                 return ret;
             }

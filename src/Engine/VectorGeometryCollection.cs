@@ -56,6 +56,109 @@ namespace Daldatec.Engine
             this.rep_ = rep;
         }
 
+        private VectorGeometryCollection(EngineObjectConstructor tag)
+            : base(tag)
+        {
+        }
+
+        /// <summary>
+        /// The number of elements in the native list.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return NativeEngine.ListCount(ListRep);
+            }
+        }
+
+        /// <summary>
+        /// The element at index; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+        /// </summary>
+        public global::Daldatec.Engine.VectorGeometry this[int index]
+        {
+            get
+            {
+                return (global::Daldatec.Engine.VectorGeometry)Factory.CreateInstance((IntPtr)NativeEngine.ListGet(ListRep, index));
+            }
+            set
+            {
+                NativeEngine.ListSet(ListRep, index, ToItem(value));
+            }
+        }
+
+        public void Add(global::Daldatec.Engine.VectorGeometry item)
+        {
+            Insert(Count, item);
+        }
+
+        public void Insert(int index, global::Daldatec.Engine.VectorGeometry item)
+        {
+            NativeEngine.ListInsert(ListRep, index, ToItem(item));
+        }
+
+        public int IndexOf(global::Daldatec.Engine.VectorGeometry item)
+        {
+            return NativeEngine.ListIndexOf(ListRep, ToItem(item));
+        }
+
+        public bool Contains(global::Daldatec.Engine.VectorGeometry item)
+        {
+            return IndexOf(item) != -1;
+        }
+
+        public bool Remove(global::Daldatec.Engine.VectorGeometry item)
+        {
+            int index = IndexOf(item);
+            if (index == -1)
+            {
+                return false;
+            }
+            RemoveAt(index);
+            return true;
+        }
+
+        public void RemoveAt(int index)
+        {
+            NativeEngine.ListRemoveAt(ListRep, index);
+        }
+
+        public void Clear()
+        {
+            NativeEngine.ListClear(ListRep);
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The native list; throws once the collection is disposed.
+        /// </summary>
+        private IntPtr ListRep
+        {
+            get
+            {
+                if (IsDisposed)
+                {
+                    throw new ObjectDisposedException("Cannot access disposed VectorGeometryCollection.");
+                }
+                return rep_;
+            }
+        }
+
+        /// <summary>
+        /// An element as the native list holds it: its native pointer, zero for null.
+        /// </summary>
+        private static IntPtr ToItem(global::Daldatec.Engine.VectorGeometry item)
+        {
+            return item == null ? IntPtr.Zero : item.NativePointer;
+        }
+
         /// <summary>
         /// For example, Count 2 with arrayIndex 4 needs array.Length of at least 6. The rank check
         /// rejects multi-dimensional arrays.

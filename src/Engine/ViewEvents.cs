@@ -23,6 +23,161 @@ namespace Daldatec.Engine
 		#region Methods
 
 		/// <summary>
+		/// Runs on first use: creates the lock and the nine tables, registers CleanUp and hands the
+		/// native side one callback per view event.
+		/// </summary>
+		static unsafe ViewEvents()
+		{
+			syncObject_ = new Object();
+			Updating = new Daldatec.Internal.Engine.EventHandlerMap<EventHandler>();
+			Updated = new Daldatec.Internal.Engine.EventHandlerMap<EventHandler>();
+			CustomDrawBackground = new Daldatec.Internal.Engine.EventHandlerMap<EventHandler>();
+			CustomDraw = new Daldatec.Internal.Engine.EventHandlerMap<EventHandler>();
+			DataReady = new Daldatec.Internal.Engine.EventHandlerMap<EventHandler>();
+			Busy = new Daldatec.Internal.Engine.EventHandlerMap<BusyEventHandler>();
+			Idle = new Daldatec.Internal.Engine.EventHandlerMap<EventHandler>();
+			AreaChanged = new Daldatec.Internal.Engine.EventHandlerMap<EventHandler>();
+			SelectionChanged = new Daldatec.Internal.Engine.EventHandlerMap<EventHandler>();
+			Daldatec.Internal.Engine.Api.RegisterForCleanUp(CleanUp);
+			NativeMethods.cam_set_event_callback("CamView_updating", new CamView_updating(on_CamView_updating));
+			NativeMethods.cam_set_event_callback("CamView_updated", new CamView_updated(on_CamView_updated));
+			NativeMethods.cam_set_event_callback("CamView_customDrawBackground", new CamView_customDrawBackground(on_CamView_customDrawBackground));
+			NativeMethods.cam_set_event_callback("CamView_customDraw", new CamView_customDraw(on_CamView_customDraw));
+			NativeMethods.cam_set_event_callback("CamView_dataReady", new CamView_dataReady(on_CamView_dataReady));
+			NativeMethods.cam_set_event_callback("CamView_busy", new CamView_busy(on_CamView_busy));
+			NativeMethods.cam_set_event_callback("CamView_idle", new CamView_idle(on_CamView_idle));
+			NativeMethods.cam_set_event_callback("CamView_areaChanged", new CamView_areaChanged(on_CamView_areaChanged));
+			NativeMethods.cam_set_event_callback("CamView_selectionChanged", new CamView_selectionChanged(on_CamView_selectionChanged));
+		}
+
+		/// <summary>
+		/// Attaches the handlers kept under the instance id to a new wrapper of that view: each is
+		/// taken out of its table and added again through the wrapper's event, which puts it back.
+		/// </summary>
+		internal static void RestoreEvents(ulong instanceId, View view)
+		{
+			using (Lock locked = new Lock())
+			{
+				foreach (EventHandler h in Updating.GetHandlers(instanceId)) { Updating.Remove(instanceId, h); view.Updating += h; }
+				foreach (EventHandler h in Updated.GetHandlers(instanceId)) { Updated.Remove(instanceId, h); view.Updated += h; }
+				foreach (EventHandler h in CustomDrawBackground.GetHandlers(instanceId)) { CustomDrawBackground.Remove(instanceId, h); view.CustomDrawBackground += h; }
+				foreach (EventHandler h in CustomDraw.GetHandlers(instanceId)) { CustomDraw.Remove(instanceId, h); view.CustomDraw += h; }
+				foreach (EventHandler h in DataReady.GetHandlers(instanceId)) { DataReady.Remove(instanceId, h); view.DataReady += h; }
+				foreach (BusyEventHandler h in Busy.GetHandlers(instanceId)) { Busy.Remove(instanceId, h); view.Busy += h; }
+				foreach (EventHandler h in Idle.GetHandlers(instanceId)) { Idle.Remove(instanceId, h); view.Idle += h; }
+				foreach (EventHandler h in AreaChanged.GetHandlers(instanceId)) { AreaChanged.Remove(instanceId, h); view.AreaChanged += h; }
+				foreach (EventHandler h in SelectionChanged.GetHandlers(instanceId)) { SelectionChanged.Remove(instanceId, h); view.SelectionChanged += h; }
+			}
+		}
+
+		/// <summary>
+		/// Shared body of the eight callbacks without a payload, written like
+		/// LogEvents.on_CamLog_messageWritten: the sender's wrapper, the args and a snapshot of the
+		/// handlers kept for its instance id are taken under the lock; the handlers run outside it,
+		/// and their exceptions do not reach native code.
+		/// </summary>
+		private unsafe static void Dispatch(Daldatec.Internal.Engine.EventHandlerMap<EventHandler> map, CamView* sender, CamNoEventArgs* args)
+		{
+			ulong id = Daldatec.Internal.Engine.dotnet_engine.Api.GetInstanceId((Daldatec.Internal.Engine.dotnet_engine.CamView*)sender);
+			object _sender;
+			EventArgs _args;
+			System.Collections.Generic.List<EventHandler> _handlers;
+
+			using (Lock locked = new Lock())
+			{
+				if (!map.HasHandlers(id))
+					return;
+
+				_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
+				_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
+				_handlers = new System.Collections.Generic.List<EventHandler>(map.GetHandlers(id));
+			}
+
+			try
+			{
+				foreach (EventHandler currentHandler in _handlers)
+				{
+					currentHandler(_sender, _args);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		internal unsafe static void on_CamView_updating(CamView* sender, CamNoEventArgs* args)
+		{
+			Dispatch(Updating, sender, args);
+		}
+
+		internal unsafe static void on_CamView_updated(CamView* sender, CamNoEventArgs* args)
+		{
+			Dispatch(Updated, sender, args);
+		}
+
+		internal unsafe static void on_CamView_customDrawBackground(CamView* sender, CamNoEventArgs* args)
+		{
+			Dispatch(CustomDrawBackground, sender, args);
+		}
+
+		internal unsafe static void on_CamView_customDraw(CamView* sender, CamNoEventArgs* args)
+		{
+			Dispatch(CustomDraw, sender, args);
+		}
+
+		internal unsafe static void on_CamView_dataReady(CamView* sender, CamNoEventArgs* args)
+		{
+			Dispatch(DataReady, sender, args);
+		}
+
+		internal unsafe static void on_CamView_idle(CamView* sender, CamNoEventArgs* args)
+		{
+			Dispatch(Idle, sender, args);
+		}
+
+		internal unsafe static void on_CamView_areaChanged(CamView* sender, CamNoEventArgs* args)
+		{
+			Dispatch(AreaChanged, sender, args);
+		}
+
+		internal unsafe static void on_CamView_selectionChanged(CamView* sender, CamNoEventArgs* args)
+		{
+			Dispatch(SelectionChanged, sender, args);
+		}
+
+		/// <summary>
+		/// Same pattern as Dispatch, with the busy payload.
+		/// </summary>
+		internal unsafe static void on_CamView_busy(CamView* sender, CamBusyEventArgs* args)
+		{
+			ulong id = Daldatec.Internal.Engine.dotnet_engine.Api.GetInstanceId((Daldatec.Internal.Engine.dotnet_engine.CamView*)sender);
+			object _sender;
+			BusyEventArgs _args;
+			System.Collections.Generic.List<BusyEventHandler> _handlers;
+
+			using (Lock locked = new Lock())
+			{
+				if (!Busy.HasHandlers(id))
+					return;
+
+				_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
+				_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
+				_handlers = new System.Collections.Generic.List<BusyEventHandler>(Busy.GetHandlers(id));
+			}
+
+			try
+			{
+				foreach (BusyEventHandler currentHandler in _handlers)
+				{
+					currentHandler(_sender, _args);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
 		/// Empties all nine tables inside a single lock, so no reader sees some tables cleared and
 		/// others still full.
 		/// </summary>

@@ -21,7 +21,7 @@ internal struct cy
 
 namespace std
 {
-    internal struct fs
+    internal partial struct fs
     {
         static public unsafe void Assign(
             fs* target,

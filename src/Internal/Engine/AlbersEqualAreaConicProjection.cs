@@ -28,11 +28,11 @@ namespace Daldatec.Internal.Engine
         [return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
         public static System.Boolean Verify(Daldatec.Engine.ProjectionPurpose value)
         {
-            // Only Unknown and Presentation pass, so a value cast from an integer outside the
+            // Only Storage and Presentation pass, so a value cast from an integer outside the
             // enumeration is rejected.
             switch (value)
             {
-                case Daldatec.Engine.ProjectionPurpose.Unknown:
+                case Daldatec.Engine.ProjectionPurpose.Storage:
                 {
                     return true;
                 }
@@ -74,11 +74,10 @@ namespace Daldatec.Internal.Engine
         [return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
         public static System.Boolean Verify(Daldatec.Engine.EarthShape value)
         {
-            // Only Unknown and Ellipsoid pass; any other value of the enumeration, or an undefined
-            // number, is rejected.
+            // Only Sphere and Ellipsoid pass; an undefined number is rejected.
             switch (value)
             {
-                case Daldatec.Engine.EarthShape.Unknown:
+                case Daldatec.Engine.EarthShape.Sphere:
                 {
                     return true;
                 }
@@ -169,7 +168,7 @@ namespace Daldatec.Engine
         /// </summary>
         static unsafe AlbersEqualAreaConicProjection()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnAlbersEqualAreaConicProj());
+            IntPtr semaphore = new IntPtr(Module1.CmnAlbersEqualAreaConicProj());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
         /// <summary>
@@ -177,7 +176,7 @@ namespace Daldatec.Engine
         /// </summary>
         private static unsafe void init_Class()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnAlbersEqualAreaConicProj());
+            IntPtr semaphore = new IntPtr(Module1.CmnAlbersEqualAreaConicProj());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
 

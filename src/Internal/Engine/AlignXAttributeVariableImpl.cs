@@ -44,6 +44,18 @@ namespace Daldatec.Internal.Engine
 						throw new System.InvalidOperationException("This kind of attribute variable does not have a default value.");
 				}
 			}
+			set
+			{
+				switch (kind_)
+				{
+					case AttributeVariableKind.Indirect:
+					case AttributeVariableKind.Keyed:
+						NativeAttributes.Set(rep_, "default", (int)value);
+						break;
+					default:
+						throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+				}
+			}
 		}
 
 		public override AlignX Value
@@ -63,6 +75,14 @@ namespace Daldatec.Internal.Engine
 					// here.
 					return (Daldatec.Engine.AlignX)(*(Interop.AlignXDirectAttributeVariable_GetValue(rep_.ToPointer())));
 				}
+			}
+			set
+			{
+				if (kind_ != AttributeVariableKind.Direct)
+				{
+					throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+				}
+				NativeAttributes.Set(rep_, "value", (int)value);
 			}
 		}
 
@@ -209,6 +229,53 @@ namespace Daldatec.Internal.Engine
 			{
 				throw new System.InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
 			}
+		}
+
+		public override unsafe IntPtr NewDirect(AlignX value)
+		{
+			IntPtr rep = NativeAttributes.NewDirect(Module1.kvs(), (int)value);
+			InitDirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+		{
+			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvr(), Converter.ToEngine(key));
+			InitIndirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, AlignX defaultValue)
+		{
+			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvr(), Converter.ToEngine(key), (int)defaultValue);
+			InitIndirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+		{
+			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvq(), Converter.ToEngine(key), Interop.AlignXKeyValueTable_CreateTypeID());
+			InitKeyed(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, AlignX defaultValue)
+		{
+			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvq(), Converter.ToEngine(key), Interop.AlignXKeyValueTable_CreateTypeID(), (int)defaultValue);
+			InitKeyed(rep);
+			return rep;
+		}
+
+		/// <summary>
+		/// A direct variable gives its value; an indirect or keyed one resolves its key in the
+		/// attributes and falls back to its default value.
+		/// </summary>
+		public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out AlignX value)
+		{
+			object v;
+			bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsEnum, out v);
+			value = found ? (AlignX)(int)v : default(AlignX);
+			return found;
 		}
 	}
 }

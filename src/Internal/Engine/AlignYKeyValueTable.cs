@@ -171,7 +171,7 @@ namespace Daldatec.Internal.Engine
 		public sealed override IEnumerator<KeyValuePair<AttributeValue, AlignY> > GetEnumerator()
 		{
 			List<KeyValuePair<AttributeValue, AlignY>> list = new List<KeyValuePair<AttributeValue, AlignY>>();
-			using ( IEnumerator<AttributeValue> enumerator = base.Keys.GetEnumerator() )
+			using ( IEnumerator<AttributeValue> enumerator = Keys.GetEnumerator() )
 			{
 				while (enumerator.MoveNext())
 				{
@@ -202,6 +202,77 @@ namespace Daldatec.Internal.Engine
 			return result;
 		}
 		
+		public sealed override int Count
+		{
+			get { return NativeAttributes.TableSize(rep_); }
+		}
+
+		public sealed override ICollection<Daldatec.Engine.AttributeValue> Keys
+		{
+			get
+			{
+				List<Daldatec.Engine.AttributeValue> keys = new List<Daldatec.Engine.AttributeValue>();
+				foreach (object key in NativeAttributes.Map<object>(rep_).Keys)
+				{
+					keys.Add(new Daldatec.Engine.AttributeValue(key));
+				}
+				return keys;
+			}
+		}
+
+		public sealed override ICollection<AlignY> Values
+		{
+			get
+			{
+				List<AlignY> values = new List<AlignY>();
+				foreach (object v in NativeAttributes.Map<object>(rep_).Values)
+				{
+					values.Add((AlignY)(int)v);
+				}
+				return values;
+			}
+		}
+
+		/// <summary>
+		/// Reading a missing key throws KeyNotFoundException; writing adds or overwrites.
+		/// </summary>
+		public sealed override AlignY this[Daldatec.Engine.AttributeValue key]
+		{
+			get
+			{
+				AlignY value;
+				if (!TryGetValue(key, out value))
+				{
+					throw new KeyNotFoundException();
+				}
+				return value;
+			}
+			set { NativeAttributes.TableSet(rep_, key.Value, (int)value); }
+		}
+
+		public sealed override void Clear()
+		{
+			NativeAttributes.TableClear(rep_);
+		}
+
+		public sealed override bool ContainsKey(Daldatec.Engine.AttributeValue key)
+		{
+			return NativeAttributes.Map<object>(rep_).ContainsKey(key.Value);
+		}
+
+		public sealed override bool Remove(Daldatec.Engine.AttributeValue key)
+		{
+			return NativeAttributes.TableRemove(rep_, key.Value);
+		}
+
+		public sealed override bool TryGetValue(Daldatec.Engine.AttributeValue key, out AlignY value)
+		{
+			object v;
+			bool found = NativeAttributes.Map<object>(rep_).TryGetValue(key.Value, out v);
+			value = found ? (AlignY)(int)v : default(AlignY);
+			return found;
+		}
+
 		public override bool IsReadOnly
 		{
 			[return:MarshalAs(UnmanagedType.U1)]

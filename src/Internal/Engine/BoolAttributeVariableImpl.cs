@@ -27,21 +27,41 @@ namespace Daldatec.Internal.Engine
                     default: throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
                 }
             }
+            set
+            {
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect:
+                    case AttributeVariableKind.Keyed:
+                        NativeAttributes.Set(rep_, "default", value);
+                        break;
+                    default:
+                        throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+                }
+            }
         }
 
         public override bool Value
         {
             get
             {
-                // Only Indirect variables carry a direct value; Keyed ones resolve values through
-                // their table.
-                if (kind_ != AttributeVariableKind.Indirect)
+                // Only Direct variables carry a value; Keyed ones resolve values through their
+                // table.
+                if (kind_ != AttributeVariableKind.Direct)
                 {
                     throw new InvalidOperationException("This kind of attribute variable does not have a value.");
                 }
 
                 // The native value is one byte, and any nonzero byte reads as true.
                 return *(byte*)Module1.ikt((cw*)rep_.ToPointer()) != 0;
+            }
+            set
+            {
+                if (kind_ != AttributeVariableKind.Direct)
+                {
+                    throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+                }
+                NativeAttributes.Set(rep_, "value", value);
             }
         }
 
@@ -52,9 +72,8 @@ namespace Daldatec.Internal.Engine
                 if (kind_ == AttributeVariableKind.Keyed)
                 {
                     ea* table = Module1.ikq((da*)rep_.ToPointer());
-                    // The native table pointer is read as a 32-bit int at byte offset 4 of the
-                    // table object, so this layout holds only for 32-bit pointers.
-                    return (Daldatec.Engine.KeyValueTable<bool>)Daldatec.Engine.Factory.CreateInstance(new IntPtr(*(int*)((byte*)table + 4)));
+                    // The native table pointer is the second word of the table handle.
+                    return (Daldatec.Engine.KeyValueTable<bool>)Factory.CreateInstance(*(IntPtr*)((byte*)table + IntPtr.Size));
                 }
                 throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
             }
@@ -127,15 +146,62 @@ namespace Daldatec.Internal.Engine
         }
 
         /// <summary>
-        /// Same offset-4 read as Table; the native count is cast down to int.
+        /// Same table pointer as Table; the native count is cast down to int.
         /// </summary>
         public sealed override int GetTableSize()
         {
             if (kind_ == AttributeVariableKind.Keyed)
             {
-                return (int)Module1.ikl(*(int*)((byte*)Module1.ikq((da*)rep_.ToPointer()) + 4));
+                return (int)Module1.ikl(*(IntPtr*)((byte*)Module1.ikq((da*)rep_.ToPointer()) + IntPtr.Size));
             }
             throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
+        }
+
+        public override unsafe IntPtr NewDirect(bool value)
+        {
+            IntPtr rep = NativeAttributes.NewDirect(Module1.kxc(), value);
+            InitDirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kxb(), Converter.ToEngine(key));
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, bool defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kxb(), Converter.ToEngine(key), defaultValue);
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kxa(), Converter.ToEngine(key), Module1.ikj());
+            InitKeyed(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, bool defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kxa(), Converter.ToEngine(key), Module1.ikj(), defaultValue);
+            InitKeyed(rep);
+            return rep;
+        }
+
+        /// <summary>
+        /// A direct variable gives its value; an indirect or keyed one resolves its key in the
+        /// attributes and falls back to its default value.
+        /// </summary>
+        public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out bool value)
+        {
+            object v;
+            bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsBool, out v);
+            value = found ? (bool)v : false;
+            return found;
         }
 
         #endregion

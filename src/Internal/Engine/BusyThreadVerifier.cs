@@ -10,8 +10,8 @@ namespace Daldatec.Internal.Engine
         }
         public static Boolean Verify(BusyThread value)
         {
-            // Accepts only None and Background. Any other numeric value returns false.
-            if(((value == BusyThread.None)
+            // Accepts only Foreground and Background. Any other numeric value returns false.
+            if(((value == BusyThread.Foreground)
                 | (value == BusyThread.Background)) == false)
             {
                 return false;

@@ -15,12 +15,37 @@ namespace Daldatec.Internal.Engine
         }
 
 
+        public override Color DefaultValue
+        {
+            get
+            {
+                if (!HasDefaultValue())
+                {
+                    throw new InvalidOperationException("Default value has not been set.");
+                }
+                object v = NativeAttributes.Get(rep_, "default");
+                return (Color)v;
+            }
+            set
+            {
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect:
+                    case AttributeVariableKind.Keyed:
+                        NativeAttributes.Set(rep_, "default", value);
+                        break;
+                    default:
+                        throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+                }
+            }
+        }
+
         public override unsafe Color Value
         {
             get
             {
-                // Only Indirect variables have a direct value.
-                if (this.kind_ != AttributeVariableKind.Indirect)
+                // Only Direct variables have a value.
+                if (this.kind_ != AttributeVariableKind.Direct)
                 {
                     throw new InvalidOperationException(
                         "This kind of attribute variable does not have a value.");
@@ -30,6 +55,14 @@ namespace Daldatec.Internal.Engine
                 return Converter.ToDotnet(
                     NativeMethods.attributevariable_getcolorvalue(
                         (NativeColorAttributeVariable *)((IntPtr)this.rep_).ToPointer()));
+            }
+            set
+            {
+                if (kind_ != AttributeVariableKind.Direct)
+                {
+                    throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+                }
+                NativeAttributes.Set(rep_, "value", value);
             }
         }
 
@@ -169,6 +202,53 @@ namespace Daldatec.Internal.Engine
                 throw new InvalidOperationException(
                     "This kind of attribute variable does not have a KeyValueTable.");
             }
+        }
+
+        public override unsafe IntPtr NewDirect(Color value)
+        {
+            IntPtr rep = NativeAttributes.NewDirect(Module1.kwq(), value);
+            InitDirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwp(), Converter.ToEngine(key));
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Color defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwp(), Converter.ToEngine(key), defaultValue);
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwo(), Converter.ToEngine(key), NativeMethods.colorkeyvaluetable_dotnet_class());
+            InitKeyed(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Color defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwo(), Converter.ToEngine(key), NativeMethods.colorkeyvaluetable_dotnet_class(), defaultValue);
+            InitKeyed(rep);
+            return rep;
+        }
+
+        /// <summary>
+        /// A direct variable gives its value; an indirect or keyed one resolves its key in the
+        /// attributes and falls back to its default value.
+        /// </summary>
+        public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out Color value)
+        {
+            object v;
+            bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsColor, out v);
+            value = found ? (Color)v : Color.Empty;
+            return found;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Daldatec.Internal.Engine {
     /// </summary>
     public static unsafe Daldatec.Engine.BusyEventArgs ToDotnet( CamBusyEventArgs* obj ) {
         IntPtr busyObjects = new IntPtr( ( (CamBusyEventArgs*) obj )->busyObjects );
-        return new Daldatec.Engine.BusyEventArgs( (Daldatec.Engine.BusyThread) ( (CamBusyEventArgs*) obj)->busyThread, Factory.CreateInstance( busyObjects ) );
+        return new Daldatec.Engine.BusyEventArgs( (Daldatec.Engine.BusyThread) ( (CamBusyEventArgs*) obj)->busyThread, (Daldatec.Engine.EngineObjectCollection) Factory.CreateInstance( busyObjects ) );
     }
     public static unsafe Daldatec.Engine.LogEventArgs ToDotnet( CamLogEventArgs* obj ) {
         string msg;
@@ -29,29 +29,28 @@ namespace Daldatec.Internal.Engine {
     }
     public static unsafe Daldatec.Engine.FeatureCreatedEventArgs ToDotnet( CamFeatureCreatedEventArgs* obj ) {
         IntPtr feature = new IntPtr( ( (CamFeatureCreatedEventArgs*) obj )->feature );
-        return new Daldatec.Engine.FeatureCreatedEventArgs( Factory.CreateInstance( feature ) );
+        return new Daldatec.Engine.FeatureCreatedEventArgs( (Daldatec.Engine.Feature) Factory.CreateInstance( feature ) );
     }
     public static unsafe Daldatec.Engine.InteractedEventArgs ToDotnet( CamInteractedEventArgs* obj ) {
         Daldatec.Engine.FeatureCollection features;
         {
 	        IntPtr features_ = new IntPtr( ( (CamInteractedEventArgs*) obj )->features );
-	        features = Factory.CreateInstance( features_ );
+	        features = (Daldatec.Engine.FeatureCollection) Factory.CreateInstance( features_ );
         }
-        // Attribute pointer and count are passed through raw; the receiving constructor reads them
-        // while the native event is still alive.
-        return new Daldatec.Engine.InteractedEventArgs( (Daldatec.Engine.ToolInteraction) ( (CamInteractedEventArgs*) obj)->interactionType, features, ( (CamInteractedEventArgs*) obj)->attributes, ( (CamInteractedEventArgs*) obj)->numAttributes     );
+        // The node index and the aborted flag are copied from the native args.
+        return new Daldatec.Engine.InteractedEventArgs( (Daldatec.Engine.ToolInteraction) ( (CamInteractedEventArgs*) obj)->interactionType, features, ( (CamInteractedEventArgs*) obj)->nodeIndex, ( (CamInteractedEventArgs*) obj)->aborted     );
     }
     public static unsafe Daldatec.Engine.InteractingEventArgs ToDotnet( CamInteractingEventArgs* obj ) {
         IntPtr feature = new IntPtr( ( (CamInteractingEventArgs*) obj )->feature );
-        return new Daldatec.Engine.InteractingEventArgs( Factory.CreateInstance( feature ), ( (CamInteractingEventArgs*) obj)->point, ( (CamInteractingEventArgs*) obj)->mouseIndex     );
+        return new Daldatec.Engine.InteractingEventArgs( (Daldatec.Engine.FeatureInteractionCollection) Factory.CreateInstance( feature ), (int) ( (CamInteractingEventArgs*) obj)->point.x, (int) ( (CamInteractingEventArgs*) obj)->point.y     );
     }
     public static unsafe Daldatec.Engine.SelectingEventArgs ToDotnet( CamSelectingEventArgs* obj ) {
         IntPtr features = new IntPtr( ( (CamSelectingEventArgs*) obj )->features );
-        return new Daldatec.Engine.SelectingEventArgs( Factory.CreateInstance( features ), ( (CamSelectingEventArgs*) obj)->mouseIndex, ( (CamSelectingEventArgs*) obj)->p1, ( (CamSelectingEventArgs*) obj)->p2     );
+        return new Daldatec.Engine.SelectingEventArgs( (Daldatec.Engine.IdCollection) Factory.CreateInstance( features ), (int) ( (CamSelectingEventArgs*) obj)->p1.x, (int) ( (CamSelectingEventArgs*) obj)->p1.y, ( (CamSelectingEventArgs*) obj)->multiSelect     );
     }
     public static unsafe Daldatec.Engine.MemoryDataSetEventArgs ToDotnet( CamMemoryDataSetEventArgs* obj ) {
-        IntPtr memoryDataSet = new IntPtr( ( (CamMemoryDataSetEventArgs*) obj )->memoryDataSet );
-        return new Daldatec.Engine.MemoryDataSetEventArgs( Factory.CreateInstance( memoryDataSet ) );
+        IntPtr feature = new IntPtr( ( (CamMemoryDataSetEventArgs*) obj )->feature );
+        return new Daldatec.Engine.MemoryDataSetEventArgs( (Daldatec.Engine.Feature) Factory.CreateInstance( feature ) );
     }
     public static unsafe Daldatec.Engine.ErrorEventArgs ToDotnet( CamErrorEventArgs* obj ) {
         CamString* message_ = ( (CamErrorEventArgs*) obj)->message;
@@ -63,7 +62,7 @@ namespace Daldatec.Internal.Engine {
 	        CamString* s_ = ( (CamGlobalStatusEventArgs*) obj)->identifier;
 	        identifier = new string( (sbyte*) camstring_data( s_ ), 0, (int)camstring_length( s_ ), Encoding.UTF8 );
         }
-        return new Daldatec.Engine.StatusChangedEventArgs( ( (CamGlobalStatusEventArgs*) obj)->prevCode, identifier, ( (CamGlobalStatusEventArgs*) obj)->statusCode, ( (CamGlobalStatusEventArgs*) obj)->fraction, ( (CamGlobalStatusEventArgs*) obj)->actionSeqNo     );
+        return new Daldatec.Engine.StatusChangedEventArgs( ( (CamGlobalStatusEventArgs*) obj)->actionSeqNo, identifier, (int) ( ( (CamGlobalStatusEventArgs*) obj)->fraction * 100 ), ( (CamGlobalStatusEventArgs*) obj)->fraction >= 0, ( (CamGlobalStatusEventArgs*) obj)->statusCode == 0     );
     }
     /// <summary>
     /// Events without a payload map to the shared EventArgs.Empty rather than a new instance.

@@ -15,6 +15,28 @@ namespace Daldatec.Internal.Engine
 		private IntPtr memoryOwner_;
 
 		/// <summary>
+		/// Read-only stream over the memory. With an owner it holds a reference to the owner;
+		/// without one it owns the memory (from AllocHGlobal) and frees it in release.
+		/// </summary>
+		private unsafe ByteArray(byte* memory, long length, IntPtr memoryOwner)
+			: base(memory, length)
+		{
+			this.memory_ = new IntPtr(memory);
+			this.length_ = length;
+			this.memoryOwner_ = memoryOwner;
+			addRef();
+			if (memoryOwner == IntPtr.Zero && length > 0)
+			{
+				System.GC.AddMemoryPressure(length);
+			}
+		}
+
+		~ByteArray()
+		{
+			Dispose(false);
+		}
+
+		/// <summary>
 		/// バイト列データのコピー
 		/// </summary>
 		/// <param name="memory">メモリブロック（実際にはuint8*）</param>
@@ -104,7 +126,10 @@ namespace Daldatec.Internal.Engine
 				// リソースを使用するが、GCは気付かないので、
 				// 他が排除されないことが有る。
 				// それで、それを教える。
-				System.GC.RemoveMemoryPressure(this.length_);
+				if (this.length_ > 0)
+				{
+					System.GC.RemoveMemoryPressure(this.length_);
+				}
 			}
 
 			// Both pointers are cleared, so a second call does nothing.

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using Daldatec.Internal.Engine;
 namespace Daldatec.Internal.Engine {
 		/// <summary>
-		/// Only Normal and Delayed pass; any other numeric value cast to the enum returns false.
+		/// Only Immediate and Delayed pass; any other numeric value cast to the enum returns false.
 		/// </summary>
 		public sealed class DataSetInitializationVerifier {
 				
@@ -11,7 +11,7 @@ namespace Daldatec.Internal.Engine {
 				
 				[return: MarshalAs(UnmanagedType.U1)]
 				public static bool Verify(Daldatec.Engine.DataSetInitialization value) {
-								if (((((Daldatec.Engine.DataSetInitialization.Normal == value)) || ((Daldatec.Engine.DataSetInitialization.Delayed == value))))) {
+								if (((((Daldatec.Engine.DataSetInitialization.Immediate == value)) || ((Daldatec.Engine.DataSetInitialization.Delayed == value))))) {
 										return true;
 								}
 								return false;

@@ -8,11 +8,11 @@ namespace Daldatec.Internal.Engine
         {
         }
         /// <summary>
-        /// Only Strict and Lenient pass; any other cast value is rejected.
+        /// Only Conservative and Lenient pass; any other cast value is rejected.
         /// </summary>
         public static bool Verify(DatumShiftChoice value)
         {
-            return value ==  DatumShiftChoice.Strict ||
+            return value ==  DatumShiftChoice.Conservative ||
                    value ==  DatumShiftChoice.Lenient;
         }
     }

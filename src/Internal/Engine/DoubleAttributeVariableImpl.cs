@@ -45,6 +45,18 @@ namespace Daldatec.Internal.Engine
                         "This kind of attribute variable does not have a default value.");
                 }
             }
+            set
+            {
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect:
+                    case AttributeVariableKind.Keyed:
+                        NativeAttributes.Set(rep_, "default", value);
+                        break;
+                    default:
+                        throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+                }
+            }
         }
 
 
@@ -52,9 +64,9 @@ namespace Daldatec.Internal.Engine
         {
             get
             {
-                // Only Indirect variables hold a resolved value; Keyed variables resolve through
-                // their table instead.
-                if (this.kind_ != AttributeVariableKind.Indirect)
+                // Only Direct variables hold a value; Keyed variables resolve through their table
+                // instead.
+                if (this.kind_ != AttributeVariableKind.Direct)
                 {
                     throw new InvalidOperationException(
                         "This kind of attribute variable does not have a value.");
@@ -64,6 +76,14 @@ namespace Daldatec.Internal.Engine
                 // copied out as a plain double.
                 return *NativeMethods.attributevariable_getdoublevalue(
                     (NativeDoubleAttributeVariable *)((IntPtr)this.rep_).ToPointer());
+            }
+            set
+            {
+                if (kind_ != AttributeVariableKind.Direct)
+                {
+                    throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+                }
+                NativeAttributes.Set(rep_, "value", value);
             }
         }
 
@@ -207,6 +227,53 @@ namespace Daldatec.Internal.Engine
                 throw new InvalidOperationException(
                     "This kind of attribute variable does not have a KeyValueTable.");
             }
+        }
+
+        public override unsafe IntPtr NewDirect(double value)
+        {
+            IntPtr rep = NativeAttributes.NewDirect(Module1.kww(), value);
+            InitDirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwv(), Converter.ToEngine(key));
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, double defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwv(), Converter.ToEngine(key), defaultValue);
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwu(), Converter.ToEngine(key), NativeMethods.doublekeyvaluetable_dotnet_class());
+            InitKeyed(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, double defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwu(), Converter.ToEngine(key), NativeMethods.doublekeyvaluetable_dotnet_class(), defaultValue);
+            InitKeyed(rep);
+            return rep;
+        }
+
+        /// <summary>
+        /// A direct variable gives its value; an indirect or keyed one resolves its key in the
+        /// attributes and falls back to its default value.
+        /// </summary>
+        public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out double value)
+        {
+            object v;
+            bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsDouble, out v);
+            value = found ? (double)v : 0;
+            return found;
         }
     }
 }

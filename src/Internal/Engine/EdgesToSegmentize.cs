@@ -67,6 +67,18 @@ namespace Daldatec.Internal.Engine
                 }
                 return res;
             }
+            set
+            {
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect:
+                    case AttributeVariableKind.Keyed:
+                        NativeAttributes.Set(rep_, "default", (int)value);
+                        break;
+                    default:
+                        throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+                }
+            }
         }
 
         public unsafe override Daldatec.Engine.EdgesToSegmentize Value
@@ -80,6 +92,14 @@ namespace Daldatec.Internal.Engine
                 // The accessor returns a pointer and the enum is read as a 4-byte int through it.
                 return (Daldatec.Engine.EdgesToSegmentize)(*((int*)Module1.itp((Module1.__struct__EngineObjectEdgesToSegmentizeDirect*)((IntPtr)rep_).ToPointer())));
             }
+            set
+            {
+                if (kind_ != AttributeVariableKind.Direct)
+                {
+                    throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+                }
+                NativeAttributes.Set(rep_, "value", (int)value);
+            }
         }
 
         public unsafe override Daldatec.Engine.KeyValueTable<Daldatec.Engine.EdgesToSegmentize> Table
@@ -90,9 +110,8 @@ namespace Daldatec.Internal.Engine
                 if (kind_ != AttributeVariableKind.Keyed)
                     throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
                 var ptr = Module1.itm((Module1.__struct__EngineObjectEdgesToSegmentizeKeyed*)((IntPtr)rep_).ToPointer());
-                // The native table pointer sits 4 bytes into the returned structure and is read as
-                // a 32-bit int, so this layout assumes 32-bit pointers.
-                IntPtr obj = new IntPtr((void*)(*((int*)((IntPtr)ptr + (int)4U))));
+                // The native table pointer is the second word of the returned structure.
+                IntPtr obj = new IntPtr((void*)(*((IntPtr*)((IntPtr)ptr + IntPtr.Size))));
                 // The factory builds the managed wrapper from the native pointer, using the
                 // callback registered by the table class.
                 return (Daldatec.Engine.KeyValueTable<Daldatec.Engine.EdgesToSegmentize>)Factory.CreateInstance(obj);
@@ -176,10 +195,56 @@ namespace Daldatec.Internal.Engine
             if (kind_ != AttributeVariableKind.Keyed)
                 throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
             var ptr = Module1.itm((Module1.__struct__EngineObjectEdgesToSegmentizeKeyed*)((IntPtr)rep_).ToPointer());
-            // Reads the table pointer at the same 4-byte offset as Table and asks the engine for
-            // its entry count.
-            int r = (int)Module1.ith(*((int*)((IntPtr)ptr + (int)4U)));
+            // Reads the same table pointer as Table and asks the engine for its entry count.
+            int r = (int)Module1.ith(*((IntPtr*)((IntPtr)ptr + IntPtr.Size)));
             return (int)r;
+        }
+
+        public override unsafe IntPtr NewDirect(Daldatec.Engine.EdgesToSegmentize value)
+        {
+            IntPtr rep = NativeAttributes.NewDirect(Module1.kvy(), (int)value);
+            InitDirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kvx(), Converter.ToEngine(key));
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Daldatec.Engine.EdgesToSegmentize defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kvx(), Converter.ToEngine(key), (int)defaultValue);
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kvw(), Converter.ToEngine(key), Module1.itg());
+            InitKeyed(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Daldatec.Engine.EdgesToSegmentize defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kvw(), Converter.ToEngine(key), Module1.itg(), (int)defaultValue);
+            InitKeyed(rep);
+            return rep;
+        }
+
+        /// <summary>
+        /// A direct variable gives its value; an indirect or keyed one resolves its key in the
+        /// attributes and falls back to its default value.
+        /// </summary>
+        public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out Daldatec.Engine.EdgesToSegmentize value)
+        {
+            object v;
+            bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsEnum, out v);
+            value = found ? (Daldatec.Engine.EdgesToSegmentize)(int)v : default(Daldatec.Engine.EdgesToSegmentize);
+            return found;
         }
     }
 

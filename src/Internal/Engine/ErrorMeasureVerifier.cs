@@ -25,7 +25,7 @@ namespace Daldatec.Internal.Engine
             // enum, returns false.
             switch (value)
             {
-                case Daldatec.Engine.ErrorMeasure.MeanSquaredError: return true;
+                case Daldatec.Engine.ErrorMeasure.MaxError: return true;
                 case Daldatec.Engine.ErrorMeasure.MeanError: return true;
                 default: return false;
             }

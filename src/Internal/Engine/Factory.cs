@@ -105,6 +105,14 @@ namespace Daldatec.Internal.Engine
          return (obj);
       }
 
+      /// <summary>
+      /// CreateInstance, with the wrapper cast to T.
+      /// </summary>
+      public static T CreateInstance<T> (IntPtr ptr) where T : EngineObject
+      {
+         return ((T)CreateInstance (ptr));
+      }
+
       /*!class Daldatec.Internal.Engine.CreateInstanceCallback */
       /*!re CreateInstance */
       public static void RegisterCreateInstanceCallback (IntPtr classId, CreateInstanceCallback callback)

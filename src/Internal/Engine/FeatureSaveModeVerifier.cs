@@ -15,7 +15,7 @@ namespace Daldatec.Internal.Engine
         public static Boolean Verify(FeatureSaveMode value)
         {
             // A non-short-circuit OR is used here. The result is the same as with ||.
-            if(((value == FeatureSaveMode.Ignore)
+            if(((value == FeatureSaveMode.XY)
                 | (value == FeatureSaveMode.XYZ)) == false)
             {
                 return false;

@@ -29,7 +29,7 @@ namespace Daldatec.Internal.Engine
             // enumeration is rejected.
             switch (value)
             {
-                case Daldatec.Engine.HotineObliqueMercatorTrueOrigin.HotineTrueOrigin:
+                case Daldatec.Engine.HotineObliqueMercatorTrueOrigin.CentralPoint:
                 {
                     return true;
                 }
@@ -61,7 +61,7 @@ namespace Daldatec.Engine
         /// </summary>
         static unsafe HotineObliqueMercatorProjection()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnHotineObliqueMercatorProj());
+            IntPtr semaphore = new IntPtr(Module1.CmnHotineObliqueMercatorProj());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
         /// <summary>
@@ -69,7 +69,7 @@ namespace Daldatec.Engine
         /// </summary>
         private static unsafe void init_Class()
         {
-            IntPtr semaphore = new IntPtr(Daldatec.Internal.Engine.Module1.CmnHotineObliqueMercatorProj());
+            IntPtr semaphore = new IntPtr(Module1.CmnHotineObliqueMercatorProj());
             Factory.RegisterCreateInstanceCallback(semaphore, new CreateInstanceCallback(create));
         }
 

@@ -25,19 +25,39 @@ namespace Daldatec.Internal.Engine
                     default: throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
                 }
             }
+            set
+            {
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect:
+                    case AttributeVariableKind.Keyed:
+                        NativeAttributes.Set(rep_, "default", value);
+                        break;
+                    default:
+                        throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+                }
+            }
         }
 
         public override long Value
         {
             get
             {
-                if (kind_ != AttributeVariableKind.Indirect)
+                if (kind_ != AttributeVariableKind.Direct)
                 {
                     throw new InvalidOperationException("This kind of attribute variable does not have a value.");
                 }
 
                 // Reads the 64-bit value through the pointer the native routine returns.
                 return *Module1.ilw((go*)rep_.ToPointer());
+            }
+            set
+            {
+                if (kind_ != AttributeVariableKind.Direct)
+                {
+                    throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+                }
+                NativeAttributes.Set(rep_, "value", value);
             }
         }
 
@@ -48,9 +68,8 @@ namespace Daldatec.Internal.Engine
                 if (kind_ == AttributeVariableKind.Keyed)
                 {
                     gt* table = Module1.ilt((gs*)rep_.ToPointer());
-                    // The table pointer is read as a 32-bit int at byte offset 4, which holds only
-                    // for 32-bit pointers.
-                    return (Daldatec.Engine.KeyValueTable<long>)Daldatec.Engine.Factory.CreateInstance(new IntPtr(*(int*)((byte*)table + 4)));
+                    // The table pointer is the second word of the table handle.
+                    return (Daldatec.Engine.KeyValueTable<long>)Factory.CreateInstance(*(IntPtr*)((byte*)table + IntPtr.Size));
                 }
                 throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
             }
@@ -123,9 +142,56 @@ namespace Daldatec.Internal.Engine
             if (kind_ == AttributeVariableKind.Keyed)
             {
                 // The native count is narrowed to int.
-                return (int)Module1.ilo(*(int*)((byte*)Module1.ilt((gs*)rep_.ToPointer()) + 4));
+                return (int)Module1.ilo(*(IntPtr*)((byte*)Module1.ilt((gs*)rep_.ToPointer()) + IntPtr.Size));
             }
             throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
+        }
+
+        public override unsafe IntPtr NewDirect(long value)
+        {
+            IntPtr rep = NativeAttributes.NewDirect(Module1.kwz(), value);
+            InitDirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwy(), Converter.ToEngine(key));
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, long defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwy(), Converter.ToEngine(key), defaultValue);
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwx(), Converter.ToEngine(key), Module1.iln());
+            InitKeyed(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, long defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwx(), Converter.ToEngine(key), Module1.iln(), defaultValue);
+            InitKeyed(rep);
+            return rep;
+        }
+
+        /// <summary>
+        /// A direct variable gives its value; an indirect or keyed one resolves its key in the
+        /// attributes and falls back to its default value.
+        /// </summary>
+        public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out long value)
+        {
+            object v;
+            bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsLong, out v);
+            value = found ? (long)v : 0;
+            return found;
         }
 
         #endregion

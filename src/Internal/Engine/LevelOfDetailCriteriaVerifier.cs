@@ -20,11 +20,11 @@ public sealed class LevelOfDetailCriteriaVerifier
 	[return: MarshalAs (UnmanagedType.U1)]
 	public static bool Verify (Daldatec.Engine.LevelOfDetailCriteria value)
 	{
-		// Only None and Scale are accepted; any other value, including one cast from an integer,
+		// Only Resolution and Scale are accepted; any other value, including one cast from an integer,
 		// returns false.
 		switch (value)
 		{
-		    case Daldatec.Engine.LevelOfDetailCriteria.None:
+		    case Daldatec.Engine.LevelOfDetailCriteria.Resolution:
 		        return true;
 		    case Daldatec.Engine.LevelOfDetailCriteria.Scale:
 		        return true;

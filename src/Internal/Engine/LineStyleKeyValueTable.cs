@@ -46,7 +46,7 @@ public sealed class LineStyleKeyValueTable
         IntPtr ptr2 = new IntPtr(ptr.ToPointer());
         IntPtr ptr3 = ptr2;
         IntPtr ptr4 = new IntPtr(ptr3.ToPointer());
-        ((KeyValueTable<LineStyle>)obj).init(ptr4);
+        ((EngineObject)obj).init(ptr4);
         // rep_ is set only after base init succeeds, so a throw in base init leaves rep_ unset.
         obj.rep_ = ptr3;
         return obj;
@@ -204,6 +204,77 @@ public sealed class LineStyleKeyValueTable
         return found;
     } 
     
+    public sealed override int Count
+    {
+        get { return NativeAttributes.TableSize(rep_); }
+    }
+
+    public sealed override ICollection<Daldatec.Engine.AttributeValue> Keys
+    {
+        get
+        {
+            List<Daldatec.Engine.AttributeValue> keys = new List<Daldatec.Engine.AttributeValue>();
+            foreach (object key in NativeAttributes.Map<object>(rep_).Keys)
+            {
+                keys.Add(new Daldatec.Engine.AttributeValue(key));
+            }
+            return keys;
+        }
+    }
+
+    public sealed override ICollection<LineStyle> Values
+    {
+        get
+        {
+            List<LineStyle> values = new List<LineStyle>();
+            foreach (object v in NativeAttributes.Map<object>(rep_).Values)
+            {
+                values.Add(Factory.CreateInstance<LineStyle>((IntPtr)v));
+            }
+            return values;
+        }
+    }
+
+    /// <summary>
+    /// Reading a missing key throws KeyNotFoundException; writing adds or overwrites.
+    /// </summary>
+    public sealed override LineStyle this[Daldatec.Engine.AttributeValue key]
+    {
+        get
+        {
+            LineStyle value;
+            if (!TryGetValue(key, out value))
+            {
+                throw new KeyNotFoundException();
+            }
+            return value;
+        }
+        set { NativeAttributes.TableSet(rep_, key.Value, value.NativePointer); }
+    }
+
+    public sealed override void Clear()
+    {
+        NativeAttributes.TableClear(rep_);
+    }
+
+    public sealed override bool ContainsKey(Daldatec.Engine.AttributeValue key)
+    {
+        return NativeAttributes.Map<object>(rep_).ContainsKey(key.Value);
+    }
+
+    public sealed override bool Remove(Daldatec.Engine.AttributeValue key)
+    {
+        return NativeAttributes.TableRemove(rep_, key.Value);
+    }
+
+    public sealed override bool TryGetValue(Daldatec.Engine.AttributeValue key, out LineStyle value)
+    {
+        object v;
+        bool found = NativeAttributes.Map<object>(rep_).TryGetValue(key.Value, out v);
+        value = found ? Factory.CreateInstance<LineStyle>((IntPtr)v) : null;
+        return found;
+    }
+
     public override bool IsReadOnly { 
         get { 
             return false;

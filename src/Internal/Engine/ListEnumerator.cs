@@ -6,6 +6,10 @@ namespace Daldatec.Internal.Engine
 
     public partial class ListEnumerator<T> : IEnumerator<T>
     {
+        private IList<T> list;
+        private int pos;
+        private int count;
+
         /// <summary>
         /// The list may not be null; Reset runs here so the enumerator starts before the first
         /// element.

@@ -14,15 +14,40 @@ namespace Daldatec.Internal.Engine
 		{
 		}
 		
+		public override Material DefaultValue
+		{
+			get
+			{
+				if (!HasDefaultValue())
+				{
+					throw new InvalidOperationException("Default value has not been set.");
+				}
+				object v = NativeAttributes.Get(rep_, "default");
+				return (Material)Material.create((IntPtr)v);
+			}
+			set
+			{
+				switch (kind_)
+				{
+					case AttributeVariableKind.Indirect:
+					case AttributeVariableKind.Keyed:
+						NativeAttributes.Set(rep_, "default", value.NativePointer);
+						break;
+					default:
+						throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+				}
+			}
+		}
+
 		/// <summary>
-		/// Valid only for the Value kind; the native material pointer is wrapped through
+		/// Valid only for the Direct kind; the native material pointer is wrapped through
 		/// Material.create, which returns null for a zero pointer.
 		/// </summary>
 		public override Material Value
 		{
 			get
 			{
-				if( kind_ != AttributeVariableKind.Value )
+				if( kind_ != AttributeVariableKind.Direct )
 				{
 					throw new InvalidOperationException( "This kind of attribute variable does not have a value." );
 				}
@@ -32,7 +57,15 @@ namespace Daldatec.Internal.Engine
 					CamValueAttributeVariable* handle = (CamValueAttributeVariable*)rep_.ToPointer();
 					data = new IntPtr( handle->@value_.reptr );
 				}
-				return Material.create( data );
+				return (Material)Material.create( data );
+			}
+			set
+			{
+				if (kind_ != AttributeVariableKind.Direct)
+				{
+					throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+				}
+				NativeAttributes.Set(rep_, "value", value.NativePointer);
 			}
 		}
 		
@@ -185,6 +218,53 @@ namespace Daldatec.Internal.Engine
 			{
 				return ( ( (CamKeyedAttributeVariable*)( rep_.ToPointer() ) )->table_.ptr() )->size();
 			}
+		}
+
+		public override unsafe IntPtr NewDirect(Material value)
+		{
+			IntPtr rep = NativeAttributes.NewDirect(Module1.kvm(), value.NativePointer);
+			InitDirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+		{
+			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvl(), Converter.ToEngine(key));
+			InitIndirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Material defaultValue)
+		{
+			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvl(), Converter.ToEngine(key), defaultValue.NativePointer);
+			InitIndirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+		{
+			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvk(), Converter.ToEngine(key), CamMaterialKeyValueTable.CamMaterialKeyValueTableClassId());
+			InitKeyed(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Material defaultValue)
+		{
+			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvk(), Converter.ToEngine(key), CamMaterialKeyValueTable.CamMaterialKeyValueTableClassId(), defaultValue.NativePointer);
+			InitKeyed(rep);
+			return rep;
+		}
+
+		/// <summary>
+		/// A direct variable gives its value; an indirect or keyed one resolves its key in the
+		/// attributes and falls back to its default value.
+		/// </summary>
+		public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out Material value)
+		{
+			object v;
+			bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsObject, out v);
+			value = found ? (Material)Material.create((IntPtr)v) : null;
+			return found;
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace Daldatec.Internal.Engine
         /// </summary>
         public static bool Verify(MgrsLetteringScheme value)
         {
-            return value ==  MgrsLetteringScheme.Mgrs ||
+            return value ==  MgrsLetteringScheme.MgrsNew ||
                    value ==  MgrsLetteringScheme.MgrsOld;
         }
     }

@@ -12,7 +12,7 @@ namespace Daldatec.Internal.Engine {
 				
 				[return: MarshalAs(UnmanagedType.U1)]
 				public static bool Verify(Daldatec.Engine.OverviewToolUpdateMode value) {
-								if (((((Daldatec.Engine.OverviewToolUpdateMode.OnMouseMove == value)) || ((Daldatec.Engine.OverviewToolUpdateMode.OnMouseUp == value))))) {
+								if (((((Daldatec.Engine.OverviewToolUpdateMode.Continuous == value)) || ((Daldatec.Engine.OverviewToolUpdateMode.OnMouseUp == value))))) {
 										return true;
 								}
 								return false;

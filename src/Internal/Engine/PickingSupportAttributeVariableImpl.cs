@@ -42,6 +42,18 @@ namespace Daldatec.Internal.Engine
 					return retValue;
 				}
 			}
+			set
+			{
+				switch (kind_)
+				{
+					case AttributeVariableKind.Indirect:
+					case AttributeVariableKind.Keyed:
+						NativeAttributes.Set(rep_, "default", (int)value);
+						break;
+					default:
+						throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+				}
+			}
 		}
 
 		public override PickingSupport Value
@@ -58,6 +70,14 @@ namespace Daldatec.Internal.Engine
 					// PickingSupportVerifier can check the result.
 					return (PickingSupport)(*(int*)CAttributes.__extract_from_PickingSupportDirectAttributeVariable(((CAttributes.PickingSupportDirectAttributeVariable*)rep_.ToPointer())));
 				}
+			}
+			set
+			{
+				if (kind_ != AttributeVariableKind.Direct)
+				{
+					throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+				}
+				NativeAttributes.Set(rep_, "value", (int)value);
 			}
 		}
 
@@ -163,6 +183,53 @@ namespace Daldatec.Internal.Engine
 				}
 				throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
 			}
+		}
+
+		public override unsafe IntPtr NewDirect(PickingSupport value)
+		{
+			IntPtr rep = NativeAttributes.NewDirect(Module1.kwb(), (int)value);
+			InitDirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+		{
+			IntPtr rep = NativeAttributes.NewIndirect(Module1.kwa(), Converter.ToEngine(key));
+			InitIndirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, PickingSupport defaultValue)
+		{
+			IntPtr rep = NativeAttributes.NewIndirect(Module1.kwa(), Converter.ToEngine(key), (int)defaultValue);
+			InitIndirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+		{
+			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvz(), Converter.ToEngine(key), CAttributes.PickingSupportKeyValueTable_typeId());
+			InitKeyed(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, PickingSupport defaultValue)
+		{
+			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvz(), Converter.ToEngine(key), CAttributes.PickingSupportKeyValueTable_typeId(), (int)defaultValue);
+			InitKeyed(rep);
+			return rep;
+		}
+
+		/// <summary>
+		/// A direct variable gives its value; an indirect or keyed one resolves its key in the
+		/// attributes and falls back to its default value.
+		/// </summary>
+		public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out PickingSupport value)
+		{
+			object v;
+			bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsEnum, out v);
+			value = found ? (PickingSupport)(int)v : default(PickingSupport);
+			return found;
 		}
 	}
 }

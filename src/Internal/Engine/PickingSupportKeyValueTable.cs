@@ -200,6 +200,77 @@ namespace Daldatec.Internal.Engine
 			}
 		}
 
+		public sealed override int Count
+		{
+			get { return NativeAttributes.TableSize(rep_); }
+		}
+
+		public sealed override ICollection<Daldatec.Engine.AttributeValue> Keys
+		{
+			get
+			{
+				List<Daldatec.Engine.AttributeValue> keys = new List<Daldatec.Engine.AttributeValue>();
+				foreach (object key in NativeAttributes.Map<object>(rep_).Keys)
+				{
+					keys.Add(new Daldatec.Engine.AttributeValue(key));
+				}
+				return keys;
+			}
+		}
+
+		public sealed override ICollection<PickingSupport> Values
+		{
+			get
+			{
+				List<PickingSupport> values = new List<PickingSupport>();
+				foreach (object v in NativeAttributes.Map<object>(rep_).Values)
+				{
+					values.Add((PickingSupport)(int)v);
+				}
+				return values;
+			}
+		}
+
+		/// <summary>
+		/// Reading a missing key throws KeyNotFoundException; writing adds or overwrites.
+		/// </summary>
+		public sealed override PickingSupport this[Daldatec.Engine.AttributeValue key]
+		{
+			get
+			{
+				PickingSupport value;
+				if (!TryGetValue(key, out value))
+				{
+					throw new KeyNotFoundException();
+				}
+				return value;
+			}
+			set { NativeAttributes.TableSet(rep_, key.Value, (int)value); }
+		}
+
+		public sealed override void Clear()
+		{
+			NativeAttributes.TableClear(rep_);
+		}
+
+		public sealed override bool ContainsKey(Daldatec.Engine.AttributeValue key)
+		{
+			return NativeAttributes.Map<object>(rep_).ContainsKey(key.Value);
+		}
+
+		public sealed override bool Remove(Daldatec.Engine.AttributeValue key)
+		{
+			return NativeAttributes.TableRemove(rep_, key.Value);
+		}
+
+		public sealed override bool TryGetValue(Daldatec.Engine.AttributeValue key, out PickingSupport value)
+		{
+			object v;
+			bool found = NativeAttributes.Map<object>(rep_).TryGetValue(key.Value, out v);
+			value = found ? (PickingSupport)(int)v : default(PickingSupport);
+			return found;
+		}
+
 		public override bool IsReadOnly
 		{
 			get

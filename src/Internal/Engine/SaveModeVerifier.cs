@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using Daldatec.Internal.Engine;
 namespace Daldatec.Internal.Engine {
 		/// <summary>
-		/// Only ExcludeFeatures and IncludeFeatures pass; other numeric values return false.
+		/// Only Default and IncludeFeatures pass; other numeric values return false.
 		/// </summary>
 		public sealed class SaveModeVerifier {
 				
@@ -11,7 +11,7 @@ namespace Daldatec.Internal.Engine {
 				
 				[return: MarshalAs(UnmanagedType.U1)]
 				public static bool Verify(Daldatec.Engine.SaveMode value) {
-								if (((((Daldatec.Engine.SaveMode.ExcludeFeatures == value)) || ((Daldatec.Engine.SaveMode.IncludeFeatures == value))))) {
+								if (((((Daldatec.Engine.SaveMode.Default == value)) || ((Daldatec.Engine.SaveMode.IncludeFeatures == value))))) {
 										return true;
 								}
 								return false;

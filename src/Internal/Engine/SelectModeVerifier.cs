@@ -13,10 +13,10 @@ public sealed class SelectModeVerifier {
 	 */
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool Verify(Daldatec.Engine.SelectMode value) {
-		// Only Normal and Add are accepted, so any other value, including an undefined integer
+		// Only Replace and Add are accepted, so any other value, including an undefined integer
 		// cast to SelectMode, is rejected.
 		return
-			value == Daldatec.Engine.SelectMode.Normal ||
+			value == Daldatec.Engine.SelectMode.Replace ||
 			value == Daldatec.Engine.SelectMode.Add;
 	}
 }

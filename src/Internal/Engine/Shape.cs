@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace Daldatec.Internal.Engine
 {
     /// <summary>
-    /// Checks that a value is None or Ellipse; any other integer cast to Shape gives false.
+    /// Checks that a value is Rectangle or Ellipse; any other integer cast to Shape gives false.
     /// </summary>
     public sealed class ShapeVerifier
     {
@@ -17,7 +17,7 @@ namespace Daldatec.Internal.Engine
         public static bool Verify(Daldatec.Engine.Shape value)
         {
             // A new Shape member must be added here or it is rejected.
-            if (value == Daldatec.Engine.Shape.None)
+            if (value == Daldatec.Engine.Shape.Rectangle)
                 return true;
             if (value == Daldatec.Engine.Shape.Ellipse)
                 return true;
@@ -57,6 +57,18 @@ namespace Daldatec.Internal.Engine
                 }
                 return res;
             }
+            set
+            {
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect:
+                    case AttributeVariableKind.Keyed:
+                        NativeAttributes.Set(rep_, "default", (int)value);
+                        break;
+                    default:
+                        throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+                }
+            }
         }
 
         public unsafe override Daldatec.Engine.Shape Value
@@ -68,6 +80,14 @@ namespace Daldatec.Internal.Engine
                 // The enum is read as a 4-byte int through the returned pointer.
                 return (Daldatec.Engine.Shape)(*((int*)Module1.iul((Module1.__struct__EngineObjectShapeDirect*)((IntPtr)rep_).ToPointer())));
             }
+            set
+            {
+                if (kind_ != AttributeVariableKind.Direct)
+                {
+                    throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+                }
+                NativeAttributes.Set(rep_, "value", (int)value);
+            }
         }
 
         public unsafe override Daldatec.Engine.KeyValueTable<Daldatec.Engine.Shape> Table
@@ -77,9 +97,8 @@ namespace Daldatec.Internal.Engine
                 if (kind_ != AttributeVariableKind.Keyed)
                     throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
                 var ptr = Module1.iui((Module1.__struct__EngineObjectShapeKeyed*)((IntPtr)rep_).ToPointer());
-                // The native table pointer is read as a 32-bit int at offset 4 of the returned
-                // structure.
-                IntPtr obj = new IntPtr((void*)(*((int*)((IntPtr)ptr + (int)4U))));
+                // The native table pointer is the second word of the returned structure.
+                IntPtr obj = new IntPtr((void*)(*((IntPtr*)((IntPtr)ptr + IntPtr.Size))));
                 return (Daldatec.Engine.KeyValueTable<Daldatec.Engine.Shape>)Factory.CreateInstance(obj);
             }
         }
@@ -158,9 +177,56 @@ namespace Daldatec.Internal.Engine
             if (kind_ != AttributeVariableKind.Keyed)
                 throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
             var ptr = Module1.iui((Module1.__struct__EngineObjectShapeKeyed*)((IntPtr)rep_).ToPointer());
-            // Uses the same offset-4 table pointer as Table to get the entry count.
-            int r = (int)Module1.iud(*((int*)((IntPtr)ptr + (int)4U)));
+            // Uses the same table pointer as Table to get the entry count.
+            int r = (int)Module1.iud(*((IntPtr*)((IntPtr)ptr + IntPtr.Size)));
             return (int)r;
+        }
+
+        public override unsafe IntPtr NewDirect(Daldatec.Engine.Shape value)
+        {
+            IntPtr rep = NativeAttributes.NewDirect(Module1.kvv(), (int)value);
+            InitDirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kvu(), Converter.ToEngine(key));
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Daldatec.Engine.Shape defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kvu(), Converter.ToEngine(key), (int)defaultValue);
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kvt(), Converter.ToEngine(key), Module1.iuc());
+            InitKeyed(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Daldatec.Engine.Shape defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kvt(), Converter.ToEngine(key), Module1.iuc(), (int)defaultValue);
+            InitKeyed(rep);
+            return rep;
+        }
+
+        /// <summary>
+        /// A direct variable gives its value; an indirect or keyed one resolves its key in the
+        /// attributes and falls back to its default value.
+        /// </summary>
+        public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out Daldatec.Engine.Shape value)
+        {
+            object v;
+            bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsEnum, out v);
+            value = found ? (Daldatec.Engine.Shape)(int)v : default(Daldatec.Engine.Shape);
+            return found;
         }
     }
 

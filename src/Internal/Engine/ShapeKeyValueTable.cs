@@ -42,7 +42,7 @@ namespace Daldatec.Internal.Engine
             rep = temp;
             baseRep = new IntPtr(rep.ToPointer());
             
-            ((KeyValueTable<Daldatec.Engine.Shape>)table).init(baseRep);
+            ((EngineObject)table).init(baseRep);
             table.rep_ = rep;
             
             return (ShapeKeyValueTable)table;
@@ -216,6 +216,77 @@ namespace Daldatec.Internal.Engine
                     result = Remove(key);
                 }
             return result;
+        }
+
+        public sealed override int Count
+        {
+            get { return NativeAttributes.TableSize(rep_); }
+        }
+
+        public sealed override ICollection<Daldatec.Engine.AttributeValue> Keys
+        {
+            get
+            {
+                List<Daldatec.Engine.AttributeValue> keys = new List<Daldatec.Engine.AttributeValue>();
+                foreach (object key in NativeAttributes.Map<object>(rep_).Keys)
+                {
+                    keys.Add(new Daldatec.Engine.AttributeValue(key));
+                }
+                return keys;
+            }
+        }
+
+        public sealed override ICollection<Daldatec.Engine.Shape> Values
+        {
+            get
+            {
+                List<Daldatec.Engine.Shape> values = new List<Daldatec.Engine.Shape>();
+                foreach (object v in NativeAttributes.Map<object>(rep_).Values)
+                {
+                    values.Add((Daldatec.Engine.Shape)(int)v);
+                }
+                return values;
+            }
+        }
+
+        /// <summary>
+        /// Reading a missing key throws KeyNotFoundException; writing adds or overwrites.
+        /// </summary>
+        public sealed override Daldatec.Engine.Shape this[Daldatec.Engine.AttributeValue key]
+        {
+            get
+            {
+                Daldatec.Engine.Shape value;
+                if (!TryGetValue(key, out value))
+                {
+                    throw new KeyNotFoundException();
+                }
+                return value;
+            }
+            set { NativeAttributes.TableSet(rep_, key.Value, (int)value); }
+        }
+
+        public sealed override void Clear()
+        {
+            NativeAttributes.TableClear(rep_);
+        }
+
+        public sealed override bool ContainsKey(Daldatec.Engine.AttributeValue key)
+        {
+            return NativeAttributes.Map<object>(rep_).ContainsKey(key.Value);
+        }
+
+        public sealed override bool Remove(Daldatec.Engine.AttributeValue key)
+        {
+            return NativeAttributes.TableRemove(rep_, key.Value);
+        }
+
+        public sealed override bool TryGetValue(Daldatec.Engine.AttributeValue key, out Daldatec.Engine.Shape value)
+        {
+            object v;
+            bool found = NativeAttributes.Map<object>(rep_).TryGetValue(key.Value, out v);
+            value = found ? (Daldatec.Engine.Shape)(int)v : default(Daldatec.Engine.Shape);
+            return found;
         }
 
         /// <exclude />

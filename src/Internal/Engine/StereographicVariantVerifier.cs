@@ -21,11 +21,11 @@ namespace Daldatec.Internal.Engine
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool Verify(Daldatec.Engine.StereographicVariant value)
         {
-            // Accepts only OldPole and International. Any other value, including an out-of-range
+            // Accepts only UnitedStates and International. Any other value, including an out-of-range
             // cast, is rejected.
             switch (value)
             {
-                case Daldatec.Engine.StereographicVariant.OldPole: return true;
+                case Daldatec.Engine.StereographicVariant.UnitedStates: return true;
                 case Daldatec.Engine.StereographicVariant.International: return true;
                 default: return false;
             }

@@ -14,13 +14,38 @@ namespace Daldatec.Internal.Engine
         }
 
 
+        public override string DefaultValue
+        {
+            get
+            {
+                if (!HasDefaultValue())
+                {
+                    throw new InvalidOperationException("Default value has not been set.");
+                }
+                object v = NativeAttributes.Get(rep_, "default");
+                return (string)v;
+            }
+            set
+            {
+                switch (kind_)
+                {
+                    case AttributeVariableKind.Indirect:
+                    case AttributeVariableKind.Keyed:
+                        NativeAttributes.Set(rep_, "default", value);
+                        break;
+                    default:
+                        throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+                }
+            }
+        }
+
         public override unsafe string Value
         {
             get
             {
-                // Only Indirect variables hold a resolved value; Keyed variables resolve through
-                // their table.
-                if (this.kind_ != AttributeVariableKind.Indirect)
+                // Only Direct variables hold a value; Keyed variables resolve through their
+                // table.
+                if (this.kind_ != AttributeVariableKind.Direct)
                 {
                     throw new InvalidOperationException(
                         "This kind of attribute variable does not have a value.");
@@ -30,6 +55,14 @@ namespace Daldatec.Internal.Engine
                 return Converter.ToDotnet(
                     NativeMethods.attributevariable_getstringvalue(
                         (NativeStringAttributeVariable *)((IntPtr)this.rep_).ToPointer()));
+            }
+            set
+            {
+                if (kind_ != AttributeVariableKind.Direct)
+                {
+                    throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+                }
+                NativeAttributes.Set(rep_, "value", value);
             }
         }
 
@@ -171,6 +204,53 @@ namespace Daldatec.Internal.Engine
                 throw new InvalidOperationException(
                     "This kind of attribute variable does not have a KeyValueTable.");
             }
+        }
+
+        public override unsafe IntPtr NewDirect(string value)
+        {
+            IntPtr rep = NativeAttributes.NewDirect(Module1.kwt(), value);
+            InitDirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kws(), Converter.ToEngine(key));
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, string defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewIndirect(Module1.kws(), Converter.ToEngine(key), defaultValue);
+            InitIndirect(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwr(), Converter.ToEngine(key), NativeMethods.stringkeyvaluetable_dotnet_class());
+            InitKeyed(rep);
+            return rep;
+        }
+
+        public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, string defaultValue)
+        {
+            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwr(), Converter.ToEngine(key), NativeMethods.stringkeyvaluetable_dotnet_class(), defaultValue);
+            InitKeyed(rep);
+            return rep;
+        }
+
+        /// <summary>
+        /// A direct variable gives its value; an indirect or keyed one resolves its key in the
+        /// attributes and falls back to its default value.
+        /// </summary>
+        public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out string value)
+        {
+            object v;
+            bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsString, out v);
+            value = found ? (string)v : null;
+            return found;
         }
     }
 }

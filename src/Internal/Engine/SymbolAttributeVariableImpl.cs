@@ -14,17 +14,47 @@ internal sealed class SymbolAttributeVariableImpl
     public SymbolAttributeVariableImpl()
     {}
 
+    public override Symbol DefaultValue
+    {
+        get
+        {
+            if (!HasDefaultValue())
+            {
+                throw new InvalidOperationException("Default value has not been set.");
+            }
+            object v = NativeAttributes.Get(rep_, "default");
+            return Factory.CreateInstance<Symbol>((IntPtr)v);
+        }
+        set
+        {
+            switch (kind_)
+            {
+                case AttributeVariableKind.Indirect:
+                case AttributeVariableKind.Keyed:
+                    NativeAttributes.Set(rep_, "default", value.NativePointer);
+                    break;
+                default:
+                    throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+            }
+        }
+    }
+
     public override unsafe Symbol Value { 
     get {
-        if (kind_ != AttributeVariableKind.Literal) {
+        if (kind_ != AttributeVariableKind.Direct) {
             throw new InvalidOperationException("This kind of attribute variable does not have a value.");
         }
         var intPtr = Constants.irb((CamLiteralVariable*)((IntPtr)rep_).ToPointer());
-        // The resource pointer is read as a 32-bit int at byte offset 4 of the returned native
-        // object, which ties this code to a 32-bit layout.
-        var valuePtr = new IntPtr(*(int*)((byte*)intPtr + 4));
+        // The resource pointer is the second word of the returned native handle.
+        var valuePtr = *(IntPtr*)((byte*)intPtr + IntPtr.Size);
         return Factory.CreateInstance<Symbol>(valuePtr);
     } 
+    set {
+        if (kind_ != AttributeVariableKind.Direct) {
+            throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+        }
+        NativeAttributes.Set(rep_, "value", value.NativePointer);
+    }
     }
     
     public override unsafe KeyValueTable<Symbol> Table { 
@@ -33,7 +63,7 @@ internal sealed class SymbolAttributeVariableImpl
             throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
         }
         var intPtr = Constants.iqy((CamKeyValueVariable*)((IntPtr)rep_).ToPointer());
-        var valuePtr = new IntPtr(*(int*)((byte*)intPtr + 4));
+        var valuePtr = *(IntPtr*)((byte*)intPtr + IntPtr.Size);
         // Built as EngineObject and then cast, so the registered callback for the native type
         // decides the concrete table class; a mismatch throws InvalidCastException.
         return (KeyValueTable<Symbol>)Factory.CreateInstance<EngineObject>(valuePtr);
@@ -41,7 +71,7 @@ internal sealed class SymbolAttributeVariableImpl
     }
     
     /// <summary>
-    /// Only Indirect and Keyed variables carry a key; Literal falls through to the throw.
+    /// Only Indirect and Keyed variables carry a key; Direct falls through to the throw.
     /// </summary>
     public override unsafe Atom Key { 
     get { 
@@ -91,15 +121,61 @@ internal sealed class SymbolAttributeVariableImpl
     } 
     
     /// <summary>
-    /// Reads the table pointer at the same offset 4 as Table and returns the native count narrowed
-    /// to int.
+    /// Reads the same table pointer as Table and returns the native count narrowed to int.
     /// </summary>
     public sealed override unsafe int GetTableSize() { 
         if (kind_ != AttributeVariableKind.Keyed) { 
             throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
         } 
-        return (int)Constants.iqt(*(int*)((byte*)Constants.iqy((CamKeyValueVariable*)((IntPtr)rep_).ToPointer()) + 4));
+        return (int)Constants.iqt(*(IntPtr*)((byte*)Constants.iqy((CamKeyValueVariable*)((IntPtr)rep_).ToPointer()) + IntPtr.Size));
     } 
+
+    public override unsafe IntPtr NewDirect(Symbol value)
+    {
+        IntPtr rep = NativeAttributes.NewDirect(Module1.kwh(), value.NativePointer);
+        InitDirect(rep);
+        return rep;
+    }
+
+    public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+    {
+        IntPtr rep = NativeAttributes.NewIndirect(Module1.kwg(), Converter.ToEngine(key));
+        InitIndirect(rep);
+        return rep;
+    }
+
+    public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Symbol defaultValue)
+    {
+        IntPtr rep = NativeAttributes.NewIndirect(Module1.kwg(), Converter.ToEngine(key), defaultValue.NativePointer);
+        InitIndirect(rep);
+        return rep;
+    }
+
+    public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+    {
+        IntPtr rep = NativeAttributes.NewKeyed(Module1.kwf(), Converter.ToEngine(key), Constants.iqs());
+        InitKeyed(rep);
+        return rep;
+    }
+
+    public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Symbol defaultValue)
+    {
+        IntPtr rep = NativeAttributes.NewKeyed(Module1.kwf(), Converter.ToEngine(key), Constants.iqs(), defaultValue.NativePointer);
+        InitKeyed(rep);
+        return rep;
+    }
+
+    /// <summary>
+    /// A direct variable gives its value; an indirect or keyed one resolves its key in the
+    /// attributes and falls back to its default value.
+    /// </summary>
+    public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out Symbol value)
+    {
+        object v;
+        bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsObject, out v);
+        value = found ? Factory.CreateInstance<Symbol>((IntPtr)v) : null;
+        return found;
+    }
 }
 
 }

@@ -41,7 +41,7 @@ public sealed class SymbolKeyValueTable
         IntPtr ptr2 = new IntPtr(ptr.ToPointer());
         IntPtr ptr3 = ptr2;
         IntPtr ptr4 = new IntPtr(ptr3.ToPointer());
-        ((KeyValueTable<Symbol>)obj).init(ptr4);
+        ((EngineObject)obj).init(ptr4);
         obj.rep_ = ptr3;
         return obj;
     }
@@ -193,6 +193,77 @@ public sealed class SymbolKeyValueTable
         return found;
     } 
     
+    public sealed override int Count
+    {
+        get { return NativeAttributes.TableSize(rep_); }
+    }
+
+    public sealed override ICollection<Daldatec.Engine.AttributeValue> Keys
+    {
+        get
+        {
+            List<Daldatec.Engine.AttributeValue> keys = new List<Daldatec.Engine.AttributeValue>();
+            foreach (object key in NativeAttributes.Map<object>(rep_).Keys)
+            {
+                keys.Add(new Daldatec.Engine.AttributeValue(key));
+            }
+            return keys;
+        }
+    }
+
+    public sealed override ICollection<Symbol> Values
+    {
+        get
+        {
+            List<Symbol> values = new List<Symbol>();
+            foreach (object v in NativeAttributes.Map<object>(rep_).Values)
+            {
+                values.Add(Factory.CreateInstance<Symbol>((IntPtr)v));
+            }
+            return values;
+        }
+    }
+
+    /// <summary>
+    /// Reading a missing key throws KeyNotFoundException; writing adds or overwrites.
+    /// </summary>
+    public sealed override Symbol this[Daldatec.Engine.AttributeValue key]
+    {
+        get
+        {
+            Symbol value;
+            if (!TryGetValue(key, out value))
+            {
+                throw new KeyNotFoundException();
+            }
+            return value;
+        }
+        set { NativeAttributes.TableSet(rep_, key.Value, value.NativePointer); }
+    }
+
+    public sealed override void Clear()
+    {
+        NativeAttributes.TableClear(rep_);
+    }
+
+    public sealed override bool ContainsKey(Daldatec.Engine.AttributeValue key)
+    {
+        return NativeAttributes.Map<object>(rep_).ContainsKey(key.Value);
+    }
+
+    public sealed override bool Remove(Daldatec.Engine.AttributeValue key)
+    {
+        return NativeAttributes.TableRemove(rep_, key.Value);
+    }
+
+    public sealed override bool TryGetValue(Daldatec.Engine.AttributeValue key, out Symbol value)
+    {
+        object v;
+        bool found = NativeAttributes.Map<object>(rep_).TryGetValue(key.Value, out v);
+        value = found ? Factory.CreateInstance<Symbol>((IntPtr)v) : null;
+        return found;
+    }
+
     public override bool IsReadOnly { 
         get { 
             return false;

@@ -13,9 +13,9 @@ public sealed class ViewAreaModeVerifier {
 	 */
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool Verify(Daldatec.Engine.ViewAreaMode value) {
-		// Only Fit and Exact pass. Undefined enum values return false.
+		// Only AdjustToDrawable and Exact pass. Undefined enum values return false.
 		return 
-			value == Daldatec.Engine.ViewAreaMode.Fit ||
+			value == Daldatec.Engine.ViewAreaMode.AdjustToDrawable ||
 			value == Daldatec.Engine.ViewAreaMode.Exact;
 	}
 }

@@ -43,6 +43,18 @@ namespace Daldatec.Internal.Engine
 					return retValue;
 				}
 			}
+			set
+			{
+				switch (kind_)
+				{
+					case AttributeVariableKind.Indirect:
+					case AttributeVariableKind.Keyed:
+						NativeAttributes.Set(rep_, "default", (int)value);
+						break;
+					default:
+						throw new InvalidOperationException("This kind of attribute variable does not have a default value.");
+				}
+			}
 		}
 
 		public override VisualizerLengthUnit Value
@@ -59,6 +71,14 @@ namespace Daldatec.Internal.Engine
 					// number outside the enum's members passes through unchecked.
 					return (VisualizerLengthUnit)(*(int*)CAttributes.__extract_from_VisualizerLengthUnitDirectAttributeVariable(((CAttributes.VisualizerLengthUnitDirectAttributeVariable*)rep_.ToPointer())));
 				}
+			}
+			set
+			{
+				if (kind_ != AttributeVariableKind.Direct)
+				{
+					throw new InvalidOperationException("This kind of attribute variable does not have a value.");
+				}
+				NativeAttributes.Set(rep_, "value", (int)value);
 			}
 		}
 
@@ -166,6 +186,53 @@ namespace Daldatec.Internal.Engine
 				}
 				throw new InvalidOperationException("This kind of attribute variable does not have a KeyValueTable.");
 			}
+		}
+
+		public override unsafe IntPtr NewDirect(VisualizerLengthUnit value)
+		{
+			IntPtr rep = NativeAttributes.NewDirect(Module1.kwe(), (int)value);
+			InitDirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
+		{
+			IntPtr rep = NativeAttributes.NewIndirect(Module1.kwd(), Converter.ToEngine(key));
+			InitIndirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, VisualizerLengthUnit defaultValue)
+		{
+			IntPtr rep = NativeAttributes.NewIndirect(Module1.kwd(), Converter.ToEngine(key), (int)defaultValue);
+			InitIndirect(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
+		{
+			IntPtr rep = NativeAttributes.NewKeyed(Module1.kwc(), Converter.ToEngine(key), CAttributes.VisualizerLengthUnitKeyValueTable_typeId());
+			InitKeyed(rep);
+			return rep;
+		}
+
+		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, VisualizerLengthUnit defaultValue)
+		{
+			IntPtr rep = NativeAttributes.NewKeyed(Module1.kwc(), Converter.ToEngine(key), CAttributes.VisualizerLengthUnitKeyValueTable_typeId(), (int)defaultValue);
+			InitKeyed(rep);
+			return rep;
+		}
+
+		/// <summary>
+		/// A direct variable gives its value; an indirect or keyed one resolves its key in the
+		/// attributes and falls back to its default value.
+		/// </summary>
+		public override bool TryGetValue(Daldatec.Engine.AttributeSet attributes, out VisualizerLengthUnit value)
+		{
+			object v;
+			bool found = NativeAttributes.TryGetValue(rep_, attributes.NativePointer, NativeAttributes.AsEnum, out v);
+			value = found ? (VisualizerLengthUnit)(int)v : default(VisualizerLengthUnit);
+			return found;
 		}
 	}
 }

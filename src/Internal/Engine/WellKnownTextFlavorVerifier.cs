@@ -8,11 +8,11 @@ namespace Daldatec.Internal.Engine
         {
         }
         /// <summary>
-        /// Only the OpenGIS and Esri WKT flavors pass; any other value is rejected.
+        /// Only the OGR and Esri WKT flavors pass; any other value is rejected.
         /// </summary>
         public static bool Verify(WellKnownTextFlavor value)
         {
-            return value ==  WellKnownTextFlavor.OpenGisWellKnownText ||
+            return value ==  WellKnownTextFlavor.OgrWellKnownText ||
                    value ==  WellKnownTextFlavor.EsriWellKnownText;
         }
     }

@@ -11,7 +11,7 @@ namespace Daldatec.Internal.Engine
     /// </summary>
     [DebuggerTypeProxy(typeof(boolKeyValueTable.boolKeyValueTable_DebugView))]
     [DebuggerDisplay("Count = {Count}")]
-    [Daldatec.Engine.EngineAttribute]
+    [EngineAttribute]
     public sealed class boolKeyValueTable : Daldatec.Engine.KeyValueTable<bool>
     {
         /// <summary>
@@ -21,7 +21,7 @@ namespace Daldatec.Internal.Engine
         static unsafe boolKeyValueTable()
         {
             IntPtr ptr = new IntPtr(Module1.ikj()); // keyValueTable<bool,AttributeValue>
-            Daldatec.Engine.Factory.RegisterCreateInstanceCallback(ptr, new Daldatec.Engine.CreateInstanceCallback(create));
+            Factory.RegisterCreateInstanceCallback(ptr, new CreateInstanceCallback(create));
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace Daldatec.Internal.Engine
         new static unsafe void init_Class()
         {
             IntPtr ptr = new IntPtr(Module1.ikj()); // keyValueTable<bool,AttributeValue>
-            Daldatec.Engine.Factory.RegisterCreateInstanceCallback(ptr, new Daldatec.Engine.CreateInstanceCallback(create));
+            Factory.RegisterCreateInstanceCallback(ptr, new CreateInstanceCallback(create));
         }
 
         /// <summary>
@@ -236,6 +236,77 @@ namespace Daldatec.Internal.Engine
         #endregion
 
         #region Properties (Interface)
+
+        public sealed override int Count
+        {
+            get { return NativeAttributes.TableSize(rep_); }
+        }
+
+        public sealed override ICollection<Daldatec.Engine.AttributeValue> Keys
+        {
+            get
+            {
+                List<Daldatec.Engine.AttributeValue> keys = new List<Daldatec.Engine.AttributeValue>();
+                foreach (object key in NativeAttributes.Map<object>(rep_).Keys)
+                {
+                    keys.Add(new Daldatec.Engine.AttributeValue(key));
+                }
+                return keys;
+            }
+        }
+
+        public sealed override ICollection<bool> Values
+        {
+            get
+            {
+                List<bool> values = new List<bool>();
+                foreach (object v in NativeAttributes.Map<object>(rep_).Values)
+                {
+                    values.Add((bool)v);
+                }
+                return values;
+            }
+        }
+
+        /// <summary>
+        /// Reading a missing key throws KeyNotFoundException; writing adds or overwrites.
+        /// </summary>
+        public sealed override bool this[Daldatec.Engine.AttributeValue key]
+        {
+            get
+            {
+                bool value;
+                if (!TryGetValue(key, out value))
+                {
+                    throw new KeyNotFoundException();
+                }
+                return value;
+            }
+            set { NativeAttributes.TableSet(rep_, key.Value, value); }
+        }
+
+        public sealed override void Clear()
+        {
+            NativeAttributes.TableClear(rep_);
+        }
+
+        public sealed override bool ContainsKey(Daldatec.Engine.AttributeValue key)
+        {
+            return NativeAttributes.Map<object>(rep_).ContainsKey(key.Value);
+        }
+
+        public sealed override bool Remove(Daldatec.Engine.AttributeValue key)
+        {
+            return NativeAttributes.TableRemove(rep_, key.Value);
+        }
+
+        public sealed override bool TryGetValue(Daldatec.Engine.AttributeValue key, out bool value)
+        {
+            object v;
+            bool found = NativeAttributes.Map<object>(rep_).TryGetValue(key.Value, out v);
+            value = found ? (bool)v : false;
+            return found;
+        }
 
         public override bool IsReadOnly
         {

@@ -44,7 +44,7 @@ namespace Daldatec.Internal.Engine
             IntPtr clientData;
             IntPtr ptr2 = clientData =
                     new IntPtr(ptr.ToPointer());
-            ((KeyValueTable<double>)instance).init((IntPtr)clientData);
+            ((EngineObject)instance).init((IntPtr)clientData);
             // The base init and this field receive the same handle, keeping both views of the
             // object pointing at one native table.
             instance.rep_ = ptr2;
@@ -207,6 +207,77 @@ namespace Daldatec.Internal.Engine
         //****************************************************
         //                        Public properties
         //****************************************************
+
+        public sealed override int Count
+        {
+            get { return NativeAttributes.TableSize(rep_); }
+        }
+
+        public sealed override ICollection<Daldatec.Engine.AttributeValue> Keys
+        {
+            get
+            {
+                List<Daldatec.Engine.AttributeValue> keys = new List<Daldatec.Engine.AttributeValue>();
+                foreach (object key in NativeAttributes.Map<object>(rep_).Keys)
+                {
+                    keys.Add(new Daldatec.Engine.AttributeValue(key));
+                }
+                return keys;
+            }
+        }
+
+        public sealed override ICollection<double> Values
+        {
+            get
+            {
+                List<double> values = new List<double>();
+                foreach (object v in NativeAttributes.Map<object>(rep_).Values)
+                {
+                    values.Add((double)v);
+                }
+                return values;
+            }
+        }
+
+        /// <summary>
+        /// Reading a missing key throws KeyNotFoundException; writing adds or overwrites.
+        /// </summary>
+        public sealed override double this[Daldatec.Engine.AttributeValue key]
+        {
+            get
+            {
+                double value;
+                if (!TryGetValue(key, out value))
+                {
+                    throw new KeyNotFoundException();
+                }
+                return value;
+            }
+            set { NativeAttributes.TableSet(rep_, key.Value, value); }
+        }
+
+        public sealed override void Clear()
+        {
+            NativeAttributes.TableClear(rep_);
+        }
+
+        public sealed override bool ContainsKey(Daldatec.Engine.AttributeValue key)
+        {
+            return NativeAttributes.Map<object>(rep_).ContainsKey(key.Value);
+        }
+
+        public sealed override bool Remove(Daldatec.Engine.AttributeValue key)
+        {
+            return NativeAttributes.TableRemove(rep_, key.Value);
+        }
+
+        public sealed override bool TryGetValue(Daldatec.Engine.AttributeValue key, out double value)
+        {
+            object v;
+            bool found = NativeAttributes.Map<object>(rep_).TryGetValue(key.Value, out v);
+            value = found ? (double)v : 0;
+            return found;
+        }
 
         public override bool IsReadOnly
         {

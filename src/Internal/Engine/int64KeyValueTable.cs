@@ -8,7 +8,7 @@ namespace Daldatec.Internal.Engine
 {
     [DebuggerTypeProxy(typeof(int64KeyValueTable.int64KeyValueTable_DebugView))]
     [DebuggerDisplay("Count = {Count}")]
-    [Daldatec.Engine.EngineAttribute]
+    [EngineAttribute]
     public sealed class int64KeyValueTable : Daldatec.Engine.KeyValueTable<long>
     {
         /// <summary>
@@ -17,13 +17,13 @@ namespace Daldatec.Internal.Engine
         static unsafe int64KeyValueTable()
         {
             IntPtr ptr = new IntPtr(Module1.iln()); // keyValueTable<__int64,AttributeValue>
-            Daldatec.Engine.Factory.RegisterCreateInstanceCallback(ptr, new Daldatec.Engine.CreateInstanceCallback(create));
+            Factory.RegisterCreateInstanceCallback(ptr, new CreateInstanceCallback(create));
         }
 
         new static unsafe void init_Class()
         {
             IntPtr ptr = new IntPtr(Module1.iln()); // keyValueTable<__int64,AttributeValue>
-            Daldatec.Engine.Factory.RegisterCreateInstanceCallback(ptr, new Daldatec.Engine.CreateInstanceCallback(create));
+            Factory.RegisterCreateInstanceCallback(ptr, new CreateInstanceCallback(create));
         }
 
         internal static unsafe Daldatec.Engine.EngineObject create(IntPtr ptr)
@@ -212,6 +212,77 @@ namespace Daldatec.Internal.Engine
         #endregion
 
         #region Properties (Interface)
+
+        public sealed override int Count
+        {
+            get { return NativeAttributes.TableSize(rep_); }
+        }
+
+        public sealed override ICollection<Daldatec.Engine.AttributeValue> Keys
+        {
+            get
+            {
+                List<Daldatec.Engine.AttributeValue> keys = new List<Daldatec.Engine.AttributeValue>();
+                foreach (object key in NativeAttributes.Map<object>(rep_).Keys)
+                {
+                    keys.Add(new Daldatec.Engine.AttributeValue(key));
+                }
+                return keys;
+            }
+        }
+
+        public sealed override ICollection<long> Values
+        {
+            get
+            {
+                List<long> values = new List<long>();
+                foreach (object v in NativeAttributes.Map<object>(rep_).Values)
+                {
+                    values.Add((long)v);
+                }
+                return values;
+            }
+        }
+
+        /// <summary>
+        /// Reading a missing key throws KeyNotFoundException; writing adds or overwrites.
+        /// </summary>
+        public sealed override long this[Daldatec.Engine.AttributeValue key]
+        {
+            get
+            {
+                long value;
+                if (!TryGetValue(key, out value))
+                {
+                    throw new KeyNotFoundException();
+                }
+                return value;
+            }
+            set { NativeAttributes.TableSet(rep_, key.Value, value); }
+        }
+
+        public sealed override void Clear()
+        {
+            NativeAttributes.TableClear(rep_);
+        }
+
+        public sealed override bool ContainsKey(Daldatec.Engine.AttributeValue key)
+        {
+            return NativeAttributes.Map<object>(rep_).ContainsKey(key.Value);
+        }
+
+        public sealed override bool Remove(Daldatec.Engine.AttributeValue key)
+        {
+            return NativeAttributes.TableRemove(rep_, key.Value);
+        }
+
+        public sealed override bool TryGetValue(Daldatec.Engine.AttributeValue key, out long value)
+        {
+            object v;
+            bool found = NativeAttributes.Map<object>(rep_).TryGetValue(key.Value, out v);
+            value = found ? (long)v : 0;
+            return found;
+        }
 
         public override bool IsReadOnly
         {

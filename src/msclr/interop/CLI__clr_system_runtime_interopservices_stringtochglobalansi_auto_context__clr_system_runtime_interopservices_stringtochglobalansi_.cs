@@ -78,6 +78,16 @@ namespace msclr.interop
 			public string_marshaler()
 			{
 			}
+
+			/// <summary>
+			/// A wide copy of the string, owned by a node on the clean-up list.
+			/// </summary>
+			public static unsafe char* marshal_as(string _from, LinkedList<object> _clean_up_list)
+			{
+				char* _to;
+				_clean_up_list.AddLast(new hglobal_string_context_node(&_to, _from));
+				return _to;
+			}
 		}
 	}
 
