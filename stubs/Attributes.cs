@@ -553,10 +553,10 @@ internal static unsafe partial class Interop
 // Material variables: the value, indirect and keyed attribute variable structs.
 public unsafe partial struct CamValueAttributeVariable
 {
-   public Handle value_;
+   internal Handle value_;
 
    /// <summary>A handle to the value, an engine object: its pointer.</summary>
-   public struct Handle
+   internal struct Handle
    {
       public void* reptr;
    }
@@ -564,45 +564,45 @@ public unsafe partial struct CamValueAttributeVariable
 
 public unsafe partial struct CamIndirectAttributeVariable
 {
-   public uint key () { fixed (CamIndirectAttributeVariable* v = &this) { return NativeAttributes.Key (new IntPtr (v)); } }
-   public void key (uint key) { fixed (CamIndirectAttributeVariable* v = &this) { NativeAttributes.Key (new IntPtr (v), key); } }
-   public bool hasDefaultValue () { fixed (CamIndirectAttributeVariable* v = &this) { return NativeAttributes.Has (new IntPtr (v), "default"); } }
-   public void clearDefaultValue () { fixed (CamIndirectAttributeVariable* v = &this) { NativeAttributes.Unset (new IntPtr (v), "default"); } }
+   internal uint key () { fixed (CamIndirectAttributeVariable* v = &this) { return NativeAttributes.Key (new IntPtr (v)); } }
+   internal void key (uint key) { fixed (CamIndirectAttributeVariable* v = &this) { NativeAttributes.Key (new IntPtr (v), key); } }
+   internal bool hasDefaultValue () { fixed (CamIndirectAttributeVariable* v = &this) { return NativeAttributes.Has (new IntPtr (v), "default"); } }
+   internal void clearDefaultValue () { fixed (CamIndirectAttributeVariable* v = &this) { NativeAttributes.Unset (new IntPtr (v), "default"); } }
 }
 
 public unsafe partial struct CamKeyedAttributeVariable
 {
-   public TableHandle table_;
+   internal TableHandle table_;
 
-   public uint key () { fixed (CamKeyedAttributeVariable* v = &this) { return NativeAttributes.Key (new IntPtr (v)); } }
-   public void key (uint key) { fixed (CamKeyedAttributeVariable* v = &this) { NativeAttributes.Key (new IntPtr (v), key); } }
-   public bool hasDefaultValue () { fixed (CamKeyedAttributeVariable* v = &this) { return NativeAttributes.Has (new IntPtr (v), "default"); } }
-   public void clearDefaultValue () { fixed (CamKeyedAttributeVariable* v = &this) { NativeAttributes.Unset (new IntPtr (v), "default"); } }
+   internal uint key () { fixed (CamKeyedAttributeVariable* v = &this) { return NativeAttributes.Key (new IntPtr (v)); } }
+   internal void key (uint key) { fixed (CamKeyedAttributeVariable* v = &this) { NativeAttributes.Key (new IntPtr (v), key); } }
+   internal bool hasDefaultValue () { fixed (CamKeyedAttributeVariable* v = &this) { return NativeAttributes.Has (new IntPtr (v), "default"); } }
+   internal void clearDefaultValue () { fixed (CamKeyedAttributeVariable* v = &this) { NativeAttributes.Unset (new IntPtr (v), "default"); } }
 
    /// <summary>The table handle: the table pointer.</summary>
-   public struct TableHandle
+   internal struct TableHandle
    {
       public void* reptr;
 
-      public CamMaterialKeyValueTable* ptr () { return (CamMaterialKeyValueTable*)reptr; }
+      internal CamMaterialKeyValueTable* ptr () { return (CamMaterialKeyValueTable*)reptr; }
    }
 }
 
 public unsafe partial struct CamMaterialKeyValueTable
 {
-   public static CamClass* CamMaterialKeyValueTableClassId () { return NativeEngine.Class ("CamMaterialKeyValueTable"); }
+   internal static CamClass* CamMaterialKeyValueTableClassId () { return NativeEngine.Class ("CamMaterialKeyValueTable"); }
 
-   public int size () { fixed (CamMaterialKeyValueTable* t = &this) { return NativeAttributes.TableSize (new IntPtr (t)); } }
+   internal int size () { fixed (CamMaterialKeyValueTable* t = &this) { return NativeAttributes.TableSize (new IntPtr (t)); } }
 }
 
 public unsafe partial struct CamAlignYKeyValueTable
 {
-   public static CamClass* CamAlignYKeyValueTableClassId () { return NativeEngine.Class ("CamAlignYKeyValueTable"); }
+   internal static CamClass* CamAlignYKeyValueTableClassId () { return NativeEngine.Class ("CamAlignYKeyValueTable"); }
 }
 
 public unsafe partial struct CamFont
 {
-   public static CamClass* CamFontClassId () { return NativeEngine.Class ("CamFont"); }
+   internal static CamClass* CamFontClassId () { return NativeEngine.Class ("CamFont"); }
 }
 
 internal static unsafe partial class CeDotnetNative
