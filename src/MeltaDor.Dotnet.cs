@@ -5,7 +5,7 @@ internal partial class Module1 {
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe void delete(void* pointer) {
-        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)pointer);
+        NativeEngine.FreeValue(pointer);
     }
     /// <summary>
     /// With ThisCall the ref-count object is passed as the instance pointer. Callers here never
