@@ -1018,6 +1018,7 @@ namespace Daldatec.Engine
         
         protected override void RestoreEvents( ulong instanceId )
         {
+            LayerEvents.RestoreEvents(instanceId, this);
         }
     }
 }

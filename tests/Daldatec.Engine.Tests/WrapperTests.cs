@@ -58,5 +58,63 @@ namespace Daldatec.Engine.Tests
 			}
 			Assert.Empty(lost);
 		}
+
+		private static IntPtr Class(string name)
+		{
+			Loader.RegisterLoadedAssemblies();
+			return EngineHost.DefineClass(name, IntPtr.Zero, 0);
+		}
+
+		[Fact]
+		public void AClassThatOnlyAParentWrapsComesBackAsTheParentsType()
+		{
+			IntPtr tileLayerChild = EngineHost.DefineClass("CamTileLayerChild", Class("CamTileLayer"), 0);
+			IntPtr switchChild = EngineHost.DefineClass("CamSwitchOpChild", Class("CamSwitchOp"), 0);
+
+			Assert.IsType<TileLayer>(Factory.CreateInstance(EngineHost.CreateObject(tileLayerChild)));
+			Assert.IsType<SwitchOperator>(Factory.CreateInstance(EngineHost.CreateObject(switchChild)));
+		}
+
+		[Theory]
+		[InlineData("CamLayerSet", typeof(LayerSet))]
+		[InlineData("CamBitmapLayer", typeof(BitmapLayer))]
+		[InlineData("CamTileLayer", typeof(TileLayer))]
+		[InlineData("CamLoadLayerSet", typeof(LoadLayerSet))]
+		[InlineData("CamLabelOrganizingLayer", typeof(LabelOrganizingLayer))]
+		[InlineData("CamTileLayer3D", typeof(TileLayer3D))]
+		[InlineData("CamView3", typeof(View3D))]
+		[InlineData("CamOrdinaryLayer", typeof(OrdinaryLayer))]
+		[InlineData("CamScreenLayer", typeof(ScreenLayer))]
+		[InlineData("CamLegendLayer", typeof(LegendLayer))]
+		public void OneWrapperStandsForANativeObjectUntilItIsReleased(string className, Type type)
+		{
+			IntPtr obj = EngineHost.CreateObject(Class(className));
+			EngineObject first = Factory.CreateInstance(obj);
+
+			Assert.IsType(type, first);
+			Assert.Same(first, Factory.CreateInstance(obj));
+
+			first.Dispose();
+			EngineObject second = Factory.CreateInstance(obj);
+			Assert.NotSame(first, second);
+			Assert.Same(second, Factory.CreateInstance(obj));
+		}
+
+		[Theory]
+		[InlineData("CamFeature")]
+		[InlineData("CamRaster")]
+		[InlineData("CamLineGeometry")]
+		[InlineData("CamRasterGeometry")]
+		public void AWrapperAddsItsNativeSizeAsMemoryPressureAndRemovesItOnDispose(string className)
+		{
+			IntPtr obj = EngineHost.CreateObject(Class(className));
+			EngineHost.SetMemorySize(obj, 12345);
+			EngineObject wrapper = Factory.CreateGeometry(obj);
+			FieldInfo mem = wrapper.GetType().GetField("mem_", BindingFlags.NonPublic | BindingFlags.Instance);
+
+			Assert.Equal(12345L, Convert.ToInt64(mem.GetValue(wrapper)));
+			wrapper.Dispose();
+			Assert.Equal(1, EngineHost.ReferenceCount(obj));
+		}
 	}
 }
