@@ -33,7 +33,10 @@ internal static unsafe partial class NativeEngine
    private static readonly Dictionary<int, string> libraryAssemblies_ = new Dictionary<int, string> ();
    private static ulong nextInstanceId_;
 
-   /// <summary>The class of that name, made on first use with the given parent and library.</summary>
+   /// <summary>
+   /// The class of that name, made on first use with the given parent and library; a class first
+   /// named without a parent takes the parent given later.
+   /// </summary>
    internal static CamClass* Class (string name, CamClass* parent = null, int library = 0)
    {
       lock (Sync) {
@@ -42,6 +45,8 @@ internal static unsafe partial class NativeEngine
             c = Marshal.AllocHGlobal (IntPtr.Size);
             classesByName_.Add (name, c);
             classes_.Add (c, new ClassRecord { Name = name, Parent = new IntPtr (parent), Library = library });
+         } else if (classes_[c].Parent == IntPtr.Zero) {
+            classes_[c].Parent = new IntPtr (parent);
          }
          return (CamClass*)c;
       }
