@@ -174,25 +174,7 @@ namespace Daldatec.Engine {
 				/// native code.
 				/// </summary>
 				internal unsafe static void on_CamCreateTool_featureCreated(CamCreateTool* sender, CamFeatureCreatedEventArgs* args) {
-						ulong id = Module1.kci((CamTool*)sender);
-						object _sender;
-						Daldatec.Engine.FeatureCreatedEventArgs _args;
-						System.Collections.Generic.List<Daldatec.Engine.FeatureCreatedEventHandler> _handlers;
-						using (CreateToolEvents.Lock a = new CreateToolEvents.Lock()) {
-								if (!FeatureCreated.HasHandlers(id)) {
-										return;
-								}
-								_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
-								_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
-								_handlers = new System.Collections.Generic.List<Daldatec.Engine.FeatureCreatedEventHandler>(FeatureCreated.GetHandlers(id));
-						}
-						try {
-								foreach (Daldatec.Engine.FeatureCreatedEventHandler currentHandler in _handlers) {
-										currentHandler(_sender, _args);
-								}
-						}
-						catch (System.Exception) {
-						}
+						FeatureCreated.Raise(syncObject_, Module1.kci((CamTool*)sender), (IntPtr)sender, () => Daldatec.Internal.Engine.Converter.ToDotnet(args), (h, s, a) => h(s, a));
 				}
 				
 				internal static void CleanUp() {

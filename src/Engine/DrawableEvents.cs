@@ -42,31 +42,7 @@ namespace Daldatec.Engine
 		/// </summary>
 		internal unsafe static void on_CamDrawable_frameCompleted(CamDrawable* sender, CamNoEventArgs* args)
 		{
-			ulong id = Daldatec.Internal.Engine.Api.Drawable_getInstanceId(sender);
-			object _sender;
-			EventArgs _args;
-			System.Collections.Generic.List<EventHandler> _handlers;
-
-			using (Lock locked = new Lock())
-			{
-				if (!FrameCompleted.HasHandlers(id))
-					return;
-
-				_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
-				_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
-				_handlers = new System.Collections.Generic.List<EventHandler>(FrameCompleted.GetHandlers(id));
-			}
-
-			try
-			{
-				foreach (EventHandler currentHandler in _handlers)
-				{
-					currentHandler(_sender, _args);
-				}
-			}
-			catch (Exception)
-			{
-			}
+			FrameCompleted.Raise(syncObject_, Daldatec.Internal.Engine.Api.Drawable_getInstanceId(sender), (IntPtr)sender, () => Daldatec.Internal.Engine.Converter.ToDotnet(args), (h, s, a) => h(s, a));
 		}
 
 		/// <summary>

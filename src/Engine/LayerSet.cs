@@ -52,31 +52,7 @@ internal sealed class LayerEvents
     /// </summary>
     internal unsafe static void on_CamLayer_enabledChanged (CamLayer* sender, CamNoEventArgs* args)
     {
-        ulong id = NativeMethods.camLayer_GetInstanceId (sender);
-        object _sender;
-        EventArgs _args;
-        System.Collections.Generic.List<EventHandler> _handlers;
-
-        using (new Lock ())
-        {
-            if (!EnabledChanged.HasHandlers (id))
-                return;
-
-            _sender = Factory.CreateInstance ((IntPtr)sender);
-            _args = Converter.ToDotnet (args);
-            _handlers = new System.Collections.Generic.List<EventHandler> (EnabledChanged.GetHandlers (id));
-        }
-
-        try
-        {
-            foreach (EventHandler currentHandler in _handlers)
-            {
-                currentHandler (_sender, _args);
-            }
-        }
-        catch (Exception)
-        {
-        }
+        EnabledChanged.Raise (syncObject_, NativeMethods.camLayer_GetInstanceId (sender), (IntPtr)sender, () => Converter.ToDotnet (args), (h, s, a) => h(s, a));
     }
 
     /// <summary>

@@ -64,31 +64,7 @@ namespace Daldatec.Engine
 		/// </summary>
 		private unsafe static void Dispatch(EventHandlerMap<MemoryDataSetEventHandler> map, CamMemoryDataSet* sender, CamMemoryDataSetEventArgs* args)
 		{
-			ulong id = Api.MemoryDataSet_getInstanceId(sender);
-			object _sender;
-			MemoryDataSetEventArgs _args;
-			System.Collections.Generic.List<MemoryDataSetEventHandler> _handlers;
-			
-			using(Lock ___lock___ = new Lock())
-			{
-				if (!map.HasHandlers(id))
-					return;
-				
-				_sender = Factory.CreateInstance((IntPtr)sender);
-				_args = Converter.ToDotnet(args);
-				_handlers = new System.Collections.Generic.List<MemoryDataSetEventHandler>(map.GetHandlers(id));
-			}
-			
-			try
-			{
-				foreach (MemoryDataSetEventHandler currentHandler in _handlers)
-				{
-					currentHandler(_sender, _args);
-				}
-			}
-			catch (Exception)
-			{
-			}
+			map.Raise(syncObject_, Api.MemoryDataSet_getInstanceId(sender), (IntPtr)sender, () => Converter.ToDotnet(args), (h, s, a) => h(s, a));
 		}
 		
 		internal unsafe static void on_CamMemoryDataSet_featureChanged(CamMemoryDataSet* sender, CamMemoryDataSetEventArgs* args)

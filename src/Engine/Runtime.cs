@@ -142,30 +142,7 @@ namespace Daldatec.Engine
         /// </summary>
         internal unsafe static void on_CamRuntime_statusChanged(CamEngineObject* sender, CamGlobalStatusEventArgs* args) 
         {
-            object _sender;
-            StatusChangedEventArgs _args;
-            List<StatusChangedEventHandler> _handlers;
-
-            using(RuntimeEvents.Lock l = new RuntimeEvents.Lock()) 
-            {
-                if(! StatusChanged.HasHandlers(0))
-                    return;
-
-                _sender = sender != null ? Factory.CreateInstance((System.IntPtr)sender) : null;
-                _args = Converter.ToDotnet(args);
-                _handlers = new List<StatusChangedEventHandler>(StatusChanged.GetHandlers(0));
-            }
-
-            try 
-            {
-                foreach(StatusChangedEventHandler currentHandler in _handlers)
-                {
-                    currentHandler(_sender, _args);
-                }
-            }
-            catch(System.Exception)
-            {
-            }
+            StatusChanged.Raise(syncObject_, 0, (IntPtr)sender, () => Converter.ToDotnet(args), (h, s, a) => h(s, a));
         }
 
         /// <summary>
@@ -173,30 +150,7 @@ namespace Daldatec.Engine
         /// </summary>
         internal unsafe static void on_CamRuntime_error(CamEngineObject* sender, CamErrorEventArgs* args) 
         {
-            object _sender;
-            ErrorEventArgs _args;
-            List<ErrorEventHandler> _handlers;
-
-            using(RuntimeEvents.Lock l = new RuntimeEvents.Lock()) 
-            {
-                if(! Error.HasHandlers(0))
-                    return;
-
-                _sender = sender != null ? Factory.CreateInstance((System.IntPtr)sender) : null;
-                _args = Converter.ToDotnet(args);
-                _handlers = new List<ErrorEventHandler>(Error.GetHandlers(0));
-            }
-
-            try 
-            {
-                foreach(ErrorEventHandler currentHandler in _handlers)
-                {
-                    currentHandler(_sender, _args);
-                }
-            }
-            catch(System.Exception)
-            {
-            }
+            Error.Raise(syncObject_, 0, (IntPtr)sender, () => Converter.ToDotnet(args), (h, s, a) => h(s, a));
         }
 
         /// <summary>

@@ -204,25 +204,7 @@ namespace Daldatec.Engine {
 				/// native code.
 				/// </summary>
 				internal unsafe static void on_CamStandardTool3D_selecting(CamTool* sender, CamSelectingEventArgs* args) {
-						ulong id = Module1.kci(sender);
-						object _sender;
-						Daldatec.Engine.SelectingEventArgs _args;
-						System.Collections.Generic.List<Daldatec.Engine.SelectingEventHandler> _handlers;
-						using (StandardTool3DEvents.Lock a = new StandardTool3DEvents.Lock()) {
-								if (!Selecting.HasHandlers(id)) {
-										return;
-								}
-								_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
-								_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
-								_handlers = new System.Collections.Generic.List<Daldatec.Engine.SelectingEventHandler>(Selecting.GetHandlers(id));
-						}
-						try {
-								foreach (Daldatec.Engine.SelectingEventHandler currentHandler in _handlers) {
-										currentHandler(_sender, _args);
-								}
-						}
-						catch (System.Exception) {
-						}
+						Selecting.Raise(syncObject_, Module1.kci(sender), (IntPtr)sender, () => Daldatec.Internal.Engine.Converter.ToDotnet(args), (h, s, a) => h(s, a));
 				}
 				
 				internal static void CleanUp() {

@@ -90,110 +90,17 @@ namespace Daldatec.Engine
         /// </summary>
         internal unsafe static void on_CamStandardTool_selecting(CamTool* sender, CamSelectingEventArgs* args)
         {
-            ulong id = Module1.kci(sender);
-            object _sender;
-            SelectingEventArgs _args;
-            System.Collections.Generic.List<SelectingEventHandler> _handlers;
-
-            StandardToolEvents.Lock __lock = new StandardToolEvents.Lock();
-            try
-            {
-                if (!Selecting.HasHandlers(id))
-                {
-                    return;
-                }
-
-                _sender = Factory.CreateInstance((IntPtr)sender);
-                _args = Converter.ToDotnet(args);
-                _handlers = new System.Collections.Generic.List<SelectingEventHandler>(Selecting.GetHandlers(id));
-            }
-            finally
-            {
-                __lock.Dispose();
-            }
-
-            try
-            {
-                foreach (SelectingEventHandler currentHandler in _handlers)
-                {
-                    currentHandler(_sender, _args);
-                }
-            }
-            catch (Exception)
-            {
-            }
+            Selecting.Raise(syncObject_, Module1.kci(sender), (IntPtr)sender, () => Converter.ToDotnet(args), (h, s, a) => h(s, a));
         }
 
         internal unsafe static void on_CamStandardTool_interacting(CamTool* sender, CamInteractingEventArgs* args)
         {
-            ulong id = Module1.kci(sender);
-            object _sender;
-            InteractingEventArgs _args;
-            System.Collections.Generic.List<InteractingEventHandler> _handlers;
-
-            StandardToolEvents.Lock __lock = new StandardToolEvents.Lock();
-            try
-            {
-                if (!Interacting.HasHandlers(id))
-                {
-                    return;
-                }
-
-                _sender = Factory.CreateInstance((IntPtr)sender);
-                _args = Converter.ToDotnet(args);
-                _handlers = new System.Collections.Generic.List<InteractingEventHandler>(Interacting.GetHandlers(id));
-            }
-            finally
-            {
-                __lock.Dispose();
-            }
-
-            try
-            {
-                foreach (InteractingEventHandler currentHandler in _handlers)
-                {
-                    currentHandler(_sender, _args);
-                }
-            }
-            catch (Exception)
-            {
-            }
+            Interacting.Raise(syncObject_, Module1.kci(sender), (IntPtr)sender, () => Converter.ToDotnet(args), (h, s, a) => h(s, a));
         }
 
         internal unsafe static void on_CamStandardTool_interacted(CamTool* sender, CamInteractedEventArgs* args)
         {
-            ulong id = Module1.kci(sender);
-            object _sender;
-            InteractedEventArgs _args;
-            System.Collections.Generic.List<InteractedEventHandler> _handlers;
-
-            StandardToolEvents.Lock __lock = new StandardToolEvents.Lock();
-            try
-            {
-                if (!Interacted.HasHandlers(id))
-                {
-                    return;
-                }
-
-                _sender = Factory.CreateInstance((IntPtr)sender);
-                _args = Converter.ToDotnet(args);
-                _handlers = new System.Collections.Generic.List<InteractedEventHandler>(Interacted.GetHandlers(id));
-            }
-            finally
-            {
-                __lock.Dispose();
-            }
-
-            try
-            {
-                foreach (InteractedEventHandler currentHandler in _handlers)
-                {
-                    currentHandler(_sender, _args);
-                }
-            }
-            catch (Exception)
-            {
-            }
+            Interacted.Raise(syncObject_, Module1.kci(sender), (IntPtr)sender, () => Converter.ToDotnet(args), (h, s, a) => h(s, a));
         }
 
         /// <summary>

@@ -78,31 +78,7 @@ namespace Daldatec.Engine
 		/// </summary>
 		private unsafe static void Dispatch(Daldatec.Internal.Engine.EventHandlerMap<EventHandler> map, CamView* sender, CamNoEventArgs* args)
 		{
-			ulong id = Daldatec.Internal.Engine.dotnet_engine.Api.GetInstanceId((Daldatec.Internal.Engine.dotnet_engine.CamView*)sender);
-			object _sender;
-			EventArgs _args;
-			System.Collections.Generic.List<EventHandler> _handlers;
-
-			using (Lock locked = new Lock())
-			{
-				if (!map.HasHandlers(id))
-					return;
-
-				_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
-				_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
-				_handlers = new System.Collections.Generic.List<EventHandler>(map.GetHandlers(id));
-			}
-
-			try
-			{
-				foreach (EventHandler currentHandler in _handlers)
-				{
-					currentHandler(_sender, _args);
-				}
-			}
-			catch (Exception)
-			{
-			}
+			map.Raise(syncObject_, Daldatec.Internal.Engine.dotnet_engine.Api.GetInstanceId((Daldatec.Internal.Engine.dotnet_engine.CamView*)sender), (IntPtr)sender, () => Daldatec.Internal.Engine.Converter.ToDotnet(args), (h, s, a) => h(s, a));
 		}
 
 		internal unsafe static void on_CamView_updating(CamView* sender, CamNoEventArgs* args)
@@ -150,31 +126,7 @@ namespace Daldatec.Engine
 		/// </summary>
 		internal unsafe static void on_CamView_busy(CamView* sender, CamBusyEventArgs* args)
 		{
-			ulong id = Daldatec.Internal.Engine.dotnet_engine.Api.GetInstanceId((Daldatec.Internal.Engine.dotnet_engine.CamView*)sender);
-			object _sender;
-			BusyEventArgs _args;
-			System.Collections.Generic.List<BusyEventHandler> _handlers;
-
-			using (Lock locked = new Lock())
-			{
-				if (!Busy.HasHandlers(id))
-					return;
-
-				_sender = Daldatec.Internal.Engine.Factory.CreateInstance((IntPtr)sender);
-				_args = Daldatec.Internal.Engine.Converter.ToDotnet(args);
-				_handlers = new System.Collections.Generic.List<BusyEventHandler>(Busy.GetHandlers(id));
-			}
-
-			try
-			{
-				foreach (BusyEventHandler currentHandler in _handlers)
-				{
-					currentHandler(_sender, _args);
-				}
-			}
-			catch (Exception)
-			{
-			}
+			Busy.Raise(syncObject_, Daldatec.Internal.Engine.dotnet_engine.Api.GetInstanceId((Daldatec.Internal.Engine.dotnet_engine.CamView*)sender), (IntPtr)sender, () => Daldatec.Internal.Engine.Converter.ToDotnet(args), (h, s, a) => h(s, a));
 		}
 
 		/// <summary>

@@ -172,6 +172,46 @@ namespace Daldatec.Internal.Engine
 			return l;
 		}
 		
+		/// <summary>
+		/// Native dispatch, as LogEvents.on_CamLog_messageWritten does it: under syncObject the
+		/// sender's wrapper, the converted args and a copy of the handlers kept for the instance id
+		/// are taken (nothing when there are none); the handlers then run outside the lock, and an
+		/// exception stops them without reaching the native caller.
+		/// </summary>
+		internal void Raise<TArgs>(object syncObject, ulong instanceId, IntPtr sender, Func<TArgs> convert, Action<T, object, TArgs> invoke)
+		{
+			object _sender;
+			TArgs _args;
+			List<T> _handlers;
+
+			Monitor.Enter(syncObject);
+			try
+			{
+				if (!HasHandlers(instanceId))
+				{
+					return;
+				}
+				_sender = Factory.CreateInstance(sender);
+				_args = convert();
+				_handlers = new List<T>(GetHandlers(instanceId));
+			}
+			finally
+			{
+				Monitor.Exit(syncObject);
+			}
+
+			try
+			{
+				foreach (T handler in _handlers)
+				{
+					invoke(handler, _sender, _args);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
 		private Dictionary<ulong, List<T>> map_;
 	}
 }
