@@ -117,22 +117,6 @@ internal static unsafe partial class NativeEngine
       }
    }
 
-   /// <summary>An object's property, or the default when it was never set.</summary>
-   internal static object PropOr (void* p, string name, object defaultValue)
-   {
-      lock (Sync) {
-         object v;
-         return Obj (p).Props.TryGetValue (name, out v) ? v : defaultValue;
-      }
-   }
-
-   internal static void SetPropValue (void* p, string name, object value)
-   {
-      lock (Sync) {
-         Obj (p).Props[name] = value;
-      }
-   }
-
    /// <summary>Whether the class is the ancestor class or derives from it.</summary>
    internal static bool DerivesFrom (CamClass* c, CamClass* ancestor)
    {
@@ -153,10 +137,10 @@ internal static unsafe partial class NativeMethods
       NativeEngine.SetEventCallback (eventName, callback);
    }
 
-   /// <summary>The class LayerSet registers.</summary>
+   /// <summary>The class LayerSet registers; its base Layer registers CamLayer.</summary>
    internal static CamClass* camLayerSet_GetSubclassType ()
    {
-      return LayerSetClass ();
+      return NativeEngine.Class ("CamLayerSet", NativeEngine.Class ("CamLayer"));
    }
 }
 

@@ -164,10 +164,7 @@ internal static unsafe class NativeTool
 
    internal static bool Flag (CamTool* tool, string name)
    {
-      lock (NativeEngine.Sync) {
-         object v;
-         return NativeEngine.Obj (tool).Props.TryGetValue (name, out v) && (bool)v;
-      }
+      return (bool)NativeEngine.PropOr (tool, name, false);
    }
 
    private static bool Connected (CamTool* tool)
@@ -277,16 +274,12 @@ internal static unsafe partial class NativeEngine
    /// </summary>
    internal static void DrawFrame (void* drawable)
    {
-      ObjectRecord r = Obj (drawable);
-      object hwnd;
-      lock (Sync) {
-         r.Props.TryGetValue ("hwnd", out hwnd);
-      }
-      if (hwnd == null || (IntPtr)hwnd == IntPtr.Zero) {
+      IntPtr hwnd = (IntPtr)PropOr (drawable, "hwnd", IntPtr.Zero);
+      if (hwnd == IntPtr.Zero) {
          return;
       }
-      using (Graphics g = Graphics.FromHwnd ((IntPtr)hwnd)) {
-         g.Clear (BackgroundOf (drawable));
+      using (Graphics g = Graphics.FromHwnd (hwnd)) {
+         g.Clear ((Color)PropOr (drawable, "background", Color.Black));
       }
    }
 }
@@ -344,18 +337,5 @@ internal static unsafe class NativeEvents
             NativeEngine.Release (ids.ToPointer ());
          }
       }
-   }
-}
-
-internal static unsafe partial class NativeEngine
-{
-   /// <summary>The drawable's background colour.</summary>
-   private static Color BackgroundOf (void* drawable)
-   {
-      object c;
-      lock (Sync) {
-         Obj (drawable).Props.TryGetValue ("background", out c);
-      }
-      return c is Color ? (Color)c : Color.Black;
    }
 }

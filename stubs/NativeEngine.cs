@@ -82,6 +82,22 @@ internal static unsafe partial class NativeEngine
       }
    }
 
+   /// <summary>An object's property, or the default when it was never set.</summary>
+   internal static object PropOr (void* p, string name, object defaultValue)
+   {
+      lock (Sync) {
+         object v;
+         return Obj (p).Props.TryGetValue (name, out v) ? v : defaultValue;
+      }
+   }
+
+   internal static void SetPropValue (void* p, string name, object value)
+   {
+      lock (Sync) {
+         Obj (p).Props[name] = value;
+      }
+   }
+
    internal static bool IsLive (void* p)
    {
       lock (Sync) {

@@ -10,10 +10,7 @@ internal static unsafe partial class NativeEngine
    /// <summary>The native size of an object: what the host set, else a small default.</summary>
    internal static long MemorySize (void* p)
    {
-      lock (Sync) {
-         object size;
-         return Obj (p).Props.TryGetValue ("MemorySize", out size) ? (long)size : 256L;
-      }
+      return (long)PropOr (p, "MemorySize", 256L);
    }
 }
 
@@ -22,9 +19,7 @@ public static unsafe partial class EngineHost
    /// <summary>Sets the native size (bytes) that a feature, raster or geometry reports.</summary>
    public static void SetMemorySize (IntPtr obj, long bytes)
    {
-      lock (NativeEngine.Sync) {
-         NativeEngine.Obj (obj.ToPointer ()).Props["MemorySize"] = bytes;
-      }
+      NativeEngine.SetPropValue (obj.ToPointer (), "MemorySize", bytes);
    }
 }
 
@@ -59,12 +54,6 @@ internal static unsafe partial class NativeMethods
    internal static ulong camLayer_GetInstanceId (CamLayer* layer)
    {
       return NativeEngine.Obj (layer).InstanceId;
-   }
-
-   // The class of layer sets (camLayerSet_GetSubclassType); its base Layer registers CamLayer.
-   internal static CamClass* LayerSetClass ()
-   {
-      return NativeEngine.Class ("CamLayerSet", NativeEngine.Class ("CamLayer"));
    }
 }
 
