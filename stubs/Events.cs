@@ -740,12 +740,10 @@ public static unsafe partial class EngineHost
       cb ((CamCreateTool*)tool, &a);
    }
 
-   // A CamPoint is x, y, z (doubles).
    private static void SetPoint (CamPoint* p, double x, double y)
    {
-      double* d = (double*)p;
-      d[0] = x;
-      d[1] = y;
-      d[2] = 0;
+      p->x = x;
+      p->y = y;
+      p->z = 0;
    }
 }
