@@ -45,21 +45,19 @@ namespace Daldatec.Engine.Tests
 
 		/// <summary>
 		/// One value type the registry serves: two values; an attribute and the value an indirect
-		/// variable reads from it (no attribute: none gives this type); whether it has a table.
+		/// variable reads from it (no attribute: none gives this type).
 		/// </summary>
 		private sealed class Case<T> : ICase
 		{
 			private readonly T value_, other_, fromAttribute_;
 			private readonly object attribute_;
-			private readonly bool hasTable_;
 
-			public Case(T value, T other, object attribute, T fromAttribute, bool hasTable = true)
+			public Case(T value, T other, object attribute, T fromAttribute)
 			{
 				value_ = value;
 				other_ = other;
 				attribute_ = attribute;
 				fromAttribute_ = fromAttribute;
-				hasTable_ = hasTable;
 			}
 
 			public string Name { get { return typeof(T).Name; } }
@@ -110,8 +108,6 @@ namespace Daldatec.Engine.Tests
 
 			public void Keyed()
 			{
-				if (!hasTable_)
-					return;
 				AttributeSet set = NewSet();
 				Atom key = "keyed";
 				var v = new KeyedAttributeVariable<T>(key, other_);
@@ -131,8 +127,6 @@ namespace Daldatec.Engine.Tests
 
 			public void Table()
 			{
-				if (!hasTable_)
-					return;
 				IDictionary<AttributeValue, T> t = new KeyedAttributeVariable<T>("table").Table;
 				AttributeValue a = "a", b = 2L;
 				t.Add(a, value_);
@@ -174,7 +168,7 @@ namespace Daldatec.Engine.Tests
 				new Case<long>(42, 7, 5L, 5),
 				new Case<double>(2.5, -1, 0.25, 0.25),
 				new Case<string>("a", "b", "from set", "from set"),
-				new Case<Color>(teal, red, (long)Color.Navy.ToArgb(), Color.FromArgb(Color.Navy.ToArgb()), false),
+				new Case<Color>(teal, red, (long)Color.Navy.ToArgb(), Color.FromArgb(Color.Navy.ToArgb())),
 				new Case<AlignX>(AlignX.Right, AlignX.Middle, 7L, AlignX.None),
 				new Case<AlignY>(AlignY.Bottom, AlignY.Baseline, 99L, AlignY.Center),
 				new Case<Shape>(Shape.Ellipse, Shape.Rectangle, 0L, Shape.Rectangle),
@@ -184,7 +178,7 @@ namespace Daldatec.Engine.Tests
 				new Case<Symbol>(symbol[0], symbol[1], null, null),
 				new Case<Material>(material[0], material[1], null, null),
 				new Case<LineStyle>(lineStyle[0], lineStyle[1], null, null),
-				new Case<Font>(font[0], font[1], null, null, false),
+				new Case<Font>(font[0], font[1], null, null),
 			};
 		}
 
