@@ -18,7 +18,7 @@ internal struct AtomVariableRef
 		CamRefCnt* ptr = *(CamRefCnt**)A_0;
 		if (ptr != (CamRefCnt*)((IntPtr)0).ToPointer())
 		{
-			Module1.ild(ptr);
+			Constants.ild(ptr);
 		}
 	}
 }

@@ -17,7 +17,7 @@ internal struct AttributeValueVariableRef
 		CamRefCnt* ptr = *(CamRefCnt**)A_0;
 		if (ptr != (CamRefCnt*)((IntPtr)0).ToPointer())
 		{
-			Module1.ild(ptr);
+			Constants.ild(ptr);
 		}
 	}
 }

@@ -4,39 +4,24 @@ internal partial class Module1 {
     /// allocation.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe void delete(void* pointer) {
-        NativeEngine.FreeValue(pointer);
-    }
+    public static unsafe partial void delete(void* pointer);
     /// <summary>
     /// With ThisCall the ref-count object is passed as the instance pointer. Callers here never
     /// pass null.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe void ReleaseReference(CamRefCnt* reference) {
-        NativeEngine.Release(reference);
-    }
+    public static unsafe partial void ReleaseReference(CamRefCnt* reference);
     /// <summary>
     /// Every AddReference must be balanced by one ReleaseReference, either in DestroyRefPtr or by
     /// the owner.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe void AddReference(CamRefCnt* reference) {
-        NativeEngine.AddRef(reference);
-    }
+    public static unsafe partial void AddReference(CamRefCnt* reference);
     /// <summary>
     /// Both sizes are in bytes, and overlapping source and destination ranges are permitted.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe int memmove_s(void* destination, uint destinationSize, void* source, uint count) {
-        // Through a copy, so that overlapping ranges move correctly; 34 is ERANGE.
-        if (count > destinationSize) {
-            return 34;
-        }
-        byte[] bytes = new byte[count];
-        System.Runtime.InteropServices.Marshal.Copy((System.IntPtr)source, bytes, 0, (int)count);
-        System.Runtime.InteropServices.Marshal.Copy(bytes, 0, (System.IntPtr)destination, (int)count);
-        return 0;
-    }
+    public static unsafe partial int memmove_s(void* destination, uint destinationSize, void* source, uint count);
     internal static unsafe std.aed.aef* InitListIterator(std.aed.aef* iterator, std.aep._Node* node) {
         *(std.aep._Node**)iterator = node;
         return iterator;

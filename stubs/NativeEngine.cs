@@ -146,15 +146,6 @@ internal static unsafe partial class NativeEngine
       return (CamString*)s;
    }
 
-   internal static string ReadString (CamString* s)
-   {
-      if (s == null) {
-         return null;
-      }
-      IntPtr* w = (IntPtr*)s;
-      return System.Text.Encoding.UTF8.GetString ((byte*)w[0], (int)w[1]);
-   }
-
    internal static void FreeString (CamString* s)
    {
       if (s != null) {
@@ -203,7 +194,7 @@ internal static unsafe partial class NativeEngine
 
 /// <summary>
 /// Stand-in for the host program's part (see README): what a host does that no managed API
-/// offers. Used by the example and the tests only.
+/// offers.
 /// </summary>
 public static unsafe partial class EngineHost
 {
@@ -254,5 +245,37 @@ internal partial class Module1
    internal static unsafe CamClass* kau ()
    {
       return NativeEngine.Class ("CamMap");
+   }
+}
+
+internal static unsafe partial class Constants
+{
+   /// <summary>Releases a reference to a native object.</summary>
+   internal static void ild (CamRefCnt* p)
+   {
+      NativeEngine.Release (p);
+   }
+}
+
+/// <summary>A native atom: its number in the atom table.</summary>
+public partial struct CamAtom
+{
+   internal uint id;
+
+   public static explicit operator CamAtom (uint atom)
+   {
+      return new CamAtom { id = atom };
+   }
+}
+
+namespace Daldatec.Internal.Engine
+{
+   public partial class Converter
+   {
+      /// <summary>The atom's string, from the atom table.</summary>
+      internal static string ToDotnet (CamAtom atom)
+      {
+         return NativeEngine.AtomName (atom.id);
+      }
    }
 }

@@ -11,6 +11,34 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
+   /// <summary>Frees a native value through the stand-in's value record.</summary>
+   public static unsafe partial void delete (void* pointer)
+   {
+      NativeEngine.FreeValue (pointer);
+   }
+
+   public static unsafe partial void ReleaseReference (CamRefCnt* reference)
+   {
+      NativeEngine.Release (reference);
+   }
+
+   public static unsafe partial void AddReference (CamRefCnt* reference)
+   {
+      NativeEngine.AddRef (reference);
+   }
+
+   /// <summary>Moves through a copy, so that overlapping ranges move correctly; 34 is ERANGE.</summary>
+   public static unsafe partial int memmove_s (void* destination, uint destinationSize, void* source, uint count)
+   {
+      if (count > destinationSize) {
+         return 34;
+      }
+      byte[] bytes = new byte[count];
+      Marshal.Copy ((IntPtr)source, bytes, 0, (int)count);
+      Marshal.Copy (bytes, 0, (IntPtr)destination, (int)count);
+      return 0;
+   }
+
    /// <summary>Frees memory that the stand-in allocated.</summary>
    internal static unsafe void ila (void* pointer)
    {

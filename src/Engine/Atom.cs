@@ -85,9 +85,9 @@ namespace Daldatec.Engine
       public override string ToString ()
       {
          unsafe {
-            // Resolves the handle to its text through the native atom table, so each call crosses
+            // Resolves the handle to its text through the native converter, so each call crosses
             // into native code.
-            return (NativeEngine.AtomName (atom_));
+            return (Daldatec.Internal.Engine.Converter.ToDotnet ((CamAtom)atom_));
          }
       }
 

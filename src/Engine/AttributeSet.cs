@@ -32,19 +32,10 @@ namespace Daldatec.Engine {
       Daldatec.Internal.Engine.Factory.RegisterCreateInstanceCallback(classPtr, new Daldatec.Internal.Engine.CreateInstanceCallback(create));
     }
 
-    /// <summary>
-    /// A new, empty attribute set.
-    /// </summary>
-    public unsafe AttributeSet() {
-      init(NativeAttributes.NewObject(attributeset_class()));
-    }
-
     private AttributeSet(EngineObject.EngineObjectConstructor a): base(a) {
     }
 
     internal static EngineObject create(IntPtr ptr) {
-      if (ptr == IntPtr.Zero)
-        return null;
       AttributeSet engine_object = new AttributeSet(EngineObject.EngineObjectConstructor.Init);
       engine_object.init(ptr);
       return engine_object;

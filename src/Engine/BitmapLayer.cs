@@ -19,9 +19,9 @@ public class BitmapLayer : LayerSet
 	/// <summary>
 	/// Separate map from LayerSet's; each subclass keeps its own wrappers keyed by layer id.
 	/// </summary>
-	static InstanceMap<BitmapLayer> instances_;
+	static new InstanceMap<BitmapLayer> instances_;
 
-	private static void CleanUp()
+	private static new void CleanUp()
 	{
 		instances_.Clear ();
 	}

@@ -98,7 +98,6 @@ namespace Daldatec.Engine {
 								}
 								CamCreateTool* tempThis = ((CamCreateTool*)(((System.IntPtr)(rep_)).ToPointer()));
 								using (CreateToolEvents.Lock a = new Daldatec.Engine.CreateToolEvents.Lock()) {
-										bool firstTime = !Daldatec.Engine.CreateToolEvents.FeatureCreated.HasHandlers(Module1.kci(((CamTool*)(tempThis))));
 										Daldatec.Engine.CreateToolEvents.FeatureCreated.Add(Module1.kci(((CamTool*)(tempThis))), value);
 										FeatureCreated_ = ((Daldatec.Engine.FeatureCreatedEventHandler)(System.Delegate.Combine(FeatureCreated_, value)));
 								}
@@ -110,7 +109,6 @@ namespace Daldatec.Engine {
 								CamCreateTool* tempThis = ((CamCreateTool*)(((System.IntPtr)(rep_)).ToPointer()));
 								using (CreateToolEvents.Lock a = new Daldatec.Engine.CreateToolEvents.Lock()) {
 										Daldatec.Engine.CreateToolEvents.FeatureCreated.Remove(Module1.kci(((CamTool*)(tempThis))), value);
-										bool lastTime = !Daldatec.Engine.CreateToolEvents.FeatureCreated.HasHandlers(Module1.kci(((CamTool*)(tempThis))));
 										FeatureCreated_ = ((Daldatec.Engine.FeatureCreatedEventHandler)(System.Delegate.Remove(FeatureCreated_, value)));
 								}
 						}
@@ -168,10 +166,7 @@ namespace Daldatec.Engine {
 				}
 				
 				/// <summary>
-				/// Entry point for the native callback, written like LogEvents.on_CamLog_messageWritten: the
-				/// sender's wrapper, the args and a snapshot of the handlers kept for its instance id are
-				/// taken under the lock; the handlers run outside it, and their exceptions do not reach
-				/// native code.
+				/// Entry point for the native callback: raises the handlers kept for the sender's instance id.
 				/// </summary>
 				internal unsafe static void on_CamCreateTool_featureCreated(CamCreateTool* sender, CamFeatureCreatedEventArgs* args) {
 						FeatureCreated.Raise(syncObject_, Module1.kci((CamTool*)sender), (IntPtr)sender, () => Daldatec.Internal.Engine.Converter.ToDotnet(args), (h, s, a) => h(s, a));

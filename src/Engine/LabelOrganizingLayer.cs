@@ -18,9 +18,9 @@ public class LabelOrganizingLayer : LayerSet
 	/// <summary>
 	/// Own id-keyed map for this subclass, separate from the one in LayerSet.
 	/// </summary>
-	static InstanceMap<LabelOrganizingLayer> instances_;
+	static new InstanceMap<LabelOrganizingLayer> instances_;
 
-	private static void CleanUp()
+	private static new void CleanUp()
 	{
 		instances_.Clear ();
 	}

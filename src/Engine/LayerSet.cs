@@ -46,9 +46,7 @@ internal sealed class LayerEvents
     }
 
     /// <summary>
-    /// Entry point for the native callback, written like LogEvents.on_CamLog_messageWritten: the
-    /// sender's wrapper, the args and a snapshot of the handlers kept for its instance id are taken
-    /// under the lock; the handlers run outside it, and their exceptions do not reach native code.
+    /// Entry point for the native callback: raises the handlers kept for the sender's instance id.
     /// </summary>
     internal unsafe static void on_CamLayer_enabledChanged (CamLayer* sender, CamNoEventArgs* args)
     {

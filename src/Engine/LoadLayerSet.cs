@@ -19,9 +19,9 @@ public class LoadLayerSet : LayerSet
 	/// <summary>
 	/// This subclass's own id-keyed map, separate from LayerSet's.
 	/// </summary>
-	static InstanceMap<LoadLayerSet> instances_;
+	static new InstanceMap<LoadLayerSet> instances_;
 
-	private static void CleanUp()
+	private static new void CleanUp()
 	{
 		instances_.Clear ();
 	}

@@ -57,10 +57,8 @@ namespace Daldatec.Engine
 		}
 		
 		/// <summary>
-		/// Shared body of the three native callbacks, written like
-		/// LogEvents.on_CamLog_messageWritten: the sender's wrapper, the args and a snapshot of the
-		/// handlers kept for its instance id are taken under the lock; the handlers run outside it,
-		/// and their exceptions do not reach native code.
+		/// Shared body of the three native callbacks: raises the handlers of the map kept for the
+		/// sender's instance id.
 		/// </summary>
 		private unsafe static void Dispatch(EventHandlerMap<MemoryDataSetEventHandler> map, CamMemoryDataSet* sender, CamMemoryDataSetEventArgs* args)
 		{

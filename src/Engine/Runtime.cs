@@ -136,9 +136,8 @@ namespace Daldatec.Engine
         }
 
         /// <summary>
-        /// Entry point for native status callbacks, written like LogEvents.on_CamLog_messageWritten:
-        /// the snapshot is taken under the lock, the handlers run outside it, and their exceptions
-        /// do not reach native code.
+        /// Entry point for native status callbacks: raises the handlers kept under id 0, where every
+        /// Runtime adds them.
         /// </summary>
         internal unsafe static void on_CamRuntime_statusChanged(CamEngineObject* sender, CamGlobalStatusEventArgs* args) 
         {

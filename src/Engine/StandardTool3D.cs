@@ -125,7 +125,6 @@ namespace Daldatec.Engine {
 								}
 								CamStandardTool3D* tempThis = ((CamStandardTool3D*)(((System.IntPtr)(rep_)).ToPointer()));
 								using (StandardTool3DEvents.Lock a = new Daldatec.Engine.StandardTool3DEvents.Lock()) {
-										bool firstTime = !Daldatec.Engine.StandardTool3DEvents.Selecting.HasHandlers(Module1.kci(((CamTool*)(tempThis))));
 										Daldatec.Engine.StandardTool3DEvents.Selecting.Add(Module1.kci(((CamTool*)(tempThis))), value);
 										Selecting_ = ((Daldatec.Engine.SelectingEventHandler)(System.Delegate.Combine(Selecting_, value)));
 								}
@@ -140,7 +139,6 @@ namespace Daldatec.Engine {
 										// delegate unchanged, since Delegate.Remove returns its
 										// first argument when nothing matches.
 										Daldatec.Engine.StandardTool3DEvents.Selecting.Remove(Module1.kci(((CamTool*)(tempThis))), value);
-										bool lastTime = !Daldatec.Engine.StandardTool3DEvents.Selecting.HasHandlers(Module1.kci(((CamTool*)(tempThis))));
 										Selecting_ = ((Daldatec.Engine.SelectingEventHandler)(System.Delegate.Remove(Selecting_, value)));
 								}
 						}
@@ -198,10 +196,7 @@ namespace Daldatec.Engine {
 				}
 				
 				/// <summary>
-				/// Entry point for the native callback, written like LogEvents.on_CamLog_messageWritten: the
-				/// sender's wrapper, the args and a snapshot of the handlers kept for its instance id are
-				/// taken under the lock; the handlers run outside it, and their exceptions do not reach
-				/// native code.
+				/// Entry point for the native callback: raises the handlers kept for the sender's instance id.
 				/// </summary>
 				internal unsafe static void on_CamStandardTool3D_selecting(CamTool* sender, CamSelectingEventArgs* args) {
 						Selecting.Raise(syncObject_, Module1.kci(sender), (IntPtr)sender, () => Daldatec.Internal.Engine.Converter.ToDotnet(args), (h, s, a) => h(s, a));

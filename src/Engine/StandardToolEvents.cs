@@ -83,10 +83,7 @@ namespace Daldatec.Engine
         }
 
         /// <summary>
-        /// The native callbacks, written like LogEvents.on_CamLog_messageWritten: the sender's
-        /// wrapper, the args and a snapshot of the handlers kept for its instance id are taken
-        /// under the lock; the handlers run outside it, and their exceptions do not reach native
-        /// code.
+        /// The native callbacks: each raises the handlers kept for the sender's instance id.
         /// </summary>
         internal unsafe static void on_CamStandardTool_selecting(CamTool* sender, CamSelectingEventArgs* args)
         {

@@ -19,9 +19,9 @@ public class TileLayer : LayerSet
 	/// <summary>
 	/// Own id-keyed map for tile layers, separate from LayerSet's.
 	/// </summary>
-	static InstanceMap<TileLayer> instances_;
+	static new InstanceMap<TileLayer> instances_;
 
-	private static void CleanUp()
+	private static new void CleanUp()
 	{
 		instances_.Clear ();
 	}

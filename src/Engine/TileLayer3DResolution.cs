@@ -64,16 +64,13 @@ namespace Daldatec.Engine
 		#region Comparison operators
 		
 		/// <summary>
-		/// Compares the three native doubles. Two nulls are equal, as are two disposed values; null
-		/// and a value are not.
+		/// Compares the three native doubles. Two nulls are equal; null and a value are not.
 		/// </summary>
 		[return: MarshalAs (UnmanagedType.U1)]
 		public static unsafe bool operator == (TileLayer3DResolution obj1, TileLayer3DResolution obj2)
 		{
 			if ((object)obj1 == null || (object)obj2 == null)
 				{ return (object)obj1 == (object)obj2; }
-			if (obj1.rep_ == global::System.IntPtr.Zero || obj2.rep_ == global::System.IntPtr.Zero)
-				{ return obj1.rep_ == obj2.rep_; }
 			return Module1.hnf ((CamTileLayer3DResolution*)obj1.rep_, (CamTileLayer3DResolution*)obj2.rep_);
 		}
 

@@ -173,10 +173,10 @@ namespace Daldatec.Internal.Engine
 		}
 		
 		/// <summary>
-		/// Native dispatch, as LogEvents.on_CamLog_messageWritten does it: under syncObject the
-		/// sender's wrapper, the converted args and a copy of the handlers kept for the instance id
-		/// are taken (nothing when there are none); the handlers then run outside the lock, and an
-		/// exception stops them without reaching the native caller.
+		/// Raises a native event: under syncObject the sender's wrapper, the converted args and a
+		/// copy of the handlers kept for the instance id are taken (nothing when there are none);
+		/// the handlers then run outside the lock, and an exception stops them without reaching the
+		/// native caller.
 		/// </summary>
 		internal void Raise<TArgs>(object syncObject, ulong instanceId, IntPtr sender, Func<TArgs> convert, Action<T, object, TArgs> invoke)
 		{
