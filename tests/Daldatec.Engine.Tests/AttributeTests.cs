@@ -5,18 +5,13 @@ using System.Linq;
 using Daldatec.Engine;
 using Daldatec.Internal.Engine;
 using Xunit;
+using static Daldatec.Engine.Tests.Host;
 
 namespace Daldatec.Engine.Tests
 {
 	public class AttributeTests
 	{
-		private static T Wrap<T>(string className) where T : EngineObject
-		{
-			Loader.RegisterLoadedAssemblies();
-			return (T)Factory.CreateInstance(EngineHost.CreateObject(EngineHost.DefineClass(className, IntPtr.Zero, 0)));
-		}
-
-		/// <summary>A set the host made: the first commit has no public AttributeSet constructor.</summary>
+		/// <summary>A new, empty attribute set that the host made.</summary>
 		private static AttributeSet NewSet()
 		{
 			return Wrap<AttributeSet>("CamAttributeSet");

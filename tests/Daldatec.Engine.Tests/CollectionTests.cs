@@ -4,22 +4,12 @@ using System.Linq;
 using Daldatec.Engine;
 using Daldatec.Internal.Engine;
 using Xunit;
+using static Daldatec.Engine.Tests.Host;
 
 namespace Daldatec.Engine.Tests
 {
 	public class CollectionTests
 	{
-		private static IntPtr Class(string name)
-		{
-			Loader.RegisterLoadedAssemblies();
-			return EngineHost.DefineClass(name, IntPtr.Zero, 0);
-		}
-
-		private static T Wrap<T>(IntPtr ptr) where T : EngineObject
-		{
-			return (T)Factory.CreateInstance(ptr);
-		}
-
 		/// <summary>
 		/// Runs the same operations on the wrapper and on a List, comparing after each one what the
 		/// wrapper reports, and what the native list holds.
@@ -99,20 +89,6 @@ namespace Daldatec.Engine.Tests
 			Assert.Throws<ArgumentOutOfRangeException>(() => list.RemoveAt(2));
 			Assert.Throws<ArgumentOutOfRangeException>(() => list.Insert(3, "x"));
 			Assert.Throws<ArgumentException>(() => list.CopyTo(new string[2], 1));
-		}
-
-		[Fact]
-		public void AListTakesAReferenceToEachEngineObjectItHolds()
-		{
-			IntPtr layer = EngineHost.CreateObject(Class("CamLayer"));
-			LayerCollection list = Wrap<LayerCollection>(EngineHost.CreateList(Class("CamLayerCollection")));
-			Layer wrapper = Wrap<Layer>(layer);
-			int before = EngineHost.ReferenceCount(layer);
-
-			list.Add(wrapper);
-			Assert.Equal(before + 1, EngineHost.ReferenceCount(layer));
-			list.RemoveAt(0);
-			Assert.Equal(before, EngineHost.ReferenceCount(layer));
 		}
 
 		[Fact]

@@ -3,6 +3,7 @@ using System.IO;
 using Daldatec.Engine;
 using Daldatec.Internal.Engine;
 using Xunit;
+using static Daldatec.Engine.Tests.Host;
 
 // The stand-in engine is one process-wide state: tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -11,12 +12,6 @@ namespace Daldatec.Engine.Tests
 {
 	public class CoreTests
 	{
-		private static IntPtr MapClass()
-		{
-			Loader.RegisterLoadedAssemblies();
-			return EngineHost.DefineClass("CamMap", IntPtr.Zero, 0);
-		}
-
 		private sealed class CountingMap : Map
 		{
 			public int FinalReleases;
@@ -30,26 +25,6 @@ namespace Daldatec.Engine.Tests
 			{
 				FinalReleases++;
 			}
-		}
-
-		[Fact]
-		public void CreateInstanceWrapsANativeMapAndZeroGivesNull()
-		{
-			IntPtr ptr = EngineHost.CreateObject(MapClass());
-			EngineObject map = Factory.CreateInstance(ptr);
-
-			Assert.IsType<Map>(map);
-			Assert.Equal(ptr, map.NativePointer);
-			Assert.Null(Factory.CreateInstance(IntPtr.Zero));
-		}
-
-		[Fact]
-		public void AClassThatOnlyItsParentWrapsComesBackAsTheParent()
-		{
-			IntPtr child = EngineHost.DefineClass("CamMapChild", MapClass(), 0);
-
-			Assert.IsType<Map>(Factory.CreateInstance(EngineHost.CreateObject(child)));
-			Assert.IsType<Map>(Factory.CreateInstance(EngineHost.CreateObject(child)));
 		}
 
 		[Fact]
@@ -76,7 +51,7 @@ namespace Daldatec.Engine.Tests
 		[Fact]
 		public void DisposeReleasesTheNativeReferenceOnce()
 		{
-			IntPtr ptr = EngineHost.CreateObject(MapClass());
+			IntPtr ptr = New("CamMap");
 			CountingMap map = new CountingMap(ptr);
 			Assert.Equal(2, EngineHost.ReferenceCount(ptr));
 

@@ -4,22 +4,12 @@ using System.Reflection;
 using Daldatec.Engine;
 using Daldatec.Internal.Engine;
 using Xunit;
+using static Daldatec.Engine.Tests.Host;
 
 namespace Daldatec.Engine.Tests
 {
 	public class EventTests
 	{
-		private static IntPtr Class(string name)
-		{
-			Loader.RegisterLoadedAssemblies();
-			return EngineHost.DefineClass(name, IntPtr.Zero, 0);
-		}
-
-		private static IntPtr New(string className)
-		{
-			return EngineHost.CreateObject(Class(className));
-		}
-
 		/// <summary>Records every call; Handler makes a delegate of the event's own type.</summary>
 		private sealed class Recorder
 		{

@@ -7,6 +7,7 @@ using Daldatec.Engine;
 using Daldatec.Engine.Forms;
 using Daldatec.Internal.Engine;
 using Xunit;
+using static Daldatec.Engine.Tests.Host;
 using View = Daldatec.Engine.View;
 
 // Global, so Tool.OnStateChanged's walk up to the first Daldatec.Engine.* type reaches MapControl.
@@ -30,10 +31,8 @@ namespace Daldatec.Engine.Tests
 		/// <summary>A new native object of the class and its wrapper, which holds the only reference.</summary>
 		private static EngineObject Create(string className)
 		{
-			Loader.RegisterLoadedAssemblies();
-			IntPtr obj = EngineHost.CreateObject(EngineHost.DefineClass(className, IntPtr.Zero, 0));
-			EngineObject wrapper = Factory.CreateInstance(obj);
-			EngineHost.Release(obj);
+			EngineObject wrapper = Wrap<EngineObject>(className);
+			EngineHost.Release(wrapper.NativePointer);
 			return wrapper;
 		}
 
@@ -214,7 +213,7 @@ namespace Daldatec.Engine.Tests
 		{
 			using (TestMap map = new TestMap())
 			{
-				Assert.ThrowsAny<Exception>(() => map.UpdateTimerInterval = 0);
+				Assert.Throws<Exception>(() => map.UpdateTimerInterval = 0);
 				Assert.Equal(20, map.UpdateTimerInterval);
 			}
 		}
@@ -228,7 +227,7 @@ namespace Daldatec.Engine.Tests
 				map.View = NewView(Color.Blue);
 				map.Tool = tool;
 
-				Exception e = Assert.ThrowsAny<Exception>(() => map.Down(10, 20));
+				Exception e = Assert.Throws<Exception>(() => map.Down(10, 20));
 				Assert.Same(tool.Thrown, e.InnerException);
 
 				var reported = new List<Exception>();

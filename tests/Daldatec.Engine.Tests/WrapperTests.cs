@@ -4,6 +4,7 @@ using System.Reflection;
 using Daldatec.Engine;
 using Daldatec.Internal.Engine;
 using Xunit;
+using static Daldatec.Engine.Tests.Host;
 
 namespace Daldatec.Engine.Tests
 {
@@ -36,6 +37,7 @@ namespace Daldatec.Engine.Tests
 				}
 			}
 			Assert.Empty(wrong);
+			Assert.Null(Factory.CreateInstance(IntPtr.Zero));
 		}
 
 		[Fact]
@@ -57,12 +59,6 @@ namespace Daldatec.Engine.Tests
 				}
 			}
 			Assert.Empty(lost);
-		}
-
-		private static IntPtr Class(string name)
-		{
-			Loader.RegisterLoadedAssemblies();
-			return EngineHost.DefineClass(name, IntPtr.Zero, 0);
 		}
 
 		[Fact]
@@ -105,7 +101,7 @@ namespace Daldatec.Engine.Tests
 		[InlineData("CamRaster")]
 		[InlineData("CamLineGeometry")]
 		[InlineData("CamRasterGeometry")]
-		public void AWrapperAddsItsNativeSizeAsMemoryPressureAndRemovesItOnDispose(string className)
+		public void AWrapperKeepsItsNativeSizeForMemoryPressureAndDisposeReleasesIt(string className)
 		{
 			IntPtr obj = EngineHost.CreateObject(Class(className));
 			EngineHost.SetMemorySize(obj, 12345);
