@@ -75,7 +75,7 @@ namespace Daldatec.Engine
             try
             {
                 IntPtr rep = impl_.NewKeyed(key);
-                base.init(rep);
+                init(rep);
             }
             catch (Exception)
             {
@@ -93,7 +93,7 @@ namespace Daldatec.Engine
             try
             {
                 IntPtr rep = impl_.NewKeyed(key, defaultValue);
-                base.init(rep);
+                init(rep);
             }
             catch (Exception)
             {
