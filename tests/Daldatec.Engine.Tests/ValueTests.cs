@@ -231,6 +231,11 @@ namespace Daldatec.Engine.Tests
 			wrap.Dispose();
 			Assert.Equal(1, EngineHost.ReferenceCount(owner));
 			Marshal.FreeHGlobal(mem);
+
+			GCHandle pinned = GCHandle.Alloc(data, GCHandleType.Pinned);
+			ByteArray.Wrap(pinned.AddrOfPinnedObject(), data.Length, IntPtr.Zero).Dispose();
+			pinned.Free();
+			Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, data);
 		}
 	}
 }

@@ -13,10 +13,11 @@ namespace Daldatec.Internal.Engine
 		private IntPtr memory_;
 		private long length_;
 		private IntPtr memoryOwner_;
+		private bool ownsMemory_;
 
 		/// <summary>
 		/// Read-only stream over the memory. With an owner it holds a reference to the owner;
-		/// without one it owns the memory (from AllocHGlobal) and frees it in release.
+		/// without one, release frees the memory only when Copy allocated it.
 		/// </summary>
 		private unsafe ByteArray(byte* memory, long length, IntPtr memoryOwner)
 			: base(memory, length)
@@ -63,7 +64,9 @@ namespace Daldatec.Internal.Engine
 			NativeMethods.memcpy_s((void*)dst_, size, (void*)src_, size);
 
 			// メモリオーナーが無いバージョン(釈放できるようにしておく)
-			return new ByteArray(dst_, length, IntPtr.Zero);
+			var result = new ByteArray(dst_, length, IntPtr.Zero);
+			result.ownsMemory_ = true;
+			return result;
 		}
 
 		/// <summary>
@@ -113,7 +116,7 @@ namespace Daldatec.Internal.Engine
 		private unsafe void release()
 		{
 			// With an owner, only its reference is released and memory_ is not freed here, because
-			// the owner holds the buffer. Without an owner, the buffer is freed with FreeHGlobal.
+			// the owner holds the buffer. Without an owner, a buffer allocated by Copy is freed with FreeHGlobal.
 			if (memoryOwner_ != IntPtr.Zero)
 			{
 				NativeMethods.CamRefCnt_Release((CamRefCnt*)this.memoryOwner_.ToPointer());
@@ -121,7 +124,10 @@ namespace Daldatec.Internal.Engine
 			}
 			else if (memory_ != IntPtr.Zero)
 			{
-				Marshal.FreeHGlobal(this.memory_);
+				if (this.ownsMemory_)
+				{
+					Marshal.FreeHGlobal(this.memory_);
+				}
 
 				// リソースを使用するが、GCは気付かないので、
 				// 他が排除されないことが有る。
