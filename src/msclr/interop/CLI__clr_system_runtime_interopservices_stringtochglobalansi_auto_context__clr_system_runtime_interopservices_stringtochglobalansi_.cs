@@ -40,8 +40,7 @@ namespace msclr.interop
 		}
 
 		/// <summary>
-		/// Disposing a node twice would free its memory twice, since the list is not cleared after
-		/// release.
+		/// The list is not cleared after release; each node frees its memory only once.
 		/// </summary>
 		private void ReleaseNodes()
 		{
@@ -120,6 +119,7 @@ namespace msclr.interop
 				if (ptr != null)
 				{
 					Module1.ila((void*)ptr);
+					_ptr = null;
 				}
 			}
 			else
