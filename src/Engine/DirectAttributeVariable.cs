@@ -39,7 +39,7 @@ namespace Daldatec.Engine {
       try {
         // The base constructor has already created impl_, which allocates the native value here.
         IntPtr rep = impl_.NewDirect(value);
-        base.init(rep );
+        init(rep);
         done = true;
       } finally {
         if (!done)

@@ -68,7 +68,7 @@ namespace Daldatec.Engine {
       bool done = false;
       try {
         IntPtr rep = impl_.NewIndirect(key);
-        base.init(rep );
+        init(rep);
         done = true;
       } finally {
         if (!done)
@@ -83,7 +83,7 @@ namespace Daldatec.Engine {
       bool done = false;
       try {
         IntPtr rep = impl_.NewIndirect(key, defaultValue);
-        base.init(rep );
+        init(rep);
         done = true;
       } finally {
         if (!done)
