@@ -153,15 +153,11 @@ namespace Daldatec.Engine {
 				}
 				
 				/// <summary>
-				/// Attaches the handlers kept under the instance id to a new wrapper of that tool: each is
-				/// taken out of the map and added again through the wrapper's event, which puts it back.
+				/// Attaches the handlers kept under the instance id to a new wrapper of that tool.
 				/// </summary>
 				internal static void RestoreEvents(System.UInt64 instanceId, Daldatec.Engine.CreateTool tool) {
 						using (CreateToolEvents.Lock a = new CreateToolEvents.Lock()) {
-								foreach (Daldatec.Engine.FeatureCreatedEventHandler h in FeatureCreated.GetHandlers(instanceId)) {
-										FeatureCreated.Remove(instanceId, h);
-										tool.FeatureCreated += h;
-								}
+								FeatureCreated.Restore(instanceId, h => tool.FeatureCreated += h);
 						}
 				}
 				

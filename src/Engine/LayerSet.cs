@@ -30,18 +30,13 @@ internal sealed class LayerEvents
     }
 
     /// <summary>
-    /// Attaches the handlers kept under the instance id to a new wrapper of that layer: each is
-    /// taken out of the map and added again through the wrapper's event, which puts it back.
+    /// Attaches the handlers kept under the instance id to a new wrapper of that layer.
     /// </summary>
     internal static void RestoreEvents (ulong instanceId, Layer layer)
     {
         using (new Lock ())
         {
-            foreach (EventHandler h in EnabledChanged.GetHandlers (instanceId))
-            {
-                EnabledChanged.Remove (instanceId, h);
-                layer.EnabledChanged += h;
-            }
+            EnabledChanged.Restore (instanceId, h => layer.EnabledChanged += h);
         }
     }
 

@@ -31,28 +31,15 @@ namespace Daldatec.Engine
 		}
 		
 		/// <summary>
-		/// Attaches the handlers kept under the instance id to a new wrapper of that data set: each
-		/// is taken out of its map and added again through the wrapper's event, which puts it back.
+		/// Attaches the handlers kept under the instance id to a new wrapper of that data set.
 		/// </summary>
 		internal static void RestoreEvents(ulong instanceId, MemoryDataSet dataSet)
 		{
 			using(Lock ___lock___ = new Lock())
 			{
-				foreach (MemoryDataSetEventHandler h in FeatureChanged.GetHandlers(instanceId))
-				{
-					FeatureChanged.Remove(instanceId, h);
-					dataSet.FeatureChanged += h;
-				}
-				foreach (MemoryDataSetEventHandler h in FeatureRemoved.GetHandlers(instanceId))
-				{
-					FeatureRemoved.Remove(instanceId, h);
-					dataSet.FeatureRemoved += h;
-				}
-				foreach (MemoryDataSetEventHandler h in FeatureInserted.GetHandlers(instanceId))
-				{
-					FeatureInserted.Remove(instanceId, h);
-					dataSet.FeatureInserted += h;
-				}
+				FeatureChanged.Restore(instanceId, h => dataSet.FeatureChanged += h);
+				FeatureRemoved.Restore(instanceId, h => dataSet.FeatureRemoved += h);
+				FeatureInserted.Restore(instanceId, h => dataSet.FeatureInserted += h);
 			}
 		}
 		

@@ -183,15 +183,11 @@ namespace Daldatec.Engine {
 				}
 				
 				/// <summary>
-				/// Attaches the handlers kept under the instance id to a new wrapper of that tool: each is
-				/// taken out of the map and added again through the wrapper's event, which puts it back.
+				/// Attaches the handlers kept under the instance id to a new wrapper of that tool.
 				/// </summary>
 				internal static void RestoreEvents(System.UInt64 instanceId, Daldatec.Engine.StandardTool3D tool) {
 						using (StandardTool3DEvents.Lock a = new StandardTool3DEvents.Lock()) {
-								foreach (Daldatec.Engine.SelectingEventHandler h in Selecting.GetHandlers(instanceId)) {
-										Selecting.Remove(instanceId, h);
-										tool.Selecting += h;
-								}
+								Selecting.Restore(instanceId, h => tool.Selecting += h);
 						}
 				}
 				

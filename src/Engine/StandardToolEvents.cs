@@ -52,29 +52,16 @@ namespace Daldatec.Engine
         }
 
         /// <summary>
-        /// Attaches the handlers kept under the instance id to a new wrapper of that tool: each is
-        /// taken out of its map and added again through the wrapper's event, which puts it back.
+        /// Attaches the handlers kept under the instance id to a new wrapper of that tool.
         /// </summary>
         internal static void RestoreEvents(ulong instanceId, StandardTool tool)
         {
             StandardToolEvents.Lock __lock = new StandardToolEvents.Lock();
             try
             {
-                foreach (SelectingEventHandler h in Selecting.GetHandlers(instanceId))
-                {
-                    Selecting.Remove(instanceId, h);
-                    tool.Selecting += h;
-                }
-                foreach (InteractingEventHandler h in Interacting.GetHandlers(instanceId))
-                {
-                    Interacting.Remove(instanceId, h);
-                    tool.Interacting += h;
-                }
-                foreach (InteractedEventHandler h in Interacted.GetHandlers(instanceId))
-                {
-                    Interacted.Remove(instanceId, h);
-                    tool.Interacted += h;
-                }
+                Selecting.Restore(instanceId, h => tool.Selecting += h);
+                Interacting.Restore(instanceId, h => tool.Interacting += h);
+                Interacted.Restore(instanceId, h => tool.Interacted += h);
             }
             finally
             {

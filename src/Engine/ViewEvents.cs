@@ -51,22 +51,21 @@ namespace Daldatec.Engine
 		}
 
 		/// <summary>
-		/// Attaches the handlers kept under the instance id to a new wrapper of that view: each is
-		/// taken out of its table and added again through the wrapper's event, which puts it back.
+		/// Attaches the handlers kept under the instance id to a new wrapper of that view.
 		/// </summary>
 		internal static void RestoreEvents(ulong instanceId, View view)
 		{
 			using (Lock locked = new Lock())
 			{
-				foreach (EventHandler h in Updating.GetHandlers(instanceId)) { Updating.Remove(instanceId, h); view.Updating += h; }
-				foreach (EventHandler h in Updated.GetHandlers(instanceId)) { Updated.Remove(instanceId, h); view.Updated += h; }
-				foreach (EventHandler h in CustomDrawBackground.GetHandlers(instanceId)) { CustomDrawBackground.Remove(instanceId, h); view.CustomDrawBackground += h; }
-				foreach (EventHandler h in CustomDraw.GetHandlers(instanceId)) { CustomDraw.Remove(instanceId, h); view.CustomDraw += h; }
-				foreach (EventHandler h in DataReady.GetHandlers(instanceId)) { DataReady.Remove(instanceId, h); view.DataReady += h; }
-				foreach (BusyEventHandler h in Busy.GetHandlers(instanceId)) { Busy.Remove(instanceId, h); view.Busy += h; }
-				foreach (EventHandler h in Idle.GetHandlers(instanceId)) { Idle.Remove(instanceId, h); view.Idle += h; }
-				foreach (EventHandler h in AreaChanged.GetHandlers(instanceId)) { AreaChanged.Remove(instanceId, h); view.AreaChanged += h; }
-				foreach (EventHandler h in SelectionChanged.GetHandlers(instanceId)) { SelectionChanged.Remove(instanceId, h); view.SelectionChanged += h; }
+				Updating.Restore(instanceId, h => view.Updating += h);
+				Updated.Restore(instanceId, h => view.Updated += h);
+				CustomDrawBackground.Restore(instanceId, h => view.CustomDrawBackground += h);
+				CustomDraw.Restore(instanceId, h => view.CustomDraw += h);
+				DataReady.Restore(instanceId, h => view.DataReady += h);
+				Busy.Restore(instanceId, h => view.Busy += h);
+				Idle.Restore(instanceId, h => view.Idle += h);
+				AreaChanged.Restore(instanceId, h => view.AreaChanged += h);
+				SelectionChanged.Restore(instanceId, h => view.SelectionChanged += h);
 			}
 		}
 

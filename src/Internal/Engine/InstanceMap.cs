@@ -173,6 +173,20 @@ namespace Daldatec.Internal.Engine
 		}
 		
 		/// <summary>
+		/// Hands the handlers kept under the instance id to a new wrapper: each is taken out of the
+		/// map and passed to attach, which adds it through the wrapper's event and so puts it back.
+		/// Callers hold the lock.
+		/// </summary>
+		internal void Restore(ulong instanceId, Action<T> attach)
+		{
+			foreach (T h in GetHandlers(instanceId))
+			{
+				Remove(instanceId, h);
+				attach(h);
+			}
+		}
+
+		/// <summary>
 		/// Raises a native event: under syncObject the sender's wrapper, the converted args and a
 		/// copy of the handlers kept for the instance id are taken (nothing when there are none);
 		/// the handlers then run outside the lock, and an exception stops them without reaching the
@@ -182,7 +196,7 @@ namespace Daldatec.Internal.Engine
 		{
 			object _sender;
 			TArgs _args;
-			List<T> _handlers;
+			IEnumerable<T> _handlers;
 
 			Monitor.Enter(syncObject);
 			try
@@ -193,7 +207,7 @@ namespace Daldatec.Internal.Engine
 				}
 				_sender = Factory.CreateInstance(sender);
 				_args = convert();
-				_handlers = new List<T>(GetHandlers(instanceId));
+				_handlers = GetHandlers(instanceId);
 			}
 			finally
 			{
