@@ -233,37 +233,27 @@ namespace Daldatec.Internal.Engine
 
 		public override unsafe IntPtr NewDirect(AlignX value)
 		{
-			IntPtr rep = NativeAttributes.NewDirect(Module1.kvs(), (int)value);
-			InitDirect(rep);
-			return rep;
+			return NativeAttributes.NewDirect(Module1.kvs(), (int)value);
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvr(), Converter.ToEngine(key));
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kvr(), Converter.ToEngine(key));
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, AlignX defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvr(), Converter.ToEngine(key), (int)defaultValue);
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kvr(), Converter.ToEngine(key), (int)defaultValue);
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvq(), Converter.ToEngine(key), Interop.AlignXKeyValueTable_CreateTypeID());
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kvq(), Converter.ToEngine(key), Interop.AlignXKeyValueTable_CreateTypeID());
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, AlignX defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvq(), Converter.ToEngine(key), Interop.AlignXKeyValueTable_CreateTypeID(), (int)defaultValue);
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kvq(), Converter.ToEngine(key), Interop.AlignXKeyValueTable_CreateTypeID(), (int)defaultValue);
 		}
 
 		/// <summary>

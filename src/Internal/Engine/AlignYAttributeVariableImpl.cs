@@ -233,37 +233,27 @@ namespace Daldatec.Internal.Engine
 
 		public override unsafe IntPtr NewDirect(AlignY value)
 		{
-			IntPtr rep = NativeAttributes.NewDirect(Module1.kvp(), (int)value);
-			InitDirect(rep);
-			return rep;
+			return NativeAttributes.NewDirect(Module1.kvp(), (int)value);
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvo(), Converter.ToEngine(key));
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kvo(), Converter.ToEngine(key));
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, AlignY defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvo(), Converter.ToEngine(key), (int)defaultValue);
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kvo(), Converter.ToEngine(key), (int)defaultValue);
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvn(), Converter.ToEngine(key), CamAlignYKeyValueTable.CamAlignYKeyValueTableClassId());
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kvn(), Converter.ToEngine(key), CamAlignYKeyValueTable.CamAlignYKeyValueTableClassId());
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, AlignY defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvn(), Converter.ToEngine(key), CamAlignYKeyValueTable.CamAlignYKeyValueTableClassId(), (int)defaultValue);
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kvn(), Converter.ToEngine(key), CamAlignYKeyValueTable.CamAlignYKeyValueTableClassId(), (int)defaultValue);
 		}
 
 		/// <summary>

@@ -159,37 +159,27 @@ namespace Daldatec.Internal.Engine
 
         public override unsafe IntPtr NewDirect(bool value)
         {
-            IntPtr rep = NativeAttributes.NewDirect(Module1.kxc(), value);
-            InitDirect(rep);
-            return rep;
+            return NativeAttributes.NewDirect(Module1.kxc(), value);
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kxb(), Converter.ToEngine(key));
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kxb(), Converter.ToEngine(key));
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, bool defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kxb(), Converter.ToEngine(key), defaultValue);
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kxb(), Converter.ToEngine(key), defaultValue);
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kxa(), Converter.ToEngine(key), Module1.ikj());
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kxa(), Converter.ToEngine(key), Module1.ikj());
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, bool defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kxa(), Converter.ToEngine(key), Module1.ikj(), defaultValue);
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kxa(), Converter.ToEngine(key), Module1.ikj(), defaultValue);
         }
 
         /// <summary>

@@ -206,37 +206,27 @@ namespace Daldatec.Internal.Engine
 
         public override unsafe IntPtr NewDirect(Color value)
         {
-            IntPtr rep = NativeAttributes.NewDirect(Module1.kwq(), value);
-            InitDirect(rep);
-            return rep;
+            return NativeAttributes.NewDirect(Module1.kwq(), value);
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwp(), Converter.ToEngine(key));
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kwp(), Converter.ToEngine(key));
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Color defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwp(), Converter.ToEngine(key), defaultValue);
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kwp(), Converter.ToEngine(key), defaultValue);
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwo(), Converter.ToEngine(key), NativeMethods.colorkeyvaluetable_dotnet_class());
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kwo(), Converter.ToEngine(key), NativeMethods.colorkeyvaluetable_dotnet_class());
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Color defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwo(), Converter.ToEngine(key), NativeMethods.colorkeyvaluetable_dotnet_class(), defaultValue);
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kwo(), Converter.ToEngine(key), NativeMethods.colorkeyvaluetable_dotnet_class(), defaultValue);
         }
 
         /// <summary>

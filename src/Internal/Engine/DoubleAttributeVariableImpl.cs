@@ -231,37 +231,27 @@ namespace Daldatec.Internal.Engine
 
         public override unsafe IntPtr NewDirect(double value)
         {
-            IntPtr rep = NativeAttributes.NewDirect(Module1.kww(), value);
-            InitDirect(rep);
-            return rep;
+            return NativeAttributes.NewDirect(Module1.kww(), value);
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwv(), Converter.ToEngine(key));
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kwv(), Converter.ToEngine(key));
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, double defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwv(), Converter.ToEngine(key), defaultValue);
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kwv(), Converter.ToEngine(key), defaultValue);
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwu(), Converter.ToEngine(key), NativeMethods.doublekeyvaluetable_dotnet_class());
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kwu(), Converter.ToEngine(key), NativeMethods.doublekeyvaluetable_dotnet_class());
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, double defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwu(), Converter.ToEngine(key), NativeMethods.doublekeyvaluetable_dotnet_class(), defaultValue);
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kwu(), Converter.ToEngine(key), NativeMethods.doublekeyvaluetable_dotnet_class(), defaultValue);
         }
 
         /// <summary>

@@ -202,37 +202,27 @@ namespace Daldatec.Internal.Engine
 
         public override unsafe IntPtr NewDirect(Daldatec.Engine.EdgesToSegmentize value)
         {
-            IntPtr rep = NativeAttributes.NewDirect(Module1.kvy(), (int)value);
-            InitDirect(rep);
-            return rep;
+            return NativeAttributes.NewDirect(Module1.kvy(), (int)value);
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kvx(), Converter.ToEngine(key));
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kvx(), Converter.ToEngine(key));
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Daldatec.Engine.EdgesToSegmentize defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kvx(), Converter.ToEngine(key), (int)defaultValue);
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kvx(), Converter.ToEngine(key), (int)defaultValue);
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kvw(), Converter.ToEngine(key), Module1.itg());
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kvw(), Converter.ToEngine(key), Module1.itg());
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Daldatec.Engine.EdgesToSegmentize defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kvw(), Converter.ToEngine(key), Module1.itg(), (int)defaultValue);
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kvw(), Converter.ToEngine(key), Module1.itg(), (int)defaultValue);
         }
 
         /// <summary>

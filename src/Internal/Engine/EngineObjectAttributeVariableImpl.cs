@@ -123,37 +123,27 @@ namespace Daldatec.Internal.Engine
 
         public override unsafe IntPtr NewDirect(T value)
         {
-            IntPtr rep = NativeAttributes.NewDirect(DirectClass, value.NativePointer);
-            InitDirect(rep);
-            return rep;
+            return NativeAttributes.NewDirect(DirectClass, value.NativePointer);
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(IndirectClass, Converter.ToEngine(key));
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(IndirectClass, Converter.ToEngine(key));
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, T defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(IndirectClass, Converter.ToEngine(key), defaultValue.NativePointer);
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(IndirectClass, Converter.ToEngine(key), defaultValue.NativePointer);
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(KeyedClass, Converter.ToEngine(key), TableClass);
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(KeyedClass, Converter.ToEngine(key), TableClass);
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, T defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(KeyedClass, Converter.ToEngine(key), TableClass, defaultValue.NativePointer);
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(KeyedClass, Converter.ToEngine(key), TableClass, defaultValue.NativePointer);
         }
 
         /// <summary>

@@ -149,37 +149,27 @@ namespace Daldatec.Internal.Engine
 
         public override unsafe IntPtr NewDirect(long value)
         {
-            IntPtr rep = NativeAttributes.NewDirect(Module1.kwz(), value);
-            InitDirect(rep);
-            return rep;
+            return NativeAttributes.NewDirect(Module1.kwz(), value);
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwy(), Converter.ToEngine(key));
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kwy(), Converter.ToEngine(key));
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, long defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kwy(), Converter.ToEngine(key), defaultValue);
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kwy(), Converter.ToEngine(key), defaultValue);
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwx(), Converter.ToEngine(key), Module1.iln());
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kwx(), Converter.ToEngine(key), Module1.iln());
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, long defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwx(), Converter.ToEngine(key), Module1.iln(), defaultValue);
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kwx(), Converter.ToEngine(key), Module1.iln(), defaultValue);
         }
 
         /// <summary>

@@ -222,37 +222,27 @@ namespace Daldatec.Internal.Engine
 
 		public override unsafe IntPtr NewDirect(Material value)
 		{
-			IntPtr rep = NativeAttributes.NewDirect(Module1.kvm(), value.NativePointer);
-			InitDirect(rep);
-			return rep;
+			return NativeAttributes.NewDirect(Module1.kvm(), value.NativePointer);
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvl(), Converter.ToEngine(key));
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kvl(), Converter.ToEngine(key));
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Material defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kvl(), Converter.ToEngine(key), defaultValue.NativePointer);
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kvl(), Converter.ToEngine(key), defaultValue.NativePointer);
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvk(), Converter.ToEngine(key), CamMaterialKeyValueTable.CamMaterialKeyValueTableClassId());
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kvk(), Converter.ToEngine(key), CamMaterialKeyValueTable.CamMaterialKeyValueTableClassId());
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Material defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvk(), Converter.ToEngine(key), CamMaterialKeyValueTable.CamMaterialKeyValueTableClassId(), defaultValue.NativePointer);
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kvk(), Converter.ToEngine(key), CamMaterialKeyValueTable.CamMaterialKeyValueTableClassId(), defaultValue.NativePointer);
 		}
 
 		/// <summary>

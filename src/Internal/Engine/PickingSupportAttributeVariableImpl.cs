@@ -187,37 +187,27 @@ namespace Daldatec.Internal.Engine
 
 		public override unsafe IntPtr NewDirect(PickingSupport value)
 		{
-			IntPtr rep = NativeAttributes.NewDirect(Module1.kwb(), (int)value);
-			InitDirect(rep);
-			return rep;
+			return NativeAttributes.NewDirect(Module1.kwb(), (int)value);
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kwa(), Converter.ToEngine(key));
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kwa(), Converter.ToEngine(key));
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, PickingSupport defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kwa(), Converter.ToEngine(key), (int)defaultValue);
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kwa(), Converter.ToEngine(key), (int)defaultValue);
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvz(), Converter.ToEngine(key), CAttributes.PickingSupportKeyValueTable_typeId());
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kvz(), Converter.ToEngine(key), CAttributes.PickingSupportKeyValueTable_typeId());
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, PickingSupport defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kvz(), Converter.ToEngine(key), CAttributes.PickingSupportKeyValueTable_typeId(), (int)defaultValue);
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kvz(), Converter.ToEngine(key), CAttributes.PickingSupportKeyValueTable_typeId(), (int)defaultValue);
 		}
 
 		/// <summary>

@@ -184,37 +184,27 @@ namespace Daldatec.Internal.Engine
 
         public override unsafe IntPtr NewDirect(Daldatec.Engine.Shape value)
         {
-            IntPtr rep = NativeAttributes.NewDirect(Module1.kvv(), (int)value);
-            InitDirect(rep);
-            return rep;
+            return NativeAttributes.NewDirect(Module1.kvv(), (int)value);
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kvu(), Converter.ToEngine(key));
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kvu(), Converter.ToEngine(key));
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Daldatec.Engine.Shape defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kvu(), Converter.ToEngine(key), (int)defaultValue);
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kvu(), Converter.ToEngine(key), (int)defaultValue);
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kvt(), Converter.ToEngine(key), Module1.iuc());
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kvt(), Converter.ToEngine(key), Module1.iuc());
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Daldatec.Engine.Shape defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kvt(), Converter.ToEngine(key), Module1.iuc(), (int)defaultValue);
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kvt(), Converter.ToEngine(key), Module1.iuc(), (int)defaultValue);
         }
 
         /// <summary>

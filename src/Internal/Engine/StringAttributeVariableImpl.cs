@@ -208,37 +208,27 @@ namespace Daldatec.Internal.Engine
 
         public override unsafe IntPtr NewDirect(string value)
         {
-            IntPtr rep = NativeAttributes.NewDirect(Module1.kwt(), value);
-            InitDirect(rep);
-            return rep;
+            return NativeAttributes.NewDirect(Module1.kwt(), value);
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kws(), Converter.ToEngine(key));
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kws(), Converter.ToEngine(key));
         }
 
         public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, string defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewIndirect(Module1.kws(), Converter.ToEngine(key), defaultValue);
-            InitIndirect(rep);
-            return rep;
+            return NativeAttributes.NewIndirect(Module1.kws(), Converter.ToEngine(key), defaultValue);
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwr(), Converter.ToEngine(key), NativeMethods.stringkeyvaluetable_dotnet_class());
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kwr(), Converter.ToEngine(key), NativeMethods.stringkeyvaluetable_dotnet_class());
         }
 
         public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, string defaultValue)
         {
-            IntPtr rep = NativeAttributes.NewKeyed(Module1.kwr(), Converter.ToEngine(key), NativeMethods.stringkeyvaluetable_dotnet_class(), defaultValue);
-            InitKeyed(rep);
-            return rep;
+            return NativeAttributes.NewKeyed(Module1.kwr(), Converter.ToEngine(key), NativeMethods.stringkeyvaluetable_dotnet_class(), defaultValue);
         }
 
         /// <summary>

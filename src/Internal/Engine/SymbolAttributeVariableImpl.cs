@@ -132,37 +132,27 @@ internal sealed class SymbolAttributeVariableImpl
 
     public override unsafe IntPtr NewDirect(Symbol value)
     {
-        IntPtr rep = NativeAttributes.NewDirect(Module1.kwh(), value.NativePointer);
-        InitDirect(rep);
-        return rep;
+        return NativeAttributes.NewDirect(Module1.kwh(), value.NativePointer);
     }
 
     public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
     {
-        IntPtr rep = NativeAttributes.NewIndirect(Module1.kwg(), Converter.ToEngine(key));
-        InitIndirect(rep);
-        return rep;
+        return NativeAttributes.NewIndirect(Module1.kwg(), Converter.ToEngine(key));
     }
 
     public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, Symbol defaultValue)
     {
-        IntPtr rep = NativeAttributes.NewIndirect(Module1.kwg(), Converter.ToEngine(key), defaultValue.NativePointer);
-        InitIndirect(rep);
-        return rep;
+        return NativeAttributes.NewIndirect(Module1.kwg(), Converter.ToEngine(key), defaultValue.NativePointer);
     }
 
     public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
     {
-        IntPtr rep = NativeAttributes.NewKeyed(Module1.kwf(), Converter.ToEngine(key), Constants.iqs());
-        InitKeyed(rep);
-        return rep;
+        return NativeAttributes.NewKeyed(Module1.kwf(), Converter.ToEngine(key), Constants.iqs());
     }
 
     public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, Symbol defaultValue)
     {
-        IntPtr rep = NativeAttributes.NewKeyed(Module1.kwf(), Converter.ToEngine(key), Constants.iqs(), defaultValue.NativePointer);
-        InitKeyed(rep);
-        return rep;
+        return NativeAttributes.NewKeyed(Module1.kwf(), Converter.ToEngine(key), Constants.iqs(), defaultValue.NativePointer);
     }
 
     /// <summary>

@@ -190,37 +190,27 @@ namespace Daldatec.Internal.Engine
 
 		public override unsafe IntPtr NewDirect(VisualizerLengthUnit value)
 		{
-			IntPtr rep = NativeAttributes.NewDirect(Module1.kwe(), (int)value);
-			InitDirect(rep);
-			return rep;
+			return NativeAttributes.NewDirect(Module1.kwe(), (int)value);
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kwd(), Converter.ToEngine(key));
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kwd(), Converter.ToEngine(key));
 		}
 
 		public override unsafe IntPtr NewIndirect(Daldatec.Engine.Atom key, VisualizerLengthUnit defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewIndirect(Module1.kwd(), Converter.ToEngine(key), (int)defaultValue);
-			InitIndirect(rep);
-			return rep;
+			return NativeAttributes.NewIndirect(Module1.kwd(), Converter.ToEngine(key), (int)defaultValue);
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kwc(), Converter.ToEngine(key), CAttributes.VisualizerLengthUnitKeyValueTable_typeId());
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kwc(), Converter.ToEngine(key), CAttributes.VisualizerLengthUnitKeyValueTable_typeId());
 		}
 
 		public override unsafe IntPtr NewKeyed(Daldatec.Engine.Atom key, VisualizerLengthUnit defaultValue)
 		{
-			IntPtr rep = NativeAttributes.NewKeyed(Module1.kwc(), Converter.ToEngine(key), CAttributes.VisualizerLengthUnitKeyValueTable_typeId(), (int)defaultValue);
-			InitKeyed(rep);
-			return rep;
+			return NativeAttributes.NewKeyed(Module1.kwc(), Converter.ToEngine(key), CAttributes.VisualizerLengthUnitKeyValueTable_typeId(), (int)defaultValue);
 		}
 
 		/// <summary>
